@@ -1,0 +1,8 @@
+namespace QuaneniaSoftware.Products.Docking {
+	/// <summary>
+	/// Keys for image resources.
+	/// </summary>
+	public enum ImageResource {
+		LicenseFormProductLogo = 0,
+	}
+}
