@@ -1,0 +1,37 @@
+/// <summary>
+/// The string helpers that the suite's code calls where it hides its own names, keys and paths.
+/// They decode nothing (PLAN.md): each returns the text it is given as it is, and one that is
+/// given only numbers returns an empty string.
+/// </summary>
+public static class Module
+{
+    public static string a(string text, int seed)
+    {
+        return text;
+    }
+
+    public static string a(int index)
+    {
+        return string.Empty;
+    }
+
+    public static string Cw(int key, long index)
+    {
+        return string.Empty;
+    }
+
+    public static string Decode(string text, int seed)
+    {
+        return text;
+    }
+
+    public static string DecryptString(string text, int index)
+    {
+        return text;
+    }
+
+    public static string GetString(int index)
+    {
+        return string.Empty;
+    }
+}
