@@ -95,7 +95,7 @@ namespace QuaneniaSoftware.Windows.Controls.Navigation {
 		public static readonly DependencyProperty MaxLargePaneCountProperty = DependencyProperty.Register("MaxLargePaneCount",
 			typeof(int), typeof(NavigationBar),
 			new FrameworkPropertyMetadata(5, new PropertyChangedCallback(MaxLargePaneCountProperty_PropertyChanged)),
-			new ValidateValueCallback(QuaneniaSoftware.Windows.Data.ValidationHelper.ValidateDoubleIsPositive));
+			new ValidateValueCallback(value => QuaneniaSoftware.Windows.Data.ValidationHelper.ValidateInt32IsGreaterThanOrEqual(value, 0)));
 
 		/// <summary>Identifies the MinimizesLeft dependency property.</summary>
 		public static readonly DependencyProperty MinimizesLeftProperty = DependencyProperty.Register("MinimizesLeft",

@@ -127,7 +127,7 @@ namespace QuaneniaSoftware.Windows.Controls.Navigation{
 		private void UpdateUI(){
 			// Configure buttons based on selection
 			this._navigationPaneUpButton.IsEnabled = this._navigationPaneList.SelectedIndex > 0;
-			this._navigationPaneDownButton.IsEnabled = this._navigationPaneList.SelectedIndex < this._navigationPaneList.Items.Count - 1;
+			this._navigationPaneDownButton.IsEnabled = (this._navigationPaneList.SelectedIndex >= 0) && (this._navigationPaneList.SelectedIndex < this._navigationPaneList.Items.Count - 1);
 		}
 		
 		#region Auto-Configured Event Handlers

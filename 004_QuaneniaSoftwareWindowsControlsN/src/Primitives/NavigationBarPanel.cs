@@ -24,7 +24,7 @@ namespace QuaneniaSoftware.Windows.Controls.Navigation.Primitives
 
 		#region LargePaneCount
 
-		private static readonly DependencyPropertyKey largePaneCountPropertyKey = DependencyProperty.RegisterReadOnly("LargePaneCount", typeof(int), typeof(NavigationBarPanel), new FrameworkPropertyMetadata(0), new ValidateValueCallback(ValidationHelper.ValidateDoubleIsPositive));
+		private static readonly DependencyPropertyKey largePaneCountPropertyKey = DependencyProperty.RegisterReadOnly("LargePaneCount", typeof(int), typeof(NavigationBarPanel), new FrameworkPropertyMetadata(0), new ValidateValueCallback(value => ValidationHelper.ValidateInt32IsGreaterThanOrEqual(value, 0)));
 		
 		/// <summary>Identifies the <see cref="LargePaneCount" /> dependency property.</summary>
 		public static readonly DependencyProperty LargePaneCountProperty = largePaneCountPropertyKey.DependencyProperty;
@@ -54,7 +54,7 @@ namespace QuaneniaSoftware.Windows.Controls.Navigation.Primitives
 
 		#region SmallPaneCount
 
-		private static readonly DependencyPropertyKey smallPaneCountPropertyKey = DependencyProperty.RegisterReadOnly("SmallPaneCount", typeof(int), typeof(NavigationBarPanel), new FrameworkPropertyMetadata(0), new ValidateValueCallback(ValidationHelper.ValidateDoubleIsPositive));
+		private static readonly DependencyPropertyKey smallPaneCountPropertyKey = DependencyProperty.RegisterReadOnly("SmallPaneCount", typeof(int), typeof(NavigationBarPanel), new FrameworkPropertyMetadata(0), new ValidateValueCallback(value => ValidationHelper.ValidateInt32IsGreaterThanOrEqual(value, 0)));
 		
 		/// <summary>Identifies the <see cref="SmallPaneCount" /> dependency property.</summary>
 		public static readonly DependencyProperty SmallPaneCountProperty = smallPaneCountPropertyKey.DependencyProperty;
