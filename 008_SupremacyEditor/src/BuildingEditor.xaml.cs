@@ -2,7 +2,6 @@ using System;
 using System.Windows;
 using Supremacy.Buildings;
 using Supremacy.Economy;
-using Supremacy.Tech;
 
 namespace Supremacy.Editor
 {

@@ -1,4 +1,3 @@
-using Supremacy.UI;
 using System.ComponentModel;
 using System.Windows;
 using System.Windows.Automation;
@@ -7,7 +6,6 @@ using System.Windows.Controls.Primitives;
 using System.Windows.Interop;
 using System.Windows.Markup;
 using System.Windows.Media.Animation;
-using DevComponents.WpfDock;
 
 
 namespace Supremacy.Editor

@@ -11,9 +11,6 @@ using Microsoft.Practices.Composite.Events;
 using Microsoft.Practices.Composite.Wpf.Regions;
 using Supremacy.Annotations;
 using Supremacy.Client;
-using Supremacy.Game;
-using Supremacy.Resources;
-using Supremacy.Types;
 
 namespace SupremacyEditor.RacesModule
 {
