@@ -44,18 +44,20 @@ namespace QuaneniaSoftware.Windows.Controls.BarCode {
                             };
 		}
 		
+		// Left-hand digits as bar and space widths, read like the right-hand ones: they differ only
+		// in starting with a space, which the alternating colours give.
 		internal static string[] GetUpcAEncodingSymbolsLeft() {
                         return new string[10] {
-                                "0001101",
-                                "0011001",
-                                "0010011",
-                                "0111101",
-                                "0100011",
-                                "0110001",
-                                "0101111",
-                                "0111011",
-                                "0110111",
-                                "0001011"
+                                "3211",
+                                "2221",
+                                "2122",
+                                "1411",
+                                "1132",
+                                "1231",
+                                "1114",
+                                "1312",
+                                "1213",
+                                "3112"
                             };
 		}		
 		
