@@ -9,7 +9,6 @@ namespace Supremacy.Buildings
     /// <summary>
     /// The design of a building: the bonuses it gives.
     /// </summary>
-    [Serializable]
     public class BuildingDesign
     {
         private readonly List<Bonus> _bonuses = new List<Bonus>();

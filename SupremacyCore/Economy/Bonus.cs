@@ -1,4 +1,3 @@
-using System;
 using System.Globalization;
 
 namespace Supremacy.Economy
@@ -6,7 +5,6 @@ namespace Supremacy.Economy
     /// <summary>
     /// A bonus: a type and an amount. Two bonuses of the same type and amount are equal.
     /// </summary>
-    [Serializable]
     public struct Bonus
     {
         private readonly BonusType _type;
