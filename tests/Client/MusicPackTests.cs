@@ -34,5 +34,24 @@ namespace Supremacy.Tests.Client
                 Directory.Delete(folder, true);
             }
         }
+
+        [Fact]
+        public void ThePackShippedWithTheClientNamesItsTitleTrack()
+        {
+            var previous = Environment.CurrentDirectory;
+            try
+            {
+                // As the client's start does: the program's folder is the current directory.
+                Environment.CurrentDirectory = AppContext.BaseDirectory;
+
+                var pack = MusicPack.LoadDefault();
+
+                Assert.True(File.Exists(pack.TitleScreen));
+            }
+            finally
+            {
+                Environment.CurrentDirectory = previous;
+            }
+        }
     }
 }
