@@ -34,4 +34,10 @@ public static class Module
     {
         return string.Empty;
     }
+
+    /// <summary>Stands for a hidden name; given nothing, it returns an empty string.</summary>
+    public static string Gauge
+    {
+        get { return string.Empty; }
+    }
 }

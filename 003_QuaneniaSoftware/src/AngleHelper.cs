@@ -51,4 +51,13 @@ internal static class AngleHelper
 
 		return degrees;
 	}
+
+	public static double a(double degrees) => NormalizeAngle(degrees);
+
+	public static double Normalize(double degrees) => NormalizeAngle(degrees);
+
+	/// <summary>
+	/// Reduces an angle below one turn, keeping its sign: -370 gives -10, 370 gives 10.
+	/// </summary>
+	public static double GetPositiveOrNegativeAngle(double degrees) => degrees % 360;
 }

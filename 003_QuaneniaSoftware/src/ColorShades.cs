@@ -34,4 +34,16 @@ internal static class ColorShades
 
 		return color;
 	}
+
+	public static Color Darker(Color value, float amount) => ShadeColor(value, amount);
+
+	public static Color Darker(Color value, float amount, byte alpha) => ShadeColorWithAlpha(value, amount, alpha);
+
+	public static Color Lighter(Color value, float amount) => TintColor(value, amount);
+
+	public static Color Lighter(Color value, float amount, byte alpha) => TintColorWithAlpha(value, amount, alpha);
+
+	public static Color LightenByExtent(Color value, float amount) => TintColor(value, amount);
+
+	public static Color Lightened(Color value, float amount) => TintColor(value, amount);
 }

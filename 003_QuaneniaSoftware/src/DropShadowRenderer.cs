@@ -66,4 +66,8 @@ internal static class DropShadowRenderer {
             drawingContext.Pop();
         }
     }
+
+    public static void DrawDropShadow(DrawingContext drawingContext, Geometry geometry, double x, double y) => DrawShadow(drawingContext, geometry, x, y);
+
+    public static void DrawDropShadow(DrawingContext drawingContext, Geometry geometry, double x, double y, double angle) => DrawShadow(drawingContext, geometry, x, y, angle);
 }

@@ -396,7 +396,7 @@ internal class SegmentGlyphRenderer : GlyphRendererBase {
 
 	[SuppressMessage("Microsoft.Maintainability", "CA1502:AvoidExcessiveComplexity")]
 	[SuppressMessage("Microsoft.Maintainability", "CA1505:AvoidUnmaintainableCode")]
-	protected override void DrawCharacterGlyph(DrawingContext dc, Rect bounds, char c) {
+	protected override void DrawCharacter(DrawingContext dc, Rect bounds, char c) {
 		// Dot is 60% of the cell width, centred horizontally and resting on the bottom edge. For a
 		// cell 100 wide it is 60 across, with its left edge at 20.
 		if (c == '.') {

@@ -163,7 +163,7 @@ namespace QuaneniaSoftware.Products.Gauge {
                 return;
             }
             _contentLoaded = true;
-            System.Uri resourceLocater = new System.Uri("/Controls/Common/GaugeLogo.xaml", System.UriKind.Relative);
+            System.Uri resourceLocater = new System.Uri("/QuaneniaSoftware.Gauge.Wpf30;component/Controls/Common/GaugeLogo.xaml", System.UriKind.Relative);
             
             System.Windows.Application.LoadComponent(this, resourceLocater);
         }

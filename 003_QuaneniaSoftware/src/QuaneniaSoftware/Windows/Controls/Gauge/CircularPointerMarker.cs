@@ -108,7 +108,7 @@ public class CircularPointerMarker : CircularPointerBase {
           break;
         }
         case PointerMarkerType.Diamond: {
-          shape = FrameGeometryBase.GetGeometry(new PolygonShape(markerRect));
+          shape = FrameGeometryBase.GetGeometry(new DiamondFrameGeometry(markerRect));
           break;
         }
         case PointerMarkerType.Ellipse: {

@@ -240,7 +240,7 @@ namespace QuaneniaSoftware.Windows.Controls.Gauge {
 						drawingContext.DrawGeometry(this.Background, pen, geometry);
 						
 						geometry = new EllipseGeometry(new Rect(center.X + width - height - 10, center.Y - height / 2, height, height));
-						highlightBrush = LinearGradientBrushExtension.CreateBrush(ColorShades.GetShade(Colors.Black, 2f, 68), ColorShades.GetShade(Colors.Black, 3f, 51), KnobHighlightGradientType);
+						highlightBrush = LinearGradientBrushExtension.CreateBrush(ColorShades.ShadeColorWithAlpha(Colors.Black, 2f, 68), ColorShades.ShadeColorWithAlpha(Colors.Black, 3f, 51), KnobHighlightGradientType);
 						drawingContext.DrawGeometry(highlightBrush, null, geometry);
 						break;
 					}

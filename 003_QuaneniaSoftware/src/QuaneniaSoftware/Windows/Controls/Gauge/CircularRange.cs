@@ -87,6 +87,8 @@ namespace QuaneniaSoftware.Windows.Controls.Gauge {
 			// Calculate sweep angle
 			double angle = endHorizontalAngle - startHorizontalAngle;
 			if (angle == 0d) return;
+			// The two ends were normalised apart: a range across 0 degrees ends at a smaller angle.
+			if (angle < 0d) angle += 360d;
 	
 			Point center = new Point(this.ActualWidth / 2, this.ActualHeight / 2);
 			double innerOffset = 0;

@@ -4,7 +4,6 @@ namespace QuaneniaSoftware.Windows.Controls.Gauge {
 	using System.Windows.Controls;
 	using System.Windows.Media;
 	using QuaneniaSoftware.ComponentModel;
-	using QuaneniaSoftware.ComponentModel.Design;
 	using QuaneniaSoftware.Windows.Controls.Gauge.Primitives;
 
 	#region LinearPointerBar

@@ -155,7 +155,7 @@ namespace QuaneniaSoftware.Windows.Controls.Gauge {
 			}
 
 			if (null != geometry) {
-				if (this.HasDropShadow) DropShadowRenderer.Render(drawingContext, geometry, 2, 2);
+				if (this.HasDropShadow) DropShadowRenderer.DrawShadow(drawingContext, geometry, 2, 2);
 				drawingContext.DrawGeometry(this.Background, pen, geometry);
 			}
 

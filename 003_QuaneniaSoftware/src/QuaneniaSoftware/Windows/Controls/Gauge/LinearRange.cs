@@ -187,7 +187,7 @@ namespace QuaneniaSoftware.Windows.Controls.Gauge {
 			var geometry = new PathGeometry();
 			geometry.Figures.Add(figure);
 
-			if (this.HasDropShadow) DropShadowRenderer.Render(drawingContext, geometry, 2, 2);
+			if (this.HasDropShadow) DropShadowRenderer.DrawShadow(drawingContext, geometry, 2, 2);
 
 			drawingContext.DrawGeometry(this.Background, pen, geometry);
 			

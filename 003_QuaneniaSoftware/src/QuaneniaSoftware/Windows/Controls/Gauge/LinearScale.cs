@@ -24,7 +24,7 @@ namespace QuaneniaSoftware.Windows.Controls.Gauge
 		/// <summary>
 		/// Identifies the BarAscent attached dependency property.
 		/// </summary>
-		public static readonly DependencyProperty BarAscentProperty = DependencyProperty.RegisterAttached("BarAscent", typeof(Unit), typeof(CircularScale), new FrameworkPropertyMetadata(Unit.Pixel(5), FrameworkPropertyMetadataOptions.AffectsArrange | FrameworkPropertyMetadataOptions.AffectsRender | FrameworkPropertyMetadataOptions.Inherits), Unit.ValidateIsPositive);
+		public static readonly DependencyProperty BarAscentProperty = DependencyProperty.RegisterAttached("BarAscent", typeof(Unit), typeof(LinearScale), new FrameworkPropertyMetadata(Unit.Pixel(5), FrameworkPropertyMetadataOptions.AffectsArrange | FrameworkPropertyMetadataOptions.AffectsRender | FrameworkPropertyMetadataOptions.Inherits), Unit.ValidateIsPositive);
 
 		#endregion
 

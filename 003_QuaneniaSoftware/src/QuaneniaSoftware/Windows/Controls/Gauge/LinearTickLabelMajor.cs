@@ -55,7 +55,7 @@ namespace QuaneniaSoftware.Windows.Controls.Gauge {
             // removed either by appearing in SkipValues or by its end's TickVisibility setting.
             // Both checks happen in the base overload, so this override only forwards the current
             // property values.
-            return this.GetValues(StartValue, EndValue, SkipValues, MaximumTickVisibility, MinimumTickVisibility);
+            return this.CalculateTickValues(StartValue, EndValue, SkipValues, MaximumTickVisibility, MinimumTickVisibility);
         }
 
 		/// <summary>

@@ -41,7 +41,7 @@ namespace QuaneniaSoftware.Windows.Controls.Gauge {
         protected override DoubleCollection GetValues() {
             // Minor labels have no first/last visibility settings, so the three-argument overload
             // is used. Only the range and the skip list decide where ticks go.
-            return this.GetValues(StartValue, EndValue, SkipValues);
+            return this.CalculateMinorTickValues(StartValue, EndValue, SkipValues);
         }
 
 		/// <summary>

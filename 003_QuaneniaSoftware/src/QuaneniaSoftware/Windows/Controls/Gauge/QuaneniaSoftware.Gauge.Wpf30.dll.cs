@@ -152,6 +152,204 @@ namespace QuaneniaSoftware.Windows.Controls.Gauge {
 	}
 
 	/// <summary>
+	/// Specifies the shape of a <see cref="CircularPointerCap"/>.
+	/// </summary>
+	public enum PointerCapType {
+
+		/// <summary>
+		/// A circle with a sunken face.
+		/// </summary>
+		CircleConcave,
+
+		/// <summary>
+		/// A circle with a raised face.
+		/// </summary>
+		CircleConvex,
+
+		/// <summary>
+		/// A circle with a flat face.
+		/// </summary>
+		CircleFlat,
+
+		/// <summary>
+		/// A circle with a shiny face.
+		/// </summary>
+		CircleShiny,
+
+		/// <summary>
+		/// A gear with a sunken face.
+		/// </summary>
+		GearConcave,
+
+		/// <summary>
+		/// A gear with a raised face.
+		/// </summary>
+		GearConvex,
+
+		/// <summary>
+		/// A gear with a flat face.
+		/// </summary>
+		GearFlat,
+
+		/// <summary>
+		/// A gear with a shiny face.
+		/// </summary>
+		GearShiny,
+
+		/// <summary>
+		/// Custom defined with an <see cref="Image"/>.
+		/// </summary>
+		CustomImage
+	}
+
+	/// <summary>
+	/// Specifies the shape of a marker pointer.
+	/// </summary>
+	public enum PointerMarkerType {
+
+		/// <summary>
+		/// Circle.
+		/// </summary>
+		Circle,
+
+		/// <summary>
+		/// Diamond.
+		/// </summary>
+		Diamond,
+
+		/// <summary>
+		/// Ellipse.
+		/// </summary>
+		Ellipse,
+
+		/// <summary>
+		/// Rectangle.
+		/// </summary>
+		Rectangle,
+
+		/// <summary>
+		/// Rounded rectangle.
+		/// </summary>
+		RoundedRectangle,
+
+		/// <summary>
+		/// Sword with blunted tail.
+		/// </summary>
+		SwordBlunt,
+
+		/// <summary>
+		/// Sword with sharp tail.
+		/// </summary>
+		SwordSharp,
+
+		/// <summary>
+		/// Triangle with blunted tail.
+		/// </summary>
+		TriangleBlunt,
+
+		/// <summary>
+		/// Triangle with sharp tail.
+		/// </summary>
+		TriangleSharp,
+
+		/// <summary>
+		/// Custom defined with an <see cref="Image"/>.
+		/// </summary>
+		CustomImage
+	}
+
+	/// <summary>
+	/// Specifies the shape of a <see cref="CircularPointerNeedle"/>.
+	/// </summary>
+	public enum PointerNeedleType {
+
+		/// <summary>
+		/// Rectangle.
+		/// </summary>
+		Rectangle,
+
+		/// <summary>
+		/// Rounded rectangle.
+		/// </summary>
+		RoundedRectangle,
+
+		/// <summary>
+		/// Rectangle over a pivot circle.
+		/// </summary>
+		PivotRectangle,
+
+		/// <summary>
+		/// Rounded rectangle over a pivot circle.
+		/// </summary>
+		PivotRoundedRectangle,
+
+		/// <summary>
+		/// Sword with blunted tail over a pivot circle.
+		/// </summary>
+		PivotSwordBlunt,
+
+		/// <summary>
+		/// Sword with sharp tail over a pivot circle.
+		/// </summary>
+		PivotSwordSharp,
+
+		/// <summary>
+		/// Teardrop over a pivot circle.
+		/// </summary>
+		PivotTeardrop,
+
+		/// <summary>
+		/// Triangle with blunted tail over a pivot circle.
+		/// </summary>
+		PivotTriangleBlunt,
+
+		/// <summary>
+		/// Triangle with sharp tail over a pivot circle.
+		/// </summary>
+		PivotTriangleSharp,
+
+		/// <summary>
+		/// Sword with blunted tail.
+		/// </summary>
+		SwordBlunt,
+
+		/// <summary>
+		/// Sword with sharp tail.
+		/// </summary>
+		SwordSharp,
+
+		/// <summary>
+		/// Teardrop.
+		/// </summary>
+		Teardrop,
+
+		/// <summary>
+		/// Triangle with blunted tail.
+		/// </summary>
+		TriangleBlunt,
+
+		/// <summary>
+		/// Triangle with sharp tail.
+		/// </summary>
+		TriangleSharp,
+
+		/// <summary>
+		/// A gear-shaped knob with a grip.
+		/// </summary>
+		Knob,
+
+		/// <summary>
+		/// Custom defined with an <see cref="Image"/>.
+		/// </summary>
+		CustomImage,
+
+		/// <summary>
+		/// Custom defined with a <see cref="CircularPointerNeedle.Geometry"/>.
+		/// </summary>
+		CustomGeometry
+	}
+
+	/// <summary>
 	/// Specifies the rectangular frame type.
 	/// </summary>
 	public enum RectangularFrameType {

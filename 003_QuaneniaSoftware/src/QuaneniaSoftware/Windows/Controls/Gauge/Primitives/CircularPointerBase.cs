@@ -5,7 +5,6 @@ using System.Windows;
 using System.Windows.Media.Animation;
 using System.Diagnostics.CodeAnalysis;
 using QuaneniaSoftware.Windows.Data;
-using QuaneniaSoftware.Windows.Shapes;
 
 namespace QuaneniaSoftware.Windows.Controls.Gauge.Primitives
 {

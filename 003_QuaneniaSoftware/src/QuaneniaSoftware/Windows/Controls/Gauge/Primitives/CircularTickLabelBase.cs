@@ -184,7 +184,7 @@ namespace QuaneniaSoftware.Windows.Controls.Gauge.Primitives
 							case TextOrientation.Normal:
 								tickAngle -= angle;
 								if (placement != ScalePlacement.Overlay) {
-									Point point = AngleHelper.a(new Point(), 1, tickAngle);
+									Point point = AngleHelper.PolarToPoint(new Point(), 1, tickAngle);
 									moveX = Math.Abs(point.X) * labelRect.Width / 2 + Math.Abs(point.Y) * labelRect.Height / 2;
 									if (placement == ScalePlacement.Inside) moveX *= -1;
 								}
@@ -218,7 +218,7 @@ namespace QuaneniaSoftware.Windows.Controls.Gauge.Primitives
 							Geometry geometry = ft.BuildGeometry(point2);
 
 							// Render DropShadow, if necessary
-							if (this.HasDropShadow) DropShadowRenderer.a(drawingContext, geometry, 2, 2, tickAngle + angle, transform);
+							if (this.HasDropShadow) DropShadowRenderer.DrawShadow(drawingContext, geometry, 2, 2, tickAngle + angle, transform);
 
 							// Draw text
 							if (transform != null) drawingContext.PushTransform(transform);

@@ -112,7 +112,7 @@ namespace QuaneniaSoftware.Windows.Controls.Gauge.Primitives {
 				}
 			}
 
-			double tickAngle = AngleHelper.CalculateAngle(this.Angle);
+			double tickAngle = AngleHelper.NormalizeAngle(this.Angle);
 			Point pixelPosition = new Point(tickMarkRect.Left + tickMarkRect.Width / 2, tickMarkRect.Top + tickMarkRect.Height / 2);
 
 			DoubleCollection relativeTickDoubleCollection = this.GetValues();
@@ -126,7 +126,7 @@ namespace QuaneniaSoftware.Windows.Controls.Gauge.Primitives {
 						try {
 							if (null != tickGeometry) {
 								if (this.HasDropShadow) {
-									DropShadowRenderer.DrawShadowGeometry(drawingContext, tickGeometry, 2, 2, tickAngle + relativeAngle);
+									DropShadowRenderer.DrawShadow(drawingContext, tickGeometry, 2, 2, tickAngle + relativeAngle);
 								}
 
 								drawingContext.DrawGeometry(this.Background, pen, tickGeometry);

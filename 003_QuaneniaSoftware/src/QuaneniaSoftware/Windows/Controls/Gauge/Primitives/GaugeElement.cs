@@ -3,7 +3,6 @@ namespace QuaneniaSoftware.Windows.Controls.Gauge.Primitives {
     using System.Windows;
     using System.Windows.Automation.Peers;
     using System.Windows.Media;
-    using QuaneniaSoftware.Windows.Automation;
     using QuaneniaSoftware.Windows.Media;
 
     /// <summary>

@@ -156,7 +156,7 @@ namespace QuaneniaSoftware.Windows.Controls.Gauge.Primitives {
                                     labelBounds = new System.Windows.Rect(tempX, center.Y - ScaleBarAscent / 2d - formattedText.Height - ScaleOffset, formattedText.Width, formattedText.Height);
                                     break;
                                 case QuaneniaSoftware.Windows.Controls.Gauge.ScalePlacement.Overlay:
-                                    labelBounds = new System.Windows.Rect(tempX, center.Y - formattedText.Height / 2d, formattedText.Width - ScaleOffset, formattedText.Height);
+                                    labelBounds = new System.Windows.Rect(tempX, center.Y - formattedText.Height / 2d - ScaleOffset, formattedText.Width, formattedText.Height);
                                     break;
                             }
                             break;

@@ -156,7 +156,7 @@ namespace QuaneniaSoftware.Windows.Controls.Gauge.Primitives {
 			// drawn.
 			switch (this.TickMarkType) {
 				case TickMarkType.Diamond:
-					geometry = FrameGeometryBase.ToGeometry(new DiamondTickShape(tickRect));
+					geometry = FrameGeometryBase.ToGeometry(new DiamondFrameGeometry(tickRect));
 					break;
 				case TickMarkType.Ellipse:
 					geometry = new EllipseGeometry(tickRect);

@@ -6,10 +6,8 @@ namespace QuaneniaSoftware.Windows.Controls.Gauge.Primitives {
     using System.Windows.Automation.Peers;
     using System.Windows.Controls;
     using System.Windows.Media;
-    using QuaneniaSoftware.Windows.Automation.Peers;
     using QuaneniaSoftware.Windows.Controls.Gauge.Automation.Peers;
     using QuaneniaSoftware.Windows.Data;
-    using QuaneniaSoftware.Windows.Markup;
 
     /// <summary>
     /// Represents the base class a pointer.

@@ -40,7 +40,7 @@ namespace QuaneniaSoftware.Windows.Controls.Gauge.Primitives {
 		/// </summary>
 		static ScaleBase() {
 			BackgroundProperty = GaugeBase.BackgroundProperty.AddOwner(typeof(ScaleBase), new FrameworkPropertyMetadata(Brushes.DarkGray, FrameworkPropertyMetadataOptions.AffectsRender | FrameworkPropertyMetadataOptions.SubPropertiesDoNotAffectRender));
-			BarExtentProperty = DependencyProperty.RegisterAttached("BarExtent", typeof(Unit), typeof(CircularScale), new FrameworkPropertyMetadata(Unit.Percentage(90d), FrameworkPropertyMetadataOptions.AffectsArrange | FrameworkPropertyMetadataOptions.AffectsRender | FrameworkPropertyMetadataOptions.Inherits), new ValidateValueCallback(Unit.ValidateIsPositive));
+			BarExtentProperty = DependencyProperty.RegisterAttached("BarExtent", typeof(Unit), typeof(ScaleBase), new FrameworkPropertyMetadata(Unit.Percentage(90d), FrameworkPropertyMetadataOptions.AffectsArrange | FrameworkPropertyMetadataOptions.AffectsRender | FrameworkPropertyMetadataOptions.Inherits), new ValidateValueCallback(Unit.ValidateIsPositive));
 			BorderBrushProperty = Control.BorderBrushProperty.AddOwner(typeof(ScaleBase), new FrameworkPropertyMetadata(Brushes.Black, FrameworkPropertyMetadataOptions.AffectsRender | FrameworkPropertyMetadataOptions.SubPropertiesDoNotAffectRender));
 			BorderDashStyleProperty = DependencyProperty.Register("BorderDashStyle", typeof(DashStyle), typeof(ScaleBase), new FrameworkPropertyMetadata(DashStyles.Solid, FrameworkPropertyMetadataOptions.AffectsRender));
 			BorderWidthProperty = DependencyProperty.Register("BorderWidth", typeof(double), typeof(ScaleBase), new FrameworkPropertyMetadata(0d, FrameworkPropertyMetadataOptions.AffectsRender), new ValidateValueCallback(ValidationHelper.ValidateDoubleIsPositive));

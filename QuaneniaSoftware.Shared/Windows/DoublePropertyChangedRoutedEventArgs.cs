@@ -1,0 +1,28 @@
+using System;
+using System.Windows;
+
+namespace QuaneniaSoftware.Windows
+{
+    /// <summary>
+    /// The data of a routed event raised when a <see cref="double"/> property changes; handlers
+    /// are <see cref="EventHandler{T}"/> of this type.
+    /// </summary>
+    public class DoublePropertyChangedRoutedEventArgs : RoutedEventArgs
+    {
+        public DoublePropertyChangedRoutedEventArgs(RoutedEvent routedEvent, double oldValue, double newValue)
+            : base(routedEvent)
+        {
+            this.OldValue = oldValue;
+            this.NewValue = newValue;
+        }
+
+        public double OldValue { get; private set; }
+
+        public double NewValue { get; private set; }
+
+        protected override void InvokeEventHandler(Delegate genericHandler, object genericTarget)
+        {
+            ((EventHandler<DoublePropertyChangedRoutedEventArgs>)genericHandler)(genericTarget, this);
+        }
+    }
+}
