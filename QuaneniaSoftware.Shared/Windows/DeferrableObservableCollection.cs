@@ -1,3 +1,4 @@
+using System;
 using System.Collections.Generic;
 using System.Collections.ObjectModel;
 using System.Collections.Specialized;
@@ -49,7 +50,7 @@ namespace QuaneniaSoftware.Windows {
 		/// </summary>
 		public void EndUpdate() {
 			if (this.updateCount == 0)
-				throw new System.InvalidOperationException("EndUpdate was called without a matching BeginUpdate.");
+				throw new InvalidOperationException("EndUpdate was called without a matching BeginUpdate.");
 			this.updateCount--;
 			if ((this.updateCount == 0) && this.hasPendingChanges) {
 				this.hasPendingChanges = false;

@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Windows;
 using System.Windows.Input;
 using System.Windows.Media;
@@ -51,7 +52,7 @@ namespace QuaneniaSoftware.Windows.Media {
 				throw new ArgumentNullException("type");
 			if (!IsVisual(element))
 				return null;
-			System.Collections.Generic.Queue<DependencyObject> queue = new System.Collections.Generic.Queue<DependencyObject>();
+			Queue<DependencyObject> queue = new Queue<DependencyObject>();
 			queue.Enqueue(element);
 			while (queue.Count > 0) {
 				DependencyObject current = queue.Dequeue();
