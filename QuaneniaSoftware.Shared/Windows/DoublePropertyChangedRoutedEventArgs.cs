@@ -7,18 +7,12 @@ namespace QuaneniaSoftware.Windows
     /// The data of a routed event raised when a <see cref="double"/> property changes; handlers
     /// are <see cref="EventHandler{T}"/> of this type.
     /// </summary>
-    public class DoublePropertyChangedRoutedEventArgs : RoutedEventArgs
+    public class DoublePropertyChangedRoutedEventArgs : PropertyChangedRoutedEventArgs<double>
     {
         public DoublePropertyChangedRoutedEventArgs(RoutedEvent routedEvent, double oldValue, double newValue)
-            : base(routedEvent)
+            : base(routedEvent, oldValue, newValue)
         {
-            this.OldValue = oldValue;
-            this.NewValue = newValue;
         }
-
-        public double OldValue { get; private set; }
-
-        public double NewValue { get; private set; }
 
         protected override void InvokeEventHandler(Delegate genericHandler, object genericTarget)
         {
