@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Collections.ObjectModel;
-using System.Reflection;
 using System.Windows;
 
 namespace QuaneniaSoftware.Windows.Themes {
@@ -30,7 +29,6 @@ namespace QuaneniaSoftware.Windows.Themes {
 		private static readonly Dictionary<string, Dictionary<string, Type>> registeredTypes = new Dictionary<string, Dictionary<string, Type>>(StringComparer.Ordinal);
 		private static readonly Dictionary<Type, ResourceDictionary> dictionaries = new Dictionary<Type, ResourceDictionary>();
 		private static readonly HashSet<ResourceDictionary> managedDictionaries = new HashSet<ResourceDictionary>();
-		private static readonly HashSet<Assembly> searchedAssemblies = new HashSet<Assembly>();
 		private static string currentTheme;
 
 		/// <summary>
@@ -108,7 +106,6 @@ namespace QuaneniaSoftware.Windows.Themes {
 			if ((themeName == null) || (themeName == DefaultName))
 				return result;
 
-			RunAssemblyRegistrars();
 			lock (syncRoot) {
 				Dictionary<string, Type> groups;
 				if (!registeredTypes.TryGetValue(themeName, out groups))
@@ -145,34 +142,6 @@ namespace QuaneniaSoftware.Windows.Themes {
 				element.ClearValue(HasThemeDictionariesProperty);
 			else
 				element.SetValue(HasThemeDictionariesProperty, true);
-		}
-
-		/// <summary>
-		/// Runs, once for each loaded assembly that uses this library, the concrete
-		/// <see cref="AssemblyThemedResourceDictionaryRegistrar"/> types it holds.
-		/// </summary>
-		private static void RunAssemblyRegistrars() {
-			string libraryName = typeof(ThemeManager).Assembly.GetName().Name;
-			foreach (Assembly assembly in AppDomain.CurrentDomain.GetAssemblies()) {
-				lock (syncRoot) {
-					if (!searchedAssemblies.Add(assembly))
-						continue;
-				}
-				if (assembly.IsDynamic || !Array.Exists(assembly.GetReferencedAssemblies(), name => name.Name == libraryName))
-					continue;
-
-				Type[] types;
-				try {
-					types = assembly.GetTypes();
-				}
-				catch (ReflectionTypeLoadException ex) {
-					types = ex.Types;
-				}
-				foreach (Type type in types) {
-					if ((type != null) && !type.IsAbstract && typeof(AssemblyThemedResourceDictionaryRegistrar).IsAssignableFrom(type) && (type.GetConstructor(Type.EmptyTypes) != null))
-						((AssemblyThemedResourceDictionaryRegistrar)Activator.CreateInstance(type)).Register();
-				}
-			}
 		}
 	}
 }
