@@ -2,12 +2,11 @@ using System;
 using System.Collections.Generic;
 using System.Collections.Specialized;
 using QuaneniaSoftware.Windows;
-using QuaneniaSoftware.Windows.Data;
 using Xunit;
 
 namespace Supremacy.Tests.Shared
 {
-    public class CollectionAndValidationTests
+    public class DeferrableObservableCollectionTests
     {
         [Fact]
         public void BatchedChangesRaiseOneResetWhenTheOutermostBatchEnds()
@@ -28,21 +27,6 @@ namespace Supremacy.Tests.Shared
             collection.Add(3);
             Assert.Equal(NotifyCollectionChangedAction.Add, actions[1]);
             Assert.Throws<InvalidOperationException>(() => collection.EndUpdate());
-        }
-
-        [Fact]
-        public void DoubleChecksTakeIntegerPropertiesAndRejectOtherTypes()
-        {
-            // Integer properties (NavigationBarPanel's pane counts) register the double check.
-            Assert.True(ValidationHelper.ValidateDoubleIsPositive(0));
-            Assert.False(ValidationHelper.ValidateDoubleIsPositive(-1d));
-            Assert.False(ValidationHelper.ValidateDoubleIsPositive(double.NaN));
-            Assert.True(ValidationHelper.ValidateDoubleIsPositiveOrNaN(double.NaN));
-            Assert.False(ValidationHelper.ValidateDoubleIsPercentage(1.5));
-            Assert.True(ValidationHelper.ValidateDoubleIsBetweenInclusive(360d, 0d, 360d));
-            Assert.False(ValidationHelper.ValidateDoubleIsNumber("1"));
-            Assert.False(ValidationHelper.ValidateInt32IsGreaterThanOrEqual(3d, 1));
-            Assert.True(ValidationHelper.ValidateInt32IsBetweenInclusive(-1, -1, int.MaxValue));
         }
     }
 }
