@@ -20,6 +20,11 @@ public static class Module
         return string.Empty;
     }
 
+    public static string ___(string text)
+    {
+        return text;
+    }
+
     public static string Decode(string text, int seed)
     {
         return text;
