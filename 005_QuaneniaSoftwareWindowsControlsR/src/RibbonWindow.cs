@@ -21,6 +21,8 @@ namespace QuaneniaSoftware.Windows.Controls.Ribbon {
     using QuaneniaSoftware.Windows.Controls.Ribbon.Themes;
     using QuaneniaSoftware.Windows.Media;
     using QuaneniaSoftware.Windows.Themes;
+    using static global::Module;
+    using StackPanel = System.Windows.Controls.StackPanel;
 
     ///<summary>
     ///Represents a window that provides comprehensive support for the Windows Ribbon user 
@@ -260,7 +262,7 @@ namespace QuaneniaSoftware.Windows.Controls.Ribbon {
             // -- Get values --
             double leftOffset = isRibbonCollapsed ? 20 : (isApplicationButtonVisible ? 44 : 0);
             double actualWidthAvailable = Math.Max(0, actualWidth - 8);
-            double titleBarButtonsWidth = RibbonMeasurements.GetTitleBarButtonsWidth(IsGlassActive, this.ResizeMode);
+            double titleBarButtonsWidth = RibbonMeasurements.GetWindowCaptionHeight(IsGlassActive, this.ResizeMode);
             double titleBarTextWidth = this.TitleBarText.IdealSize.Width;
 
             if (this.ApplicationIcon != null) {

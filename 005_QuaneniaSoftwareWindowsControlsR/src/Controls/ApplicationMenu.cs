@@ -45,7 +45,7 @@ namespace QuaneniaSoftware.Windows.Controls.Ribbon.Controls
 		{
 			Control.IsTabStopProperty.OverrideMetadata(typeof(ApplicationMenu), new FrameworkPropertyMetadata(false));
 			FrameworkElement.DefaultStyleKeyProperty.OverrideMetadata(typeof(ApplicationMenu), new FrameworkPropertyMetadata(typeof(ApplicationMenu)));
-			ItemsControlBase.KeyTipAccessTextProperty.OverrideMetadata(typeof(ApplicationMenu), new FrameworkPropertyMetadata("AM", null, new CoerceValueCallback(UI.KeyTipService.CoerceKeyTipAccessText)));
+			ItemsControlBase.KeyTipAccessTextProperty.OverrideMetadata(typeof(ApplicationMenu), new FrameworkPropertyMetadata("AM", null, new CoerceValueCallback(UI.KeyTipService.CoerceKeyTipAccessTextCallback)));
 			UI.KeyTipService.IsKeyTipScopeProperty.OverrideMetadata(typeof(ApplicationMenu), new FrameworkPropertyMetadata(true));
 			UIElement.FocusableProperty.OverrideMetadata(typeof(ApplicationMenu), new FrameworkPropertyMetadata(false));
 		}

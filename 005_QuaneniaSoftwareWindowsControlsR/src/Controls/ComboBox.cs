@@ -148,7 +148,7 @@ namespace QuaneniaSoftware.Windows.Controls.Ribbon.Controls {
 			}
 
 			// Update the command
-			RibbonCommand.UpdateCommand(this);
+			RibbonCommand.InternalExecute(this);
 		}
 
         /// <summary>Updates the command parameter with the latest info.</summary>
@@ -353,7 +353,7 @@ namespace QuaneniaSoftware.Windows.Controls.Ribbon.Controls {
         protected override void UpdateCanExecute() {
             // Update the enabled state from the command
             if (this.Command != null)
-                this.IsEnabled = RibbonCommand.CanExecuteCommand(this);
+                this.IsEnabled = RibbonCommand.InternalCanExecute(this);
 
             // If the combo box has focus, don't change its value while updating the command
             if (this.IsKeyboardFocusWithin)

@@ -8,17 +8,14 @@ using System.Windows.Automation;
 using System.Diagnostics.CodeAnalysis;
 using System.Windows.Markup;
 using QuaneniaSoftware.Windows.Controls.Ribbon.Input;
-using QuaneniaSoftware.Windows.Controls.Utility.PropertyGridUI;
 using QuaneniaSoftware.Windows.Controls.Ribbon.Automation.Peers;
 using QuaneniaSoftware.Windows.Controls.Ribbon.UI;
 using QuaneniaSoftware.Windows.Controls.Ribbon.Controls.Primitives;
 using QuaneniaSoftware.Windows;
-using QuaneniaSoftware.WpfPresentation;
 using QuaneniaSoftware.Utility;
 using QuaneniaSoftware.Products.Ribbon;
 
 using QuaneniaSoftware.Windows.Input;
-using StackPanel = QuaneniaSoftware.Windows.Controls.Ribbon.Controls.Primitives.StackPanel;
 using DoubleValueCommandParameter = QuaneniaSoftware.Windows.Controls.Ribbon.Input.DoubleValueCommandParameter;
 
 namespace QuaneniaSoftware.Windows.Controls.Ribbon.Controls {

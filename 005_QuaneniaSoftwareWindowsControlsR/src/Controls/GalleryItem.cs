@@ -108,7 +108,7 @@ namespace QuaneniaSoftware.Windows.Controls.Ribbon.Controls
 				GalleryBase gallery = item.Gallery;
 				if (gallery != null)
 				{
-					gallery.ExecuteGalleryItem(item, ExecuteReason.Unknown);
+					gallery.CommitChanges(item, ExecuteReason.Unknown);
 					e.Handled = true;
 				}
 			}
@@ -218,7 +218,7 @@ namespace QuaneniaSoftware.Windows.Controls.Ribbon.Controls
 
 			GalleryBase gallery = this.Gallery;
 			if (gallery != null)
-				gallery.SelectGalleryItem(this);
+				gallery.PrepareItem(this);
 
 			Rect rect = new Rect(new Point(0, 0), this.RenderSize);
 			bool result = rect.Contains(e.GetPosition(this));

@@ -226,11 +226,11 @@ namespace QuaneniaSoftware.Windows.Controls.Ribbon.Controls {
 
                     if (isCollapsed)
                     {
-                        offsetPoint.Y = KeyTipService.GetGroupDialogLauncherKeyTipOffsetY(targetBounds, availableSize, true, 'D');
+                        offsetPoint.Y = KeyTipService.GetKeyTipTop(targetBounds, availableSize, true, 'D');
                        
                     }
                     else {
-                        offsetPoint.Y = KeyTipService.GetGroupDialogLauncherKeyTipOffsetY(targetBounds, availableSize, false, 'D');
+                        offsetPoint.Y = KeyTipService.GetKeyTipTop(targetBounds, availableSize, false, 'D');
                     }
 				}
 			}
@@ -245,7 +245,7 @@ namespace QuaneniaSoftware.Windows.Controls.Ribbon.Controls {
 			// Sort the variants in a new collection
 			GroupVariant[] sortedVariants = new GroupVariant[this.groupVariants.Count];
 			this.groupVariants.CopyTo(sortedVariants, 0);
-			Array.Sort(sortedVariants, new GroupVariant.PriorityComparer());
+			Array.Sort(sortedVariants, new GroupVariant.PriorityComparerImpl());
 
 			GroupVariant result = new GroupVariant();
 			foreach (GroupVariant variant in sortedVariants) {
@@ -283,7 +283,7 @@ namespace QuaneniaSoftware.Windows.Controls.Ribbon.Controls {
 			// Notify presenter group is invalidated
 			GroupPresenter groupPresenter = ItemsControl.ItemsControlFromItemContainer(this) as GroupPresenter;
 			if (groupPresenter != null)
-				groupPresenter.OnGroupInvalidated(invalidateVariants);
+				groupPresenter.InvalidateVariantSizes(invalidateVariants);
 
 		}
 

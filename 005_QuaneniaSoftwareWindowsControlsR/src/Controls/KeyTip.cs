@@ -6,7 +6,6 @@ using System.Diagnostics.CodeAnalysis;
 using QuaneniaSoftware.Products.Ribbon;
 using QuaneniaSoftware.Windows.Controls.Ribbon.UI;
 
-using RibbonDock = QuaneniaSoftware.Windows.Controls.Ribbon.Controls.RibbonDock;
 
 namespace QuaneniaSoftware.Windows.Controls.Ribbon.Controls {
 	/// <summary>

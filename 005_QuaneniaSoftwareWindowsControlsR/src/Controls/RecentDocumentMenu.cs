@@ -7,16 +7,13 @@ using System.Windows.Controls.Primitives;
 using System.Windows.Automation;
 using System.Diagnostics.CodeAnalysis;
 using System.Windows.Markup;
-using QuaneniaSoftware.Windows.Controls.Utility.PropertyGridUI;
 using QuaneniaSoftware.Windows.Controls.Ribbon.Automation.Peers;
 using QuaneniaSoftware.Windows.Controls.Ribbon.Input;
 using QuaneniaSoftware.Windows.Controls.Ribbon.UI;
 using QuaneniaSoftware.Windows.Controls.Ribbon.Controls.Primitives;
 using QuaneniaSoftware.Windows;
-using QuaneniaSoftware.WpfPresentation;
 using QuaneniaSoftware.Utility;
 using QuaneniaSoftware.Products.Ribbon;
-using QuaneniaSoftware.Windows.DocumentManagement.Design;
 using QuaneniaSoftware.Windows.DocumentManagement;
 
 using QuaneniaSoftware.Windows.Input;

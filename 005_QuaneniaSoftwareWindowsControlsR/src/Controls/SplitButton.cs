@@ -12,11 +12,9 @@ using System.Windows.Resources;
 using QuaneniaSoftware.Products.Ribbon;
 using QuaneniaSoftware.Windows.Controls.Ribbon.Automation.Peers;
 using QuaneniaSoftware.Windows.Controls.Ribbon.Controls.Primitives;
-using QuaneniaSoftware.Windows.Controls.Ribbon.Globalization;
 using QuaneniaSoftware.Windows.Controls.Ribbon.Input;
 using QuaneniaSoftware.Windows.Controls.Ribbon.Themes;
 using QuaneniaSoftware.Windows.Controls.Ribbon.UI;
-using QuaneniaSoftware.Windows.Controls.Ribbon.Utility;
 
 #pragma warning disable 0108
 
@@ -338,7 +336,7 @@ namespace QuaneniaSoftware.Windows.Controls.Ribbon.Controls
 			{
 				if (PopupButtonBase.IsPopupOpenProperty == e.Property)
 				{
-					ribbonControlAutomationPeer.RaiseExpandCollapseAutomationEvent((bool)e.OldValue, (bool)e.NewValue);
+					ribbonControlAutomationPeer.RaiseExpandCollapsePropertyChangedEvent((bool)e.OldValue, (bool)e.NewValue);
 				}
 			}
 		}

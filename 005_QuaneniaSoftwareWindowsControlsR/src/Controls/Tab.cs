@@ -189,7 +189,7 @@ namespace QuaneniaSoftware.Windows.Controls.Ribbon.Controls {
 					this.CollapseGroupsToPopup();
 					var ribbon = (Ribbon)VisualTreeHelperExtended.GetAncestor(this, typeof(Ribbon));
 					if (ribbon != null)
-						KeyTipService.Current.AccessKeyPressed(ribbon, this);
+						KeyTipService.Current.ShowKeyTips(ribbon, this);
 				}
 			}
 			else

@@ -117,7 +117,7 @@ namespace QuaneniaSoftware.Windows.Controls.Ribbon.Controls {
 		/// </summary>
 		protected override void UpdateCanExecute() {
 			if (this.Command != null)
-				this.IsEnabled = RibbonCommand.CanExecute(this);
+				this.IsEnabled = RibbonCommand.InternalCanExecute(this);
 
 			IValueCommandParameter commandParameter = CommandParameter as IValueCommandParameter;
 			if ((commandParameter != null) && (commandParameter.Handled)) {

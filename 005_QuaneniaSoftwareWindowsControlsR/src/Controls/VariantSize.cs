@@ -16,6 +16,8 @@ namespace QuaneniaSoftware.Windows.Controls.Ribbon.Controls
 		/// <summary>Medium variant.</summary>
 		Medium,
 		/// <summary>Large variant.</summary>
-		Large
+		Large,
+		/// <summary>The size is chosen automatically; treated as <see cref="Large"/> where one size is needed.</summary>
+		Automatic
 	}
 }

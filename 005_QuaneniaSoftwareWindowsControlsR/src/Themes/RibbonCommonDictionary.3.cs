@@ -3,6 +3,60 @@ namespace QuaneniaSoftware.Windows.Controls.Ribbon.Themes {
     /// Represents a dictionary that contains common resources.
     /// </summary>
     public abstract partial class RibbonCommonDictionary : RibbonBaseDictionary {
+        private static System.Windows.ComponentResourceKey groupCollapsedImageBorderBrushKey;
+        private static System.Windows.ComponentResourceKey groupCollapsedImageLabelBackgroundBrushKey;
+        private static System.Windows.ComponentResourceKey groupLabelBackgroundNormalBrushKey;
+        private static System.Windows.ComponentResourceKey groupLabelBackgroundHoverBrushKey;
+        private static System.Windows.ComponentResourceKey groupLabelForegroundBrushKey;
+        private static System.Windows.ComponentResourceKey groupLabelDialogLauncherGlyph1BrushKey;
+        private static System.Windows.ComponentResourceKey groupLabelDialogLauncherGlyph2BrushKey;
+        private static System.Windows.ComponentResourceKey keyTipBorderBrushKey;
+        private static System.Windows.ComponentResourceKey keyTipBackgroundBrushKey;
+        private static System.Windows.ComponentResourceKey keyTipForegroundBrushKey;
+        private static System.Windows.ComponentResourceKey menuItemForegroundBrushKey;
+        private static System.Windows.ComponentResourceKey menuItemForegroundDisabledBrushKey;
+        private static System.Windows.ComponentResourceKey menuItemIconColumnBackgroundBrushKey;
+        private static System.Windows.ComponentResourceKey menuSeparatorDarkBrushKey;
+        private static System.Windows.ComponentResourceKey menuSeparatorLightBrushKey;
+        private static System.Windows.ComponentResourceKey menuLabeledSeparatorBackgroundBrushKey;
+        private static System.Windows.ComponentResourceKey menuItemCheckBorderBrushKey;
+        private static System.Windows.ComponentResourceKey menuItemCheckBackgroundBrushKey;
+        private static System.Windows.ComponentResourceKey monthCalendarTitleBackgroundBrushKey;
+        private static System.Windows.ComponentResourceKey monthCalendarGlyphBrushKey;
+        private static System.Windows.ComponentResourceKey monthCalendarBorderBrushKey;
+        private static System.Windows.ComponentResourceKey monthCalendarSelectionBackgroundBrushKey;
+        private static System.Windows.ComponentResourceKey qatAboveBorderActiveBrushKey;
+        private static System.Windows.ComponentResourceKey qatAboveBorderHighlightActiveBrushKey;
+        private static System.Windows.ComponentResourceKey qatAboveBackgroundActiveBrushKey;
+        private static System.Windows.ComponentResourceKey qatAboveBorderInactiveBrushKey;
+        private static System.Windows.ComponentResourceKey qatAboveBorderHighlightInactiveBrushKey;
+        private static System.Windows.ComponentResourceKey qatAboveBackgroundInactiveBrushKey;
+        private static System.Windows.ComponentResourceKey qatBelowOuterBorderBrushKey;
+        private static System.Windows.ComponentResourceKey qatBelowInnerBorderBrushKey;
+        private static System.Windows.ComponentResourceKey qatBelowBackgroundBrushKey;
+        private static System.Windows.ComponentResourceKey qatOverflowPopupBorderBrushKey;
+        private static System.Windows.ComponentResourceKey qatOverflowPopupBackgroundBrushKey;
+        private static System.Windows.ComponentResourceKey ribbonControlLabelForegroundBrushKey;
+        private static System.Windows.ComponentResourceKey ribbonControlLabelForegroundDisabledBrushKey;
+        private static System.Windows.ComponentResourceKey ribbonControlDropDownArrowBrushKey;
+        private static System.Windows.ComponentResourceKey ribbonControlRightArrowBrushKey;
+        private static System.Windows.ComponentResourceKey screenTipBorderBrushKey;
+        private static System.Windows.ComponentResourceKey screenTipBackgroundBrushKey;
+        private static System.Windows.ComponentResourceKey screenTipForegroundBrushKey;
+        private static System.Windows.ComponentResourceKey scrollBarTrackBorderAlternateBrushKey;
+        private static System.Windows.ComponentResourceKey scrollBarTrackHorizontalBackgroundAlternateBrushKey;
+        private static System.Windows.ComponentResourceKey scrollBarTrackVerticalBackgroundAlternateBrushKey;
+        private static System.Windows.ComponentResourceKey scrollBarThumbDecorationDarkBrushKey;
+        private static System.Windows.ComponentResourceKey scrollBarThumbDecorationLightBrushKey;
+        private static System.Windows.ComponentResourceKey scrollBarButtonHorizontalForegroundBrushKey;
+        private static System.Windows.ComponentResourceKey scrollBarButtonVerticalForegroundBrushKey;
+        private static System.Windows.ComponentResourceKey scrollBarButtonHorizontalForegroundAlternateBrushKey;
+        private static System.Windows.ComponentResourceKey scrollBarButtonVerticalForegroundAlternateBrushKey;
+        private static System.Windows.ComponentResourceKey scrollBarButtonOuterBorderNormalBrushKey;
+        private static System.Windows.ComponentResourceKey scrollBarButtonInnerBorderNormalBrushKey;
+        private static System.Windows.ComponentResourceKey scrollBarButtonHorizontalBackgroundNormalBrushKey;
+        private static System.Windows.ComponentResourceKey scrollBarButtonVerticalBackgroundNormalBrushKey;
+        private static System.Windows.ComponentResourceKey scrollBarButtonOuterBorderHoverBrushKey;
 
         /// <summary>Gets the group collapsed image border brush resource key.</summary>
         public static System.Windows.ResourceKey GroupCollapsedImageBorderBrushKey {

@@ -1,6 +1,60 @@
 namespace QuaneniaSoftware.Windows.Controls.Ribbon.Themes {
 
 	public abstract partial class RibbonCommonDictionary : RibbonBaseDictionary {
+		private static System.Windows.ComponentResourceKey _scrollBarButtonInnerBorderHoverBrushKey;
+		private static System.Windows.ComponentResourceKey _scrollBarButtonHorizontalBackgroundHoverBrushKey;
+		private static System.Windows.ComponentResourceKey _scrollBarButtonVerticalBackgroundHoverBrushKey;
+		private static System.Windows.ComponentResourceKey _scrollBarButtonOuterBorderPressedBrushKey;
+		private static System.Windows.ComponentResourceKey _scrollBarButtonInnerBorderPressedBrushKey;
+		private static System.Windows.ComponentResourceKey _scrollBarButtonHorizontalBackgroundPressedBrushKey;
+		private static System.Windows.ComponentResourceKey _scrollBarButtonVerticalBackgroundPressedBrushKey;
+		private static System.Windows.ComponentResourceKey _separatorDarkBrushKey;
+		private static System.Windows.ComponentResourceKey _separatorLightBrushKey;
+		private static System.Windows.ComponentResourceKey _statusBarSliderBorderBrushKey;
+		private static System.Windows.ComponentResourceKey _statusBarSliderTrackDarkBrushKey;
+		private static System.Windows.ComponentResourceKey _statusBarSliderTrackLightBrushKey;
+		private static System.Windows.ComponentResourceKey _statusBarSliderButtonBackgroundNormalBrushKey;
+		private static System.Windows.ComponentResourceKey _statusBarSliderButtonGlyphBrushKey;
+		private static System.Windows.ComponentResourceKey _statusBarSliderButtonOuterBackgroundNormalBrushKey;
+		private static System.Windows.ComponentResourceKey _statusBarSliderButtonInnerBackgroundNormalBrushKey;
+		private static System.Windows.ComponentResourceKey _statusBarBorderBrushKey;
+		private static System.Windows.ComponentResourceKey _statusBarItemBackgroundBrushKey;
+		private static System.Windows.ComponentResourceKey _statusBarItemBackgroundAlternateBrushKey;
+		private static System.Windows.ComponentResourceKey _statusBarResizeGripDarkBrushKey;
+		private static System.Windows.ComponentResourceKey _statusBarResizeGripLightBrushKey;
+		private static System.Windows.ComponentResourceKey _tabOuterBorderSelectedBrushKey;
+		private static System.Windows.ComponentResourceKey _tabInnerBorderSelectedBrushKey;
+		private static System.Windows.ComponentResourceKey _tabBackgroundSelectedBrushKey;
+		private static System.Windows.ComponentResourceKey _tabBackgroundSelectedBottomBrushKey;
+		private static System.Windows.ComponentResourceKey _tabForegroundSelectedBrushKey;
+		private static System.Windows.ComponentResourceKey _tabOuterBorderHoverBrushKey;
+		private static System.Windows.ComponentResourceKey _tabBorderHighlightHoverBrushKey;
+		private static System.Windows.ComponentResourceKey _tabBackgroundHoverBrushKey;
+		private static System.Windows.ComponentResourceKey _tabBackgroundHighlightHoverBrushKey;
+		private static System.Windows.ComponentResourceKey _tabBackgroundHighlightAlternateHoverBrushKey;
+		private static System.Windows.ComponentResourceKey _tabForegroundHoverBrushKey;
+		private static System.Windows.ComponentResourceKey _tabOuterBorderHoverSelectedBrushKey;
+		private static System.Windows.ComponentResourceKey _tabInnerBorderHoverSelectedBrushKey;
+		private static System.Windows.ComponentResourceKey _tabBorderHighlightHoverSelectedBrushKey;
+		private static System.Windows.ComponentResourceKey _tabOuterBorderFocusedBrushKey;
+		private static System.Windows.ComponentResourceKey _tabInnerBorderFocusedBrushKey;
+		private static System.Windows.ComponentResourceKey _tabBackgroundFocusedBrushKey;
+		private static System.Windows.ComponentResourceKey _tabBackgroundFocusedBottomBrushKey;
+		private static System.Windows.ComponentResourceKey _tabSeparatorBrushKey;
+		private static System.Windows.ComponentResourceKey _tabContentOuterBorderBrushKey;
+		private static System.Windows.ComponentResourceKey _tabContentInnerBorderBrushKey;
+		private static System.Windows.ComponentResourceKey _tabContentBackgroundBrushKey;
+		private static System.Windows.ComponentResourceKey _windowBorderActiveBrushKey;
+		private static System.Windows.ComponentResourceKey _windowInnerTopBorderActiveBrushKey;
+		private static System.Windows.ComponentResourceKey _windowInnerLeftBorderActiveBrushKey;
+		private static System.Windows.ComponentResourceKey _windowInnerRightBorderActiveBrushKey;
+		private static System.Windows.ComponentResourceKey _windowInnerBottomBorderActiveBrushKey;
+		private static System.Windows.ComponentResourceKey _windowBorderInactiveBrushKey;
+		private static System.Windows.ComponentResourceKey _windowInnerTopBorderInactiveBrushKey;
+		private static System.Windows.ComponentResourceKey _windowInnerLeftBorderInactiveBrushKey;
+		private static System.Windows.ComponentResourceKey _windowInnerRightBorderInactiveBrushKey;
+		private static System.Windows.ComponentResourceKey _windowInnerBottomBorderInactiveBrushKey;
+		private static System.Windows.ComponentResourceKey _windowTitleBarBackgroundActiveBrushKey;
 
 		/// <summary>
 		/// Gets the resource key for the scroll bar button inner border hover brush element.

@@ -10,6 +10,51 @@ namespace QuaneniaSoftware.Windows.Controls.Ribbon.Themes {
     /// a <see cref="T:QuaneniaSoftware.Windows.Controls.Ribbon.Themes.RibbonThemeDictionary"/>.
     /// </summary>
     public abstract partial class RibbonCommonDictionary : RibbonBaseDictionary {
+        private static System.Windows.ComponentResourceKey windowTitleBarInnerBorderActiveBrushKey;
+        private static System.Windows.ComponentResourceKey windowTitleBarDocumentNameForegroundActiveBrushKey;
+        private static System.Windows.ComponentResourceKey windowTitleBarApplicationNameForegroundActiveBrushKey;
+        private static System.Windows.ComponentResourceKey windowTitleBarForegroundShadowActiveBrushKey;
+        private static System.Windows.ComponentResourceKey windowTitleBarBackgroundInactiveBrushKey;
+        private static System.Windows.ComponentResourceKey windowTitleBarInnerBorderInactiveBrushKey;
+        private static System.Windows.ComponentResourceKey windowTitleBarDocumentNameForegroundInactiveBrushKey;
+        private static System.Windows.ComponentResourceKey windowTitleBarApplicationNameForegroundInactiveBrushKey;
+        private static System.Windows.ComponentResourceKey windowTitleBarButtonOuterBorderActiveDisabledBrushKey;
+        private static System.Windows.ComponentResourceKey windowTitleBarButtonInnerBorderActiveDisabledBrushKey;
+        private static System.Windows.ComponentResourceKey windowTitleBarButtonBackgroundActiveDisabledBrushKey;
+        private static System.Windows.ComponentResourceKey windowTitleBarButtonForegroundActiveDisabledBrushKey;
+        private static System.Windows.ComponentResourceKey windowTitleBarButtonOuterBorderActiveHoverBrushKey;
+        private static System.Windows.ComponentResourceKey windowTitleBarButtonInnerBorderActiveHoverBrushKey;
+        private static System.Windows.ComponentResourceKey windowTitleBarButtonBackgroundActiveHoverBrushKey;
+        private static System.Windows.ComponentResourceKey windowTitleBarButtonBackgroundActiveHoverHighlightBrushKey;
+        private static System.Windows.ComponentResourceKey windowTitleBarButtonForegroundActiveHoverBrushKey;
+        private static System.Windows.ComponentResourceKey windowTitleBarButtonOuterBorderActiveNormalBrushKey;
+        private static System.Windows.ComponentResourceKey windowTitleBarButtonInnerBorderActiveNormalBrushKey;
+        private static System.Windows.ComponentResourceKey windowTitleBarButtonBackgroundActiveNormalBrushKey;
+        private static System.Windows.ComponentResourceKey windowTitleBarButtonForegroundActiveNormalBrushKey;
+        private static System.Windows.ComponentResourceKey windowTitleBarButtonOuterBorderActivePressedBrushKey;
+        private static System.Windows.ComponentResourceKey windowTitleBarButtonInnerBorderActivePressedBrushKey;
+        private static System.Windows.ComponentResourceKey windowTitleBarButtonBackgroundActivePressedBrushKey;
+        private static System.Windows.ComponentResourceKey windowTitleBarButtonBackgroundActivePressedHighlightBrushKey;
+        private static System.Windows.ComponentResourceKey windowTitleBarButtonForegroundActivePressedBrushKey;
+        private static System.Windows.ComponentResourceKey windowTitleBarButtonOuterBorderInactiveDisabledBrushKey;
+        private static System.Windows.ComponentResourceKey windowTitleBarButtonInnerBorderInactiveDisabledBrushKey;
+        private static System.Windows.ComponentResourceKey windowTitleBarButtonBackgroundInactiveDisabledBrushKey;
+        private static System.Windows.ComponentResourceKey windowTitleBarButtonForegroundInactiveDisabledBrushKey;
+        private static System.Windows.ComponentResourceKey windowTitleBarButtonOuterBorderInactiveHoverBrushKey;
+        private static System.Windows.ComponentResourceKey windowTitleBarButtonInnerBorderInactiveHoverBrushKey;
+        private static System.Windows.ComponentResourceKey windowTitleBarButtonBackgroundInactiveHoverBrushKey;
+        private static System.Windows.ComponentResourceKey windowTitleBarButtonBackgroundInactiveHoverHighlightBrushKey;
+        private static System.Windows.ComponentResourceKey windowTitleBarButtonForegroundInactiveHoverBrushKey;
+        private static System.Windows.ComponentResourceKey windowTitleBarButtonOuterBorderInactiveNormalBrushKey;
+        private static System.Windows.ComponentResourceKey windowTitleBarButtonInnerBorderInactiveNormalBrushKey;
+        private static System.Windows.ComponentResourceKey windowTitleBarButtonBackgroundInactiveNormalBrushKey;
+        private static System.Windows.ComponentResourceKey windowTitleBarButtonForegroundInactiveNormalBrushKey;
+        private static System.Windows.ComponentResourceKey windowTitleBarButtonOuterBorderActiveDisabledAlternateBrushKey;
+        private static System.Windows.ComponentResourceKey windowTitleBarButtonInnerBorderActiveDisabledAlternateBrushKey;
+        private static System.Windows.ComponentResourceKey windowTitleBarButtonBackgroundActiveDisabledAlternateBrushKey;
+        private static System.Windows.ComponentResourceKey windowTitleBarButtonForegroundActiveDisabledAlternateBrushKey;
+        private static System.Windows.ComponentResourceKey windowTitleBarButtonOuterBorderActiveHoverAlternateBrushKey;
+        private static System.Windows.ComponentResourceKey windowTitleBarButtonInnerBorderActiveHoverAlternateBrushKey;
         /// <summary>Returns the <see cref="T:System.Windows.ResourceKey"/> for the keyed <see cref="T:System.Windows.Media.Brush"/> used for a window title bar inner border color when the window is active.</summary>
         public static ResourceKey WindowTitleBarInnerBorderActiveBrushKey {
             get {

@@ -10,6 +10,52 @@ namespace QuaneniaSoftware.Windows.Controls.Ribbon.Themes {
 	/// Represents a combination of properties of a resource dictionary and other types.
 	/// </summary>
 	public abstract partial class RibbonCommonDictionary : QuaneniaSoftware.Windows.Controls.Ribbon.Themes.RibbonBaseDictionary {
+		private static System.Windows.ComponentResourceKey windowTitleBarButtonBackgroundActiveHoverAlternateBrushKey;
+		private static System.Windows.ComponentResourceKey windowTitleBarButtonBackgroundActiveHoverHighlightAlternateBrushKey;
+		private static System.Windows.ComponentResourceKey windowTitleBarButtonForegroundActiveHoverAlternateBrushKey;
+		private static System.Windows.ComponentResourceKey windowTitleBarButtonOuterBorderActiveNormalAlternateBrushKey;
+		private static System.Windows.ComponentResourceKey windowTitleBarButtonInnerBorderActiveNormalAlternateBrushKey;
+		private static System.Windows.ComponentResourceKey windowTitleBarButtonBackgroundActiveNormalAlternateBrushKey;
+		private static System.Windows.ComponentResourceKey windowTitleBarButtonForegroundActiveNormalAlternateBrushKey;
+		private static System.Windows.ComponentResourceKey windowTitleBarButtonOuterBorderActivePressedAlternateBrushKey;
+		private static System.Windows.ComponentResourceKey windowTitleBarButtonInnerBorderActivePressedAlternateBrushKey;
+		private static System.Windows.ComponentResourceKey windowTitleBarButtonBackgroundActivePressedAlternateBrushKey;
+		private static System.Windows.ComponentResourceKey windowTitleBarButtonBackgroundActivePressedHighlightAlternateBrushKey;
+		private static System.Windows.ComponentResourceKey windowTitleBarButtonForegroundActivePressedAlternateBrushKey;
+		private static System.Windows.ComponentResourceKey windowTitleBarButtonOuterBorderInactiveDisabledAlternateBrushKey;
+		private static System.Windows.ComponentResourceKey windowTitleBarButtonInnerBorderInactiveDisabledAlternateBrushKey;
+		private static System.Windows.ComponentResourceKey windowTitleBarButtonBackgroundInactiveDisabledAlternateBrushKey;
+		private static System.Windows.ComponentResourceKey windowTitleBarButtonForegroundInactiveDisabledAlternateBrushKey;
+		private static System.Windows.ComponentResourceKey windowTitleBarButtonOuterBorderInactiveHoverAlternateBrushKey;
+		private static System.Windows.ComponentResourceKey windowTitleBarButtonInnerBorderInactiveHoverAlternateBrushKey;
+		private static System.Windows.ComponentResourceKey windowTitleBarButtonBackgroundInactiveHoverAlternateBrushKey;
+		private static System.Windows.ComponentResourceKey windowTitleBarButtonBackgroundInactiveHoverHighlightAlternateBrushKey;
+		private static System.Windows.ComponentResourceKey windowTitleBarButtonForegroundInactiveHoverAlternateBrushKey;
+		private static System.Windows.ComponentResourceKey windowTitleBarButtonOuterBorderInactiveNormalAlternateBrushKey;
+		private static System.Windows.ComponentResourceKey windowTitleBarButtonInnerBorderInactiveNormalAlternateBrushKey;
+		private static System.Windows.ComponentResourceKey windowTitleBarButtonBackgroundInactiveNormalAlternateBrushKey;
+		private static System.Windows.ComponentResourceKey windowTitleBarButtonForegroundInactiveNormalAlternateBrushKey;
+		private static System.Windows.ComponentResourceKey windowWorkspaceBackgroundBrushKey;
+		private static System.Windows.ComponentResourceKey applicationButtonOuterBorderHoverBrushKey;
+		private static System.Windows.ComponentResourceKey applicationButtonInnerBorderHoverBrushKey;
+		private static System.Windows.ComponentResourceKey applicationButtonOuterBackgroundHoverBrushKey;
+		private static System.Windows.ComponentResourceKey applicationButtonInnerBackgroundHoverBrushKey;
+		private static System.Windows.ComponentResourceKey applicationButtonOuterBorderPressedBrushKey;
+		private static System.Windows.ComponentResourceKey applicationButtonInnerBorderPressedBrushKey;
+		private static System.Windows.ComponentResourceKey applicationButtonOuterBackgroundPressedBrushKey;
+		private static System.Windows.ComponentResourceKey applicationButtonInnerBackgroundPressedBrushKey;
+		private static System.Windows.ComponentResourceKey applicationMenuFooterButtonBorderPressedBrushKey;
+		private static System.Windows.ComponentResourceKey applicationMenuFooterButtonBackgroundPressedBrushKey;
+		private static System.Windows.ComponentResourceKey contextMenuOuterBorderBrushKey;
+		private static System.Windows.ComponentResourceKey contextMenuInnerBorderBrushKey;
+		private static System.Windows.ComponentResourceKey contextMenuBackgroundBrushKey;
+		private static System.Windows.ComponentResourceKey contextualTabGroupBackgroundBrushKey;
+		private static System.Windows.ComponentResourceKey contextualTabGroupSeparatorAboveBrushKey;
+		private static System.Windows.ComponentResourceKey contextualTabGroupSeparatorBelowBrushKey;
+		private static System.Windows.ComponentResourceKey ribbonControlOuterBorderHoverBrushKey;
+		private static System.Windows.ComponentResourceKey ribbonControlInnerBorderHoverBrushKey;
+		private static System.Windows.ComponentResourceKey ribbonControlLargeBackgroundHoverBrushKey;
+		private static System.Windows.ComponentResourceKey ribbonControlSmallBackgroundHoverBrushKey;
 		
 		// Static Properties for Window Title Bar Buttons
 		

@@ -8,6 +8,40 @@ namespace QuaneniaSoftware.Windows.Controls.Ribbon.Themes {
 	/// Contains the common Ribbon resources.
 	/// </summary>
 	public abstract partial class RibbonCommonDictionary : RibbonBaseDictionary {
+		private static System.Windows.ComponentResourceKey ribbonControlLargeBackgroundSemiHoverBrushKey;
+		private static System.Windows.ComponentResourceKey ribbonControlSmallBackgroundSemiHoverBrushKey;
+		private static System.Windows.ComponentResourceKey ribbonControlOuterBorderPressedBrushKey;
+		private static System.Windows.ComponentResourceKey ribbonControlInnerBorderPressedBrushKey;
+		private static System.Windows.ComponentResourceKey ribbonControlLargeBackgroundPressedBrushKey;
+		private static System.Windows.ComponentResourceKey ribbonControlLargeRadialBackgroundPressedBrushKey;
+		private static System.Windows.ComponentResourceKey ribbonControlSmallBackgroundPressedBrushKey;
+		private static System.Windows.ComponentResourceKey ribbonControlSmallRadialBackgroundPressedBrushKey;
+		private static System.Windows.ComponentResourceKey ribbonControlOuterBorderPopupOpenBrushKey;
+		private static System.Windows.ComponentResourceKey ribbonControlInnerBorderPopupOpenBrushKey;
+		private static System.Windows.ComponentResourceKey ribbonControlLargeBackgroundPopupOpenBrushKey;
+		private static System.Windows.ComponentResourceKey ribbonControlLargeRadialBackgroundPopupOpenBrushKey;
+		private static System.Windows.ComponentResourceKey ribbonControlSmallBackgroundPopupOpenBrushKey;
+		private static System.Windows.ComponentResourceKey ribbonControlSmallRadialBackgroundPopupOpenBrushKey;
+		private static System.Windows.ComponentResourceKey ribbonControlOuterBorderSelectedBrushKey;
+		private static System.Windows.ComponentResourceKey ribbonControlInnerBorderSelectedBrushKey;
+		private static System.Windows.ComponentResourceKey ribbonControlLargeBackgroundSelectedBrushKey;
+		private static System.Windows.ComponentResourceKey ribbonControlSmallBackgroundSelectedBrushKey;
+		private static System.Windows.ComponentResourceKey ribbonControlOuterBorderHoverSelectedBrushKey;
+		private static System.Windows.ComponentResourceKey ribbonControlInnerBorderHoverSelectedBrushKey;
+		private static System.Windows.ComponentResourceKey ribbonControlLargeBackgroundHoverSelectedBrushKey;
+		private static System.Windows.ComponentResourceKey ribbonControlSmallBackgroundHoverSelectedBrushKey;
+		private static System.Windows.ComponentResourceKey ribbonControlOuterBorderDisabledBrushKey;
+		private static System.Windows.ComponentResourceKey ribbonControlInnerBorderDisabledBrushKey;
+		private static System.Windows.ComponentResourceKey ribbonControlLargeBackgroundDisabledBrushKey;
+		private static System.Windows.ComponentResourceKey ribbonControlSmallBackgroundDisabledBrushKey;
+		private static System.Windows.ComponentResourceKey scrollBarTrackBorderBrushKey;
+		private static System.Windows.ComponentResourceKey scrollBarTrackHorizontalBackgroundBrushKey;
+		private static System.Windows.ComponentResourceKey scrollBarTrackVerticalBackgroundBrushKey;
+		private static System.Windows.ComponentResourceKey isClassicSystemThemeKey;
+		private static System.Windows.ComponentResourceKey windowTitleBarFontWeightKey;
+		private static System.Windows.ComponentResourceKey windowTitleBarUsesSystemFontKey;
+		private static System.Windows.ComponentResourceKey windowTitleBarButtonStyleKey;
+		private static System.Windows.ComponentResourceKey windowTitleBarButtonAlternateStyleKey;
 
 		/// <summary>
 		/// Gets a resource key for the BrushKeys.LargeBackgroundSemiHover brush.

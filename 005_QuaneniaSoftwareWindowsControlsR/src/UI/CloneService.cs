@@ -268,10 +268,10 @@ namespace QuaneniaSoftware.Windows.Controls.Ribbon.UI {
 									if (popupGallery.IsCategorized) continue;
 								}
 							}
-							af hotSpotSource = obj as af;
+							IRibbonControl hotSpotSource = obj as IRibbonControl;
 							if (dependencyPropertyDescriptor.DependencyProperty == FrameworkElement.ContextMenuProperty) {
 								if (hotSpotSource != null) {
-									if (hotSpotSource.a().a(RibbonControlService.iw.k)) continue;
+									if (hotSpotSource.RoutedEventCache.GetFlag(RibbonControlService.RoutedEventFlags.ContextMenuOpening)) continue;
 								}
 							}
 						}

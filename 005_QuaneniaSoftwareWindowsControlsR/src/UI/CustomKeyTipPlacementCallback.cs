@@ -1,7 +1,6 @@
 using System.Windows;
 using System.Windows.Controls;
 using QuaneniaSoftware.Windows.Controls.Ribbon.Input;
-using QuaneniaSoftware.Windows.Controls.Ribbon.Utility;
 
 namespace QuaneniaSoftware.Windows.Controls.Ribbon.UI
 {

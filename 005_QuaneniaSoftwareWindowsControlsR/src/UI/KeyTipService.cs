@@ -381,7 +381,7 @@ namespace QuaneniaSoftware.Windows.Controls.Ribbon.UI
 					// Find the group that contains the element
 					var group = (QuaneniaSoftware.Windows.Controls.Ribbon.Controls.Group)VisualTreeHelperExtended.GetCurrentOrAncestor(adornedElement, typeof(QuaneniaSoftware.Windows.Controls.Ribbon.Controls.Group));
 					if (group == null)
-						group = PopupControlService.GetCurrentGroup(adornedElement) as QuaneniaSoftware.Windows.Controls.Ribbon.Controls.Group;
+						group = PopupControlService.GetPopupControlOwner(adornedElement) as QuaneniaSoftware.Windows.Controls.Ribbon.Controls.Group;
 					if (group == null)
 						break;
 
@@ -460,11 +460,11 @@ namespace QuaneniaSoftware.Windows.Controls.Ribbon.UI
 					switch (stackPanel.Children.Count)
 					{
 						case 1:
-							return (stackPanel.RowAlignment == StackPanelAlignment.Top ? 'A' : 'B');
+							return (stackPanel.RowAlignment == StackPanelRowAlignment.Top ? 'A' : 'B');
 						case 2:
 							if (stackPanel.Children.IndexOf(adornedElement) == 0)
 								return 'A';
-							return (stackPanel.RowAlignment == StackPanelAlignment.Top ? 'B' : 'C');
+							return (stackPanel.RowAlignment == StackPanelRowAlignment.Top ? 'B' : 'C');
 						default:
 							switch (stackPanel.Children.IndexOf(adornedElement))
 							{

@@ -113,7 +113,7 @@ using QuaneniaSoftware.Windows.Media;
         internal static QuaneniaSoftware.Windows.Controls.Ribbon.Controls.ScreenTip CreateScreenTip(DependencyObject element)
         {
             QuaneniaSoftware.Windows.Controls.Ribbon.Controls.ScreenTip screenTip = new QuaneniaSoftware.Windows.Controls.Ribbon.Controls.ScreenTip();
-            QuaneniaSoftware.Windows.Controls.Ribbon.Controls.Group group = PopupControlService.GetPopupItem(element) as QuaneniaSoftware.Windows.Controls.Ribbon.Controls.Group;
+            QuaneniaSoftware.Windows.Controls.Ribbon.Controls.Group group = PopupControlService.GetPopupControlOwner(element) as QuaneniaSoftware.Windows.Controls.Ribbon.Controls.Group;
             if (group == null)
                 group = (QuaneniaSoftware.Windows.Controls.Ribbon.Controls.Group)VisualTreeHelperExtended.GetCurrentOrAncestor(element, typeof(QuaneniaSoftware.Windows.Controls.Ribbon.Controls.Group));
 
@@ -221,7 +221,7 @@ using QuaneniaSoftware.Windows.Media;
         {
             DependencyObject originalElement = element;
 
-            if (MiniToolBarService.IsInMiniToolBar(element, false) || !ScreenTipService.FindScreenTipSource(ref element))
+            if (MiniToolBarService.IsEventOccuringInToolBar(element, false) || !ScreenTipService.FindScreenTipSource(ref element))
             {
                 this.HideScreenTip(true);
                 this.LastMouseOverWithScreenTip = null;

@@ -48,7 +48,7 @@ namespace QuaneniaSoftware.Windows.Controls.Ribbon.Automation.Peers {
             string name = base.GetNameCore();
 
             if (string.IsNullOrEmpty(name)) {
-                RibbonLabelItem item = this.Owner as RibbonLabelItem;
+                ILabelProvider item = this.Owner as ILabelProvider;
                 if ((item != null) && (item.Label != null)) return item.Label;
             }
 

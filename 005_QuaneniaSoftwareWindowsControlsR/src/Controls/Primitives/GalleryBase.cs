@@ -365,7 +365,7 @@ namespace QuaneniaSoftware.Windows.Controls.Ribbon.Controls.Primitives
 			
 			// Update IsEnabled
 			if (this.Command != null)
-				this.IsEnabled = RibbonCommand.CanExecute(this);
+				this.IsEnabled = RibbonCommand.InternalCanExecute(this);
 			
 			// Leave the selection alone while the keyboard focus is within
 			if (this.IsKeyboardFocusWithin)
@@ -551,7 +551,7 @@ namespace QuaneniaSoftware.Windows.Controls.Ribbon.Controls.Primitives
 
 			// Execute the command for the preview
 			if (this.IsPreviewEnabled)
-				RibbonCommand.Execute(this);
+				RibbonCommand.InternalExecute(this);
 		}
 		
 		/// <summary>

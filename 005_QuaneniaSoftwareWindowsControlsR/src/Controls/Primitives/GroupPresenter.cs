@@ -113,7 +113,7 @@ namespace QuaneniaSoftware.Windows.Controls.Ribbon.Controls.Primitives {
 						Group targetGroup = (Group)this.Items[i];
 						// The last argument tells the group whether this row is past the expanded
 						// row, that is, whether it is being reduced.
-						targetGroup.UpdateToLayoutSize((VariantSize)this.groupVariantSizes[this.minRow, SizesOffset + i], this.groupVariantSizes[this.minRow, ColumnOffset], (this.minRow > expandedVariantIndex));
+						targetGroup.SetVariantStylingAndColumnCounts((VariantSize)this.groupVariantSizes[this.minRow, SizesOffset + i], this.groupVariantSizes[this.minRow, ColumnOffset], (this.minRow > expandedVariantIndex));
 						targetGroup.UpdateLayout();
 					}
 				}
@@ -147,7 +147,7 @@ namespace QuaneniaSoftware.Windows.Controls.Ribbon.Controls.Primitives {
 
 				// Determine whether the widths are constant
 				bool isConstantWidth = (dimensionContextPriorities.Count == 0);
-				foreach (Group group in this.Items) group.PrepareVariants(isConstantWidth);
+				foreach (Group group in this.Items) group.SizeVariants(isConstantWidth);
 
 				// Create an array to hold the current sizes of the groups
 				int[] currentSizes = new int[this.Items.Count];
@@ -156,7 +156,7 @@ namespace QuaneniaSoftware.Windows.Controls.Ribbon.Controls.Primitives {
 				int columnCount = 1;
 				for (int i = 0; i < currentSizes.Length; i++) {
 					currentSizes[i] = (int)VariantSize.Large;
-					columnCount = Math.Max(columnCount, ((Group)this.Items[i]).GetColumnCount(VariantSize.Large));
+					columnCount = Math.Max(columnCount, ((Group)this.Items[i]).GetVariantCount(VariantSize.Large));
 				}
 
 				int rowIndex = 0;
@@ -170,7 +170,7 @@ namespace QuaneniaSoftware.Windows.Controls.Ribbon.Controls.Primitives {
 						int priority = dimensionContextPriorities[p];
 						stepCounts[p] = 1;
 						for (int i = 0; i < this.Items.Count; i++) {
-							GroupVariant groupVariant = ((Group)this.Items[i]).GetVariant(priority);
+							GroupVariant groupVariant = ((Group)this.Items[i]).GetVariantForAvailableSize(priority);
 							// A Large-to-Medium change may take several steps, one per column, so
 							// the widest such group sets the step count for this priority.
 							if ((groupVariant.Size == VariantSize.Medium) && (currentSizes[i] == (int)VariantSize.Large))
@@ -199,7 +199,7 @@ namespace QuaneniaSoftware.Windows.Controls.Ribbon.Controls.Primitives {
 						for (int step = stepCounts[p] - 1; step >= 0; step--) {
 							this.groupVariantSizes[rowIndex, ColumnOffset] = step;
 							for (int i = 0; i < this.Items.Count; i++) {
-								GroupVariant groupVariant = ((Group)this.Items[i]).GetVariant(priority);
+								GroupVariant groupVariant = ((Group)this.Items[i]).GetVariantForAvailableSize(priority);
 								this.groupVariantSizes[rowIndex, SizesOffset + i] = (int)groupVariant.Size;
 							}
 							rowIndex++;
@@ -222,7 +222,7 @@ namespace QuaneniaSoftware.Windows.Controls.Ribbon.Controls.Primitives {
 								// than the current size.
 								VariantSize groupSize = (VariantSize)((int)size - (i > lastIndex ? 1 : 0));
 								if ((groupSize == VariantSize.Medium) && (currentSizes[i] == (int)VariantSize.Large))
-									stepCounts[stepIndex] = Math.Max(stepCounts[stepIndex], ((Group)this.Items[i]).GetColumnCount(groupSize));
+									stepCounts[stepIndex] = Math.Max(stepCounts[stepIndex], ((Group)this.Items[i]).GetVariantCount(groupSize));
 								currentSizes[i] = (int)groupSize;
 							}
 							rowCount += stepCounts[stepIndex++];
@@ -272,7 +272,7 @@ namespace QuaneniaSoftware.Windows.Controls.Ribbon.Controls.Primitives {
 						// reduction rows are not widened by the extra columns used only while
 						// expanding.
 						if ((size == VariantSize.Large) && (y > expandedVariantIndex)) column = 0;
-						maxContentWidth += group.GetCollapsedWidth(size, column);
+						maxContentWidth += group.GetWidthForVariantSize(size, column);
 					}
 					this.groupVariantSizes[y, WidthOffset] = (int)Math.Ceiling(maxContentWidth);
 				}
@@ -296,7 +296,7 @@ namespace QuaneniaSoftware.Windows.Controls.Ribbon.Controls.Primitives {
 			// Rounded up to match the whole-number row widths in the size table.
 			this.MinContentWidth = Math.Ceiling(totalSize);
 
-			this.UpdateScrollState(arrangeBounds.Width);
+			this.UpdateScrollOffset(arrangeBounds.Width);
 
 			this.IsMinContentWidth = (arrangeBounds.Width <= this.MinContentWidth);
 			return base.ArrangeOverride(arrangeBounds);

@@ -1,6 +1,5 @@
 using QuaneniaSoftware.Windows.Controls.Ribbon.Automation.Peers;
 using QuaneniaSoftware.Windows.Controls.Ribbon.UI;
-using QuaneniaSoftware.Windows.Controls.Ribbon.Utility;
 
 namespace QuaneniaSoftware.Windows.Controls.Ribbon.Controls.Primitives
 {

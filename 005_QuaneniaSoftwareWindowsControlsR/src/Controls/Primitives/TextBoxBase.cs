@@ -571,10 +571,10 @@ namespace QuaneniaSoftware.Windows.Controls.Ribbon.Controls.Primitives
             // because RaiseClickEvent hands over the same instance it used for the preview.
             e.RoutedEvent = TextBoxBase.ClickEvent;
             e.Source = this;
-            // The routed event is raised before RibbonCommand.OnClick, so Click handlers always
+            // The routed event is raised before RibbonCommand.InternalExecute, so Click handlers always
             // run before the command logic for this control.
             this.RaiseEvent(e);
-            RibbonCommand.OnClick(this);
+            RibbonCommand.InternalExecute(this);
         }
 
         /// <summary>

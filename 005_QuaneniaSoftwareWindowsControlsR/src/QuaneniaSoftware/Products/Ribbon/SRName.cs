@@ -52,6 +52,10 @@ namespace QuaneniaSoftware.Products.Ribbon
 		/// <summary>The tool tip of the restore title bar button.</summary>
 		UIRibbonWindowTitleBarButtonRestoreToolTip,
 		/// <summary>The screen tip text that prompts for F1 help.</summary>
-		UIScreenTipPressF1ForMoreHelpText
+		UIScreenTipPressF1ForMoreHelpText,
+		/// <summary>The message of the exception thrown when a customize category source is neither of the two given types.</summary>
+		ArgumentException_UICustomizeCategorySourceMustBeUIElement_2,
+		/// <summary>The text naming the parameter of an argument exception.</summary>
+		GeneralArgumentException_ParameterName
 	}
 }
