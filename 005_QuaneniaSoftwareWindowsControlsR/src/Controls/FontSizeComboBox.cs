@@ -15,7 +15,6 @@ using QuaneniaSoftware.Windows;
 using QuaneniaSoftware.Utility;
 using QuaneniaSoftware.Products.Ribbon;
 
-using QuaneniaSoftware.Windows.Input;
 using DoubleValueCommandParameter = QuaneniaSoftware.Windows.Controls.Ribbon.Input.DoubleValueCommandParameter;
 
 namespace QuaneniaSoftware.Windows.Controls.Ribbon.Controls {

@@ -16,7 +16,6 @@ using QuaneniaSoftware.Utility;
 using QuaneniaSoftware.Products.Ribbon;
 using QuaneniaSoftware.Windows.DocumentManagement;
 
-using QuaneniaSoftware.Windows.Input;
 using DoubleValueCommandParameter = QuaneniaSoftware.Windows.Controls.Ribbon.Input.DoubleValueCommandParameter;
 
 namespace QuaneniaSoftware.Windows.Controls.Ribbon.Controls {

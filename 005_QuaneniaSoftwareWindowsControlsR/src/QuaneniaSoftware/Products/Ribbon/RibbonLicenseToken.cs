@@ -1,7 +1,5 @@
 namespace QuaneniaSoftware.Products.Ribbon {
 	using System.ComponentModel;
-	using ComponentModel;
-	using Reflection;
 
 	/// <summary>
 	/// Represents a license token to the ribbon.

@@ -1,8 +1,10 @@
-namespace QuaneniaSoftware.Windows.Controls.Ribbon.Controls.Primitives {
+namespace QuaneniaSoftware.Windows.Controls.Ribbon {
 	using System.Windows;
 	using System.Windows.Automation.Peers;
 	using System.Windows.Input;
 	using QuaneniaSoftware.Windows.Controls.Ribbon.Automation.Peers;
+	using QuaneniaSoftware.Windows.Controls.Ribbon.Controls;
+	using QuaneniaSoftware.Windows.Controls.Ribbon.Controls.Primitives;
 	using QuaneniaSoftware.Windows.Controls.Ribbon.UI;
 
 	/// <summary>Represents a button that opens and closes its popup when it is clicked.</summary>
