@@ -427,15 +427,18 @@ namespace QuaneniaSoftware.Windows.Controls.Ribbon {
 			this.ForceTabLayoutIteration(false);
 		}
 
+		/// <summary>Moves the element that one of two template decorators holds into the one chosen.</summary>
+		internal static void MoveHostedElement(Decorator host, Decorator popupHost, bool isInPopup) {
+			if ((host == null) || (popupHost == null)) return;
+			Decorator target = isInPopup ? popupHost : host, source = isInPopup ? host : popupHost;
+			UIElement element = source.Child;
+			if (element == null) return;
+			source.Child = null;
+			target.Child = element;
+		}
+
 		private void UpdateGroupHost() {
-			Decorator groupHost = this.GetTemplateChild(PART_GroupHost) as Decorator, popupGroupHost = this.GetTemplateChild(PART_PopupGroupHost) as Decorator;
-			GroupPresenter presenter = this.GroupPresenter;
-			if ((groupHost == null) || (popupGroupHost == null) || (presenter == null)) return;
-			Decorator target = this.IsMinimized ? popupGroupHost : groupHost;
-			if (target.Child == presenter) return;
-			Decorator source = this.IsMinimized ? groupHost : popupGroupHost;
-			if (source.Child == presenter) source.Child = null;
-			target.Child = presenter;
+			MoveHostedElement(this.GetTemplateChild(PART_GroupHost) as Decorator, this.GetTemplateChild(PART_PopupGroupHost) as Decorator, this.IsMinimized);
 		}
 
 		private void UpdateGroupPresenter() {

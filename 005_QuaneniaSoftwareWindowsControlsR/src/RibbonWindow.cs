@@ -474,8 +474,9 @@ namespace QuaneniaSoftware.Windows.Controls.Ribbon {
 
         private void OnLoaded(object sender, RoutedEventArgs e) {
 
-            // Create the Ribbon license token
-            this.ribbonLicenseToken = new RibbonLicenseToken(this);
+            // Create the Ribbon license token, once while the window is loaded
+            if (this.ribbonLicenseToken == null)
+                this.ribbonLicenseToken = new RibbonLicenseToken(this);
 
         }
 
@@ -492,7 +493,7 @@ namespace QuaneniaSoftware.Windows.Controls.Ribbon {
             // Apply the themed status bar style unless the style is already bound
             if (!BindingOperations.IsDataBound(newValue, FrameworkElement.StyleProperty)) {
 
-                Style style = (Style)this.TryFindResource(new ComponentResourceKey(typeof(Ribbon), "StatusBarStyle"));
+                Style style = (Style)this.TryFindResource(RibbonStyles.StatusBarKey);
 
                 if (style != null) {
                     Binding binding = new Binding();

@@ -118,13 +118,16 @@ namespace QuaneniaSoftware.Windows.Controls.Ribbon.Controls {		// Namespace
 		}
 
 		/// <summary>
-		/// Toggles the IsChecked state according to the IsThreeState property.
+		/// Checks the radio button and unchecks the other radio buttons of its parent.
 		/// </summary>
 		protected internal virtual void OnToggle() {
-			if (this.IsChecked == true)
-				this.IsChecked = (this.IsThreeState ? null : (bool?)false);
-			else
-				this.IsChecked = this.IsChecked.HasValue;
+			this.IsChecked = true;
+			DependencyObject parent = LogicalTreeHelper.GetParent(this);
+			if (parent == null) return;
+			foreach (object sibling in LogicalTreeHelper.GetChildren(parent)) {
+				RadioButton radioButton = sibling as RadioButton;
+				if ((radioButton != null) && (radioButton != this)) radioButton.IsChecked = false;
+			}
 		}
 
 		/// <summary>

@@ -32,16 +32,16 @@ namespace QuaneniaSoftware.Windows.Controls.Ribbon.Input {
 		/// Identifies the <see cref="PreviewValue"/> dependency property.
 		/// </summary>
 		[SuppressMessage("Microsoft.Design", "CA1000:DoNotDeclareStaticMembersOnGenericTypes")]
-        public static readonly DependencyProperty PreviewValueProperty = DependencyProperty.Register("PreviewValue", typeof(T), typeof(ValueCommandParameter<T>), new FrameworkPropertyMetadata(null));
+        public static readonly DependencyProperty PreviewValueProperty = DependencyProperty.Register("PreviewValue", typeof(T), typeof(ValueCommandParameter<T>), new FrameworkPropertyMetadata(default(T)));
 
 		/// <summary>
 		/// Identifies the <see cref="Value"/> dependency property.
 		/// </summary>
 		[SuppressMessage("Microsoft.Design", "CA1000:DoNotDeclareStaticMembersOnGenericTypes")]
-        public static readonly DependencyProperty ValueProperty = DependencyProperty.Register("Value", typeof(T), typeof(ValueCommandParameter<T>), new FrameworkPropertyMetadata(null));
+        public static readonly DependencyProperty ValueProperty = DependencyProperty.Register("Value", typeof(T), typeof(ValueCommandParameter<T>), new FrameworkPropertyMetadata(default(T)));
 
 		[SuppressMessage("Microsoft.Design", "CA1000:DoNotDeclareStaticMembersOnGenericTypes")]
-		public static readonly DependencyProperty UpdatedValueProperty = DependencyProperty.Register("UpdatedValue", typeof(T), typeof(ValueCommandParameter<T>), new FrameworkPropertyMetadata(null));
+		public static readonly DependencyProperty UpdatedValueProperty = DependencyProperty.Register("UpdatedValue", typeof(T), typeof(ValueCommandParameter<T>), new FrameworkPropertyMetadata(default(T)));
 
 		#region Properties
 

@@ -393,7 +393,7 @@ namespace QuaneniaSoftware.Windows.Controls.Ribbon.UI
 					}
 					else
 					{
-						var popup = ((IPopupHost)group).GetPopup();
+						var popup = ((IPopupControl)group).Popup;
 						if ((popup != null) && (popup.Child != null))
 							transform = popup.Child.TransformToDescendant(adornedElement);
 					}

@@ -131,10 +131,21 @@ namespace QuaneniaSoftware.Windows.Controls.Ribbon.Controls.Primitives {
 			PopupControlService.Current.CloseAllPopups(PopupCloseReason.ControlClick);
 		}
 
-		/// <summary>Refreshes the control from its command when it becomes visible.</summary>
+		/// <summary>Places the items in the popup of the template while the control is collapsed.</summary>
+		public override void OnApplyTemplate() {
+			base.OnApplyTemplate();
+			this.UpdateItemsHost();
+		}
+
+		/// <summary>Refreshes the control from its command when it becomes visible, and places its items for its variant size.</summary>
 		protected override void OnPropertyChanged(DependencyPropertyChangedEventArgs e) {
 			if (ReferenceEquals(e.Property, IsVisibleProperty)) RibbonControlService.OnStylePropertyChanged(this, this.Command, this.Command);
 			base.OnPropertyChanged(e);
+			if (ReferenceEquals(e.Property, VariantSizeProperty)) this.UpdateItemsHost();
+		}
+
+		private void UpdateItemsHost() {
+			Ribbon.MoveHostedElement(this.GetTemplateChild("PART_ItemsHost") as Decorator, this.GetTemplateChild("PART_PopupItemsHost") as Decorator, this.VariantSize == VariantSize.Collapsed);
 		}
 
 		/// <summary>Called before a screen tip of the control opens; a handled event keeps it closed.</summary>

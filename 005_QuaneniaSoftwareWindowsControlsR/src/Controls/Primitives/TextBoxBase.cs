@@ -16,7 +16,7 @@ namespace QuaneniaSoftware.Windows.Controls.Ribbon.Controls.Primitives
     /// <summary>
     /// Represents the base class for text box controls that can be used in a ribbon.
     /// </summary>
-    public abstract class TextBoxBase : TextBox, IRibbonControl, IVariantControl
+    public abstract class TextBoxBase : TextBox, IRibbonControl, IVariantControl, IKeyTipTarget
     {
         #region Static Fields/Constructor
 
@@ -764,6 +764,14 @@ namespace QuaneniaSoftware.Windows.Controls.Ribbon.Controls.Primitives
         /// host closes.
         /// </summary>
         bool IRibbonControl.OnKeyTipAccessed(string keyTipAccessText)
+        {
+            return this.OnKeyTipAccessed(keyTipAccessText);
+        }
+
+        /// <summary>
+        /// Key tips reach the text box through the same protected virtual.
+        /// </summary>
+        bool IKeyTipTarget.PerformKeyTipAccess(string keyTipAccessText)
         {
             return this.OnKeyTipAccessed(keyTipAccessText);
         }
