@@ -223,9 +223,23 @@ namespace QuaneniaSoftware.Windows.Controls.Ribbon {
 			return tab;
 		}
 
-		/// <summary>Returns the Quick Access Toolbar customize context menu for a control of the Ribbon.</summary>
+		/// <summary>
+		/// Returns the Quick Access Toolbar customize context menu for a control of the Ribbon: the
+		/// common items, checked when they are in the toolbar, then the commands for the control.
+		/// </summary>
 		internal ContextMenu CreateCustomizeContextMenu(UIElement target) {
 			ContextMenu menu = new ContextMenu();
+			if (this.QuickAccessToolBarCommonItems.Count > 0) {
+				menu.Items.Add(new MenuItem { Header = SR.GetString(SRName.UICustomizeQatMenuHeaderText), IsEnabled = false });
+				foreach (UIElement commonItem in this.QuickAccessToolBarCommonItems) {
+					bool isCommonItemAdded = (CloneService.FindQuickAccessToolBarItem(this, commonItem) != null);
+					MenuItem item = this.CreateMenuItem(SRName.UICustomizeQatMenuHeaderText, isCommonItemAdded ? RibbonCommands.RemoveFromQuickAccessToolBar : RibbonCommands.AddToQuickAccessToolBar, commonItem);
+					item.Header = RibbonControlService.GetLabel(commonItem);
+					item.IsChecked = isCommonItemAdded;
+					menu.Items.Add(item);
+				}
+				menu.Items.Add(new System.Windows.Controls.Separator());
+			}
 			bool isInQuickAccessToolBar = this.QuickAccessToolBarItems.Contains(target);
 			if (isInQuickAccessToolBar) menu.Items.Add(this.CreateMenuItem(SRName.UICustomizeMenuItemRemoveFromQatText, RibbonCommands.RemoveFromQuickAccessToolBar, target));
 			else if (CloneService.CanCloneToQuickAccessToolBar(target)) menu.Items.Add(this.CreateMenuItem(SRName.UICustomizeMenuItemAddToQatText, RibbonCommands.AddToQuickAccessToolBar, target));
