@@ -21,6 +21,8 @@ namespace QuaneniaSoftware.Windows.Controls.Ribbon {
     using QuaneniaSoftware.Windows.Controls.Ribbon.Themes;
     using QuaneniaSoftware.Windows.Media;
     using QuaneniaSoftware.Windows.Themes;
+    using static global::Module;
+    using StackPanel = System.Windows.Controls.StackPanel;
 
     ///<summary>
     ///Represents a window that provides comprehensive support for the Windows Ribbon user 
@@ -260,7 +262,7 @@ namespace QuaneniaSoftware.Windows.Controls.Ribbon {
             // -- Get values --
             double leftOffset = isRibbonCollapsed ? 20 : (isApplicationButtonVisible ? 44 : 0);
             double actualWidthAvailable = Math.Max(0, actualWidth - 8);
-            double titleBarButtonsWidth = RibbonMeasurements.GetTitleBarButtonsWidth(IsGlassActive, this.ResizeMode);
+            double titleBarButtonsWidth = RibbonMeasurements.GetWindowCaptionHeight(IsGlassActive, this.ResizeMode);
             double titleBarTextWidth = this.TitleBarText.IdealSize.Width;
 
             if (this.ApplicationIcon != null) {
@@ -472,8 +474,9 @@ namespace QuaneniaSoftware.Windows.Controls.Ribbon {
 
         private void OnLoaded(object sender, RoutedEventArgs e) {
 
-            // Create the Ribbon license token
-            this.ribbonLicenseToken = new RibbonLicenseToken(this);
+            // Create the Ribbon license token, once while the window is loaded
+            if (this.ribbonLicenseToken == null)
+                this.ribbonLicenseToken = new RibbonLicenseToken(this);
 
         }
 
@@ -490,7 +493,7 @@ namespace QuaneniaSoftware.Windows.Controls.Ribbon {
             // Apply the themed status bar style unless the style is already bound
             if (!BindingOperations.IsDataBound(newValue, FrameworkElement.StyleProperty)) {
 
-                Style style = (Style)this.TryFindResource(new ComponentResourceKey(typeof(Ribbon), "StatusBarStyle"));
+                Style style = (Style)this.TryFindResource(RibbonStyles.StatusBarKey);
 
                 if (style != null) {
                     Binding binding = new Binding();
