@@ -399,7 +399,7 @@ namespace QuaneniaSoftware.Windows.Controls.Wizard {
 		/// <returns>
 		/// The enabled <see cref="WizardPage"/> or <see langword="null" /> if not found.
 		/// </returns>
-		internal WizardPage GetNavigableSiblingPage(int index, bool forward, bool wrap) {
+		internal WizardPage GetTargetPageRecursive(int index, bool forward, bool wrap) {
 			for (int count = 0; count < this.Items.Count; count++) {
 				index += (forward ? 1 : -1);
 				if (index >= this.Items.Count) {
@@ -444,7 +444,7 @@ namespace QuaneniaSoftware.Windows.Controls.Wizard {
 		/// <returns>
 		/// The <see cref="WizardPage"/> or <see langword="null" /> if not found.
 		/// </returns>
-		internal WizardPage GetPageByName(string name) {
+		internal WizardPage GetPageStackItemAsPage(string name) {
 			WizardPage result = null;
 			foreach (WizardPage page in this.Items)
 				if (page.Name == name) {
@@ -630,7 +630,7 @@ namespace QuaneniaSoftware.Windows.Controls.Wizard {
 			if ((!eventArgs.Handled) && (eventArgs.OldSelectedPage != null)) {
 				eventArgs.Source = eventArgs.OldSelectedPage;
 				eventArgs.RoutedEvent = WizardPage.UnselectedEvent;
-				eventArgs.OldSelectedPage.OnSelected(eventArgs);
+				eventArgs.OldSelectedPage.OnUnselected(eventArgs);
 			}
 			if ((!eventArgs.Handled) && (eventArgs.NewSelectedPage != null)) {
 				eventArgs.Source = eventArgs.NewSelectedPage;
@@ -861,6 +861,15 @@ namespace QuaneniaSoftware.Windows.Controls.Wizard {
 				this.UpdateLayout();
 				this.SelectedPage.MoveFocus(new TraversalRequest(FocusNavigationDirection.First));
 			}
+		}
+		
+		/// <summary>
+		/// Brings the pages' button visibilities and the window buttons up to date once the button container has its template.
+		/// </summary>
+		internal void RefineState() {
+			foreach (WizardPage page in this.Items)
+				page.EnsureButtonVisibilities();
+			this.InvalidateButtonStates();
 		}
 		
 		/// <summary>
@@ -1115,7 +1124,7 @@ namespace QuaneniaSoftware.Windows.Controls.Wizard {
 				case NotifyCollectionChangedAction.Remove:
 					if (this.SelectedIndex == -1) {
 						int index = (e.OldStartingIndex <= this.Items.Count ? e.OldStartingIndex : 0);
-						WizardPage page = this.GetNavigableSiblingPage(index, false, true);
+						WizardPage page = this.GetTargetPageRecursive(index, false, true);
 						if (page != null)
 							page.IsSelected = true;
 					}

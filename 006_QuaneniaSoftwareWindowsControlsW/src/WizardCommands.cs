@@ -413,7 +413,7 @@ namespace QuaneniaSoftware.Windows.Controls.Wizard {
 			  if (wizard.PageSequenceType == WizardPageSequenceType.Stack) {
           if (wizard.PageStack.Count > 0)
 				    wizard.PageStack.RemoveAt(0);
-          pageToGoTo = wizard.GetPageStackItemAsPage(wizard.PageStack[0]);
+          pageToGoTo = (wizard.PageStack.Count > 0 ? wizard.GetPageStackItemAsPage(wizard.PageStack[0]) : null);
           if ((pageToGoTo == null) && (wizard.Items.Count > 0))
 				    pageToGoTo = (WizardPage)wizard.Items[0];
 			  }

@@ -211,6 +211,20 @@ namespace QuaneniaSoftware.Windows.Controls.Wizard {
 		}
 
 		/// <summary>
+		/// Called when a <see cref="Wizard"/> property that enables a button changes.
+		/// </summary>
+		internal static void OnWizardButtonEnabledChanged(DependencyObject dependencyObject, DependencyPropertyChangedEventArgs e) {
+			OnButtonEnabledChanged(dependencyObject, e);
+		}
+
+		/// <summary>
+		/// Called when a <see cref="Wizard"/> property that shows a button changes.
+		/// </summary>
+		internal static void OnWizardButtonVisibleChanged(DependencyObject dependencyObject, DependencyPropertyChangedEventArgs e) {
+			OnButtonVisibleChanged(dependencyObject, e);
+		}
+
+		/// <summary>
 		/// Is called when a dependency property on this class changes.
 		/// </summary>
 		/// <param name="dependencyObject">The <see cref="DependencyObject"/> with the changed property.</param>
@@ -219,6 +233,14 @@ namespace QuaneniaSoftware.Windows.Controls.Wizard {
 			WizardPage wizardPage = (WizardPage)dependencyObject;
 			if (wizardPage.Wizard != null)
 				wizardPage.Wizard.UpdateWindowTitle();
+		}
+
+		/// <summary>
+		/// Makes the header part the element that labels the page for UI automation.
+		/// </summary>
+		internal void AssignHeaderControl() {
+			this.ApplyTemplate();
+			System.Windows.Automation.AutomationProperties.SetLabeledBy(this, this.Header);
 		}
 
 		/// <summary>
