@@ -3,7 +3,6 @@ using System.Windows;
 using System.Windows.Automation;
 using System.Windows.Controls;
 using System.Windows.Input;
-using QuaneniaSoftware.Windows.Input;
 using QuaneniaSoftware.Windows.Media;
 
 namespace QuaneniaSoftware.Windows.Controls.Navigation.Primitives {
@@ -71,6 +70,12 @@ namespace QuaneniaSoftware.Windows.Controls.Navigation.Primitives {
                 this.PopupMenu.MouseMove += this.OnMenuMouseMove;
                 this.PopupMenu.Closed += this.OnMenuClosed;
                 this.PopupMenu.Opened += this.OnMenuOpened;
+
+                IBreadcrumbCommon owner = (VisualTreeHelperExtended.GetAncestor(this, typeof(BreadcrumbItem)) as IBreadcrumbCommon) ?? this.breadcrumb;
+                if (owner != null) {
+                    this.PopupMenu.HorizontalOffset = owner.MenuHorizontalOffset;
+                    this.PopupMenu.VerticalOffset = owner.MenuVerticalOffset;
+                }
 
                 KeyboardNavigation.SetTabNavigation(this.PopupMenu, KeyboardNavigationMode.Once);
                 KeyboardNavigation.SetControlTabNavigation(this.PopupMenu, KeyboardNavigationMode.Once);
