@@ -7,8 +7,7 @@ namespace QuaneniaSoftware.Windows.Data {
 	/// Provides the value checks that dependency properties use as their <see cref="ValidateValueCallback"/>.
 	/// </summary>
 	/// <remarks>
-	/// A check returns <c>false</c> for a value of another type than the one it tests. The double checks
-	/// also take an <see cref="int"/>, since some integer properties use them.
+	/// A check returns <c>false</c> for a value of another type than the one it tests.
 	/// </remarks>
 	public static class ValidationHelper {
 
@@ -85,8 +84,6 @@ namespace QuaneniaSoftware.Windows.Data {
 		private static bool TryGetDouble(object value, out double number) {
 			if (value is double)
 				number = (double)value;
-			else if (value is int)
-				number = (int)value;
 			else {
 				number = double.NaN;
 				return false;
