@@ -133,7 +133,7 @@ internal class FloatingHostWindow : Window, IFloatingWindow {
 
 	private void UpdateContainer() {
 		if (this.container != null) {
-			ToolWindowContainer.SetIsDetached(this.container, true);
+			ToolWindowContainer.SetAllowsTitleBar(this.container, true);
 			this.container.SelectionChanged -= new SelectionChangedEventHandler(this.container_SelectionChanged);
 			this.container.PropertyChanged -= new PropertyChangedEventHandler(this.container_PropertyChanged);
 			Title = string.Empty;
@@ -142,7 +142,7 @@ internal class FloatingHostWindow : Window, IFloatingWindow {
 		this.container = this.FindContainer();
 		
 		if (this.container != null) {
-			ToolWindowContainer.SetIsDetached(this.container, false);
+			ToolWindowContainer.SetAllowsTitleBar(this.container, false);
 			this.container.SelectionChanged += new SelectionChangedEventHandler(this.container_SelectionChanged);
 			this.container.PropertyChanged += new PropertyChangedEventHandler(this.container_PropertyChanged);
 

@@ -7,5 +7,5 @@ using QuaneniaSoftware.Windows.Controls.Docking;
 /// </summary>
 internal interface IDirectionResolver {
 	Direction ResolveDirection(MouseEventArgs e);
-	bool IsTracking();
+	bool IsTracking { get; }
 }

@@ -256,7 +256,7 @@ internal partial class PreviewOverlay : Decorator, IPreviewWindow {
 	/// </summary>
 	private void UpdateVisibility() {
 		this.UpdatePosition();
-		this.Visibility = (this.GetIsActive() ? Visibility.Visible : Visibility.Collapsed);
+		this.Visibility = (((IPreviewWindow)this).IsActive ? Visibility.Visible : Visibility.Collapsed);
 	}
 
 	/// <summary>

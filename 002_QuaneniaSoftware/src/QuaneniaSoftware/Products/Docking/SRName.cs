@@ -60,5 +60,7 @@ namespace QuaneniaSoftware.Products.Docking {
 		ExTrackArgumentInvalid = 52,
 		ExTabbedMdiHostCannotOpenDockingWindow = 53,
 		ExWorkspaceCannotRemoveFromParent = 54,
+		DockSite_CannotSerializeUnnamedToolWindow = 55,
+		DockSite_DeserializationFoundContainerPriorToWorkspace = 56,
 	}
 }

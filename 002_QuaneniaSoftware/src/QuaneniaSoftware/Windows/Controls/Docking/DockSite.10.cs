@@ -17,6 +17,10 @@ namespace QuaneniaSoftware.Windows.Controls.Docking {
 
 		#region Private Members
 
+		// Cached predicates for CollectDockTargets and FindDockTargets, created on first use.
+		private static Predicate<DependencyObject> isDockingWindow, isToolWindow, isDocumentWindow, fullScreenFilter, isAutoHideHost,
+			isDockHost, dockWindowFilter, isPreviewWindow, isContainer, containerPredicate, dockTargetFilter;
+
 		private static bool IsDocumentOrWorkspace(DependencyObject element) => element is DocumentWindow || element is Workspace;
 		private static bool IsDockingWindowOrWorkspace(DependencyObject element) => element is DockingWindow || element is Workspace;
 		private static bool IsSplitContainer(DependencyObject element) => element is SplitContainer;
@@ -269,7 +273,7 @@ namespace QuaneniaSoftware.Windows.Controls.Docking {
 
 				// A window may belong to only one dock site at a time.
 				if (window.RegisteredDockSite != null)
-					throw new InvalidOperationException(SR.GetString(SRName.ExDockSiteWindowNotRegisteredWithUs, window.Title));
+					throw new InvalidOperationException(SR.GetString(SRName.ExDockSiteDockingWindowAlreadyRegistered, window.Title));
 
 				window.RegisteredDockSite = this;
 			}
@@ -284,11 +288,11 @@ namespace QuaneniaSoftware.Windows.Controls.Docking {
 			// Ensure unique Ids
 			var uniqueIds = new Dictionary<Guid, Boolean>();
 			foreach (var window in toolWindows) {
-				if (uniqueIds.ContainsKey(window.UniqueId)) throw new InvalidOperationException(SR.GetString(SRName.ExDockSiteAlreadyExists, window.UniqueId));
+				if (uniqueIds.ContainsKey(window.UniqueId)) throw new InvalidOperationException(SR.GetString(SRName.ExDockSiteRegistryAlreadyContainsDockingWindow, window.UniqueId));
 				uniqueIds[window.UniqueId] = true;
 			}
 			foreach (var window in documentWindows) {
-				if (uniqueIds.ContainsKey(window.UniqueId)) throw new InvalidOperationException(SR.GetString(SRName.ExDockSiteAlreadyExists, window.UniqueId));
+				if (uniqueIds.ContainsKey(window.UniqueId)) throw new InvalidOperationException(SR.GetString(SRName.ExDockSiteRegistryAlreadyContainsDockingWindow, window.UniqueId));
 				uniqueIds[window.UniqueId] = true;
 			}
 		}

@@ -91,7 +91,7 @@ namespace QuaneniaSoftware.Windows.Controls.Docking {
 			ToolWindowsHaveOptionsProperty = DependencyProperty.RegisterAttached("ToolWindowsHaveOptions", typeof(bool), typeof(DockSite), new FrameworkPropertyMetadata(true, FrameworkPropertyMetadataOptions.Inherits));
 			ToolWindowsHaveTitleBarsProperty = DependencyProperty.RegisterAttached("ToolWindowsHaveTitleBars", typeof(bool), typeof(DockSite), new FrameworkPropertyMetadata(true, FrameworkPropertyMetadataOptions.Inherits));
 			ToolWindowTransitionSelectorProperty = DependencyProperty.RegisterAttached("ToolWindowTransitionSelector", typeof(QuaneniaSoftware.Windows.Media.Animation.TransitionSelector), typeof(DockSite), new FrameworkPropertyMetadata(null, FrameworkPropertyMetadataOptions.Inherits));
-			FloatingControlSizeProperty = DependencyProperty.RegisterAttached("TransientReClosingSize", typeof(Size), typeof(DockSite), new FrameworkPropertyMetadata(new Size()));
+			FloatingControlSizeProperty = DependencyProperty.RegisterAttached("FloatingReClosingSize", typeof(Size), typeof(DockSite), new FrameworkPropertyMetadata(new Size()));
 			UniqueIdProperty = DockSite.IsFullScreenPropertyKey.DependencyProperty;
 			UseHostedRaftingWindowsProperty = DependencyProperty.Register("UseHostedRaftingWindows", typeof(bool), typeof(DockSite), new FrameworkPropertyMetadata(false, new PropertyChangedCallback(DockSite.OnHostedWindowsChanged)));
 
@@ -112,13 +112,13 @@ namespace QuaneniaSoftware.Windows.Controls.Docking {
 			EventManager.RegisterClassHandler(typeof(DockSite), WindowOpeningEvent, new EventHandler<DockingWindowEventArgs>(DockSite.HandleWindowOpening));
 		}
 
-		private Dictionary<Guid, ControlSizeTarget> autoClosingSizeDataDictionary = new Dictionary<Guid, ControlSizeTarget>();
+		private Dictionary<Guid, ControlSizeTarget> secondaryItemsById = new Dictionary<Guid, ControlSizeTarget>();
 
-		private Dictionary<Guid, ControlSizeTarget> closingSizeDataDictionary = new Dictionary<Guid, ControlSizeTarget>();
+		private Dictionary<Guid, ControlSizeTarget> dockedWindows = new Dictionary<Guid, ControlSizeTarget>();
 
-		private Dictionary<DependencyObject, DockGuideManager> dockGuideManagers = new Dictionary<DependencyObject, DockGuideManager>();
+		private Dictionary<DependencyObject, DockGuideManager> elementOverlays = new Dictionary<DependencyObject, DockGuideManager>();
 
-		private List<DockHost> hostRefreshQueue = new List<DockHost>();
+		private List<DockHost> dockHosts = new List<DockHost>();
 
 		/// <summary>
 		/// Initializes a new instance of the <see cref="DockSite"/> class.

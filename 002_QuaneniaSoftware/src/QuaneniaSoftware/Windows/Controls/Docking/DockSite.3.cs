@@ -176,7 +176,7 @@ namespace QuaneniaSoftware.Windows.Controls.Docking {
       foreach (IFloatingWindow floatingWindow in dockSite.GetRaftingWindows()) {
         Primitives.RaftingWindowControl control = floatingWindow as Primitives.RaftingWindowControl;
         if (control != null)
-          control.GetLocation();
+          control.RegisterForAutoClose();
       }
     }
 
@@ -258,7 +258,7 @@ namespace QuaneniaSoftware.Windows.Controls.Docking {
       DockSite dockSite1 = GetDockSite(focusedElement);
       if (dockSite1 != null && dockSite1 != this || Switcher == null)
         return;
-      Switcher.a(this, e);
+      Switcher.ProcessKeyDown(this, e);
     }
 
     private void OpenFloatingToolWindows(bool immediate) {
@@ -440,11 +440,11 @@ namespace QuaneniaSoftware.Windows.Controls.Docking {
     }
 
     public static Size GetControlSize(DependencyObject obj) {
-      return GetControlSizeForState(obj, DockingWindow.a(obj));
+      return GetControlSizeForState(obj, DockingWindow.GetState(obj));
     }
 
     public static void SetControlSize(DependencyObject obj, Size value) {
-      SetControlSizeForState(obj, value, DockingWindow.a(obj));
+      SetControlSizeForState(obj, value, DockingWindow.GetState(obj));
     }
   }
 }

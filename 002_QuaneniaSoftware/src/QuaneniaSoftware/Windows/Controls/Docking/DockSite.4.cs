@@ -367,7 +367,7 @@ namespace QuaneniaSoftware.Windows.Controls.Docking
 			global::System.Windows.DependencyObject dependencyObject = target as global::System.Windows.DependencyObject;
 			if (dependencyObject == null)
 			{
-				throw new global::System.ArgumentException(global::QuaneniaSoftware.Products.Docking.SR.GetString(global::QuaneniaSoftware.Products.Docking.SRName.ExceptionArgDockTargetNotDependency1, new object[] { target }));
+				throw new global::System.ArgumentException(global::QuaneniaSoftware.Products.Docking.SR.GetString(global::QuaneniaSoftware.Products.Docking.SRName.ExDockSiteTargetMustBeDependencyObject, new object[] { target }));
 			}
 			global::DockHostRegistry registry = new global::DockHostRegistry();
 			registry.RegisterHost(element);
@@ -411,7 +411,7 @@ namespace QuaneniaSoftware.Windows.Controls.Docking
 				}
 				else
 				{
-					throw new global::System.InvalidOperationException(global::QuaneniaSoftware.Products.Docking.SR.GetString(global::QuaneniaSoftware.Products.Docking.SRName.ExceptionInvalidDockTargetType1, new object[] { target.GetType() }));
+					throw new global::System.InvalidOperationException(global::QuaneniaSoftware.Products.Docking.SR.GetString(global::QuaneniaSoftware.Products.Docking.SRName.ExDockSiteDockTargetNotSupportedForContent, new object[] { target.GetType() }));
 				}
 			}
 			else if (target is global::QuaneniaSoftware.Windows.Controls.Docking.HierarchyRootContainer && GetIsHosted(target))

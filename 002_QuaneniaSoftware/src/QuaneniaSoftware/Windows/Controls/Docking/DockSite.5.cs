@@ -62,7 +62,7 @@ namespace QuaneniaSoftware.Windows.Controls.Docking {
 			// Only a SplitContainer or a HierarchyRootContainer can hold a dock target; any other
 			// parent throws before the layout is changed.
 			if ((parentSplitContainer == null) && !(parent is HierarchyRootContainer))
-				throw new InvalidOperationException(SR.GetString(SRName.ExInvalidDockTargetParent, parent.GetType()));
+				throw new InvalidOperationException(SR.GetString(SRName.ExDockSiteUnexpectedTargetParentType, parent.GetType()));
 
 			bool horizontal = ((direction == Direction.Left) || (direction == Direction.Right));
 			bool vertical = ((direction == Direction.Top) || (direction == Direction.Bottom));
@@ -202,7 +202,7 @@ namespace QuaneniaSoftware.Windows.Controls.Docking {
 
 			// An element whose parent is none of the known container types cannot be removed and
 			// throws.
-			var msg = SR.GetString(SRName.GetType_NotSupported_DockActivator_Mode, parent.GetType());
+			var msg = SR.GetString(SRName.ExDockSiteRemoveFromUnknownParent, parent.GetType());
 			throw new InvalidOperationException(msg);
 		}
 
@@ -325,7 +325,7 @@ namespace QuaneniaSoftware.Windows.Controls.Docking {
 			if (element is ControlSizeTarget)
 				return null;
 
-			throw new InvalidOperationException(SR.GetString(SRName.ExUnsupportedLayoutElementType, element.GetType()));
+			throw new InvalidOperationException(SR.GetString(SRName.ExDockSiteExtractUnknownContent, element.GetType()));
 		}
 
 		/// <summary>Shows a rafting host, or floats the element in a rafting host.</summary>

@@ -33,7 +33,7 @@ namespace QuaneniaSoftware.Windows.Controls.Docking {
 				result = this.RemoveWindowFromContainer(dependencyObject);
 			}
 			else
-				throw new InvalidOperationException(SR.GetString(SRName.ExDockingUnknownParent, parent.GetType()));
+				throw new InvalidOperationException(SR.GetString(SRName.ExDockSiteRemoveFromUnknownParent, parent.GetType()));
 			return result;
 		}
 
@@ -84,7 +84,7 @@ namespace QuaneniaSoftware.Windows.Controls.Docking {
 		}
 
 		private DependencyObject NormalizeDockItem(DependencyObject item) {
-			if (DockingWindow.GetAttachedState(item) != DockingWindowState.AutoHide)
+			if (DockingWindow.GetState(item) != DockingWindowState.AutoHide)
 				return item;
 
 			// Only auto-hidden items are pulled out of their container here; all other items are
@@ -93,7 +93,7 @@ namespace QuaneniaSoftware.Windows.Controls.Docking {
 			if ((item is DockingWindowContainer) || (item is DockingWindow))
 				RemoveFromContainer(item);
 			else
-				throw new InvalidOperationException(SR.GetString(SRName.ExDockSiteInvalidDockItemType, item.GetType()));
+				throw new InvalidOperationException(SR.GetString(SRName.ExDockSiteRemoveUnknownAutoHideType, item.GetType()));
 			return item;
 		}
 
@@ -125,7 +125,7 @@ namespace QuaneniaSoftware.Windows.Controls.Docking {
 				}
 			}
 			else
-				throw new InvalidOperationException(SR.GetString(SRName.ExDockSiteUnexpectedParentType, parent.GetType()));
+				throw new InvalidOperationException(SR.GetString(SRName.ExDockSiteReplaceWithinUnknownParent, parent.GetType()));
 			// The new item takes over the size of the one it replaces, so the layout keeps its
 			// proportions.
 			CopyControlSize(oldItem, newItem);
@@ -156,7 +156,7 @@ namespace QuaneniaSoftware.Windows.Controls.Docking {
 				dwState = state.Value;
 			else if (DockingWindow.IsAttached(toDockItem)) {
 				// Toggle between the docked and undocked states
-				DockingWindowState currentState = DockingWindow.GetAttachedState(toDockItem);
+				DockingWindowState currentState = DockingWindow.GetState(toDockItem);
 				if (currentState == DockingWindowState.Docked)
 					dwState = DockingWindowState.Undocked;
 				else if (currentState == DockingWindowState.Document)
@@ -312,7 +312,7 @@ namespace QuaneniaSoftware.Windows.Controls.Docking {
 			// dock side; if none resolves, newToolWindowContainer ends null and newIndex is left
 			// unchanged.
 			foreach (ControlSizeTarget lastPosition in twc.TrackItems) {
-				ToolWindowContainer parentContainer = AutoHideHost.FindToolWindowContainer(lastPosition.GetUniqueId(), dock);
+				ToolWindowContainer parentContainer = AutoHideHost.FindContainer(lastPosition.GetUniqueId(), dock);
 				newToolWindowContainer = parentContainer;
 				if (parentContainer != null)
 					break;

@@ -170,7 +170,7 @@ namespace QuaneniaSoftware.Windows.Controls.Docking {
                 this.AutoHideHost.GetContainers(dock).Add((ToolWindowContainer)item);
             }
             else
-                throw new InvalidOperationException(Products.Docking.SR.GetString(Products.Docking.SRName.ErrSetFloatingDockingLocationNotSupported, item.GetType()));
+                throw new InvalidOperationException(Products.Docking.SR.GetString(Products.Docking.SRName.ExDockSiteAutoHideUnknownControl, item.GetType()));
 
             // Every auto-hide window's DefaultDock is reset after the move, so each one matches
             // the edge it now sits on.
@@ -221,7 +221,7 @@ namespace QuaneniaSoftware.Windows.Controls.Docking {
                 RaftingHost raftingHost = dockHost as RaftingHost;
                 if (raftingHost != null) {
                     if (raftingHost.RaftingWindow != null)
-                        raftingHost.RaftingWindow.Close(DisplayMode.Docked);
+                        raftingHost.RaftingWindow.ApplyDisplayMode(DisplayMode.Docked);
                     raftingHost.DockSite = null;
                 }
             }

@@ -167,7 +167,7 @@ namespace QuaneniaSoftware.Windows.Controls.Docking {
             }
         }
 
-        internal static DockHost CreateDockHost() {
+        internal DockHost CreateDockHost() {
             return new DockHost();
         }
 
@@ -244,7 +244,7 @@ namespace QuaneniaSoftware.Windows.Controls.Docking {
             return overlay;
         }
 
-        private static Rect GetPlacementBounds(DependencyObject window, DropResult result) {
+        private Rect GetPlacementBounds(DependencyObject window, DropResult result) {
             Rect rect = new Rect();
             bool isHorizontal = (result.GetDirection() == Direction.Left) || (result.GetDirection() == Direction.Right);
             bool isVertical = (result.GetDirection() == Direction.Top) || (result.GetDirection() == Direction.Bottom);

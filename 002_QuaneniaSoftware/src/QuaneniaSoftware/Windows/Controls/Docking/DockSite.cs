@@ -412,7 +412,7 @@ namespace QuaneniaSoftware.Windows.Controls.Docking {
 				default:
 					// Let the window handle it
 					if (giveFocus == false) return true;
-					return dockingWindow.ActivateWindowDataItem();
+					return dockingWindow.TrySetKeyboardFocusToContent();
 			}
 		}
 

@@ -589,7 +589,7 @@ namespace QuaneniaSoftware.Windows.Controls.Docking {
 				}
 				ControlSizeTarget childAsControlSizeTarget = item as ControlSizeTarget;
 				if (childAsControlSizeTarget == null)
-					throw new ArgumentException(SR.GetString(SRName.Docking_ChildInvalidDockingWindowOrITrackable, item.GetType()));
+					throw new ArgumentException(SR.GetString(SRName.ExDockingWindowContainerInvalidItemType, item.GetType()));
 				this.trackItems.Add(childAsControlSizeTarget);
 			}
 

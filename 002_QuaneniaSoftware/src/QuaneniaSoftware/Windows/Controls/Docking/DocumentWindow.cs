@@ -203,9 +203,9 @@ namespace QuaneniaSoftware.Windows.Controls.Docking
                 if (e.ClickCount == 1) {
                     if (CanDragResolved) {
                         var previewWindow = dockSite.CreatePreviewWindow(this);
-                        previewWindow.EnterMove += new EventHandler<Preview.DockingPreviewEventArgs>(this.previewWindow_EnterMove);
-                        previewWindow.Moving += new EventHandler<Preview.DockingPreviewEventArgs>(this.previewWindow_Moving);
-                        previewWindow.ExitMove += new EventHandler<Preview.DockingPreviewEventArgs>(this.previewWindow_ExitMove);
+                        previewWindow.EnterMove += new EventHandler<Preview.DockingPreviewEventArgs>(this.OnRaftPreviewEnterMove);
+                        previewWindow.Moving += new EventHandler<Preview.DockingPreviewEventArgs>(this.OnRaftPreviewMoving);
+                        previewWindow.ExitMove += new EventHandler<Preview.DockingPreviewEventArgs>(this.OnRaftPreviewExitMove);
                         previewWindow.SetupByControl(this, new Preview.DocumentRaftingDropTarget());
                         previewWindow.StartPreview();
                     }

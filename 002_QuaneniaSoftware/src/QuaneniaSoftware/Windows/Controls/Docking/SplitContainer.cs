@@ -121,7 +121,7 @@ namespace QuaneniaSoftware.Windows.Controls.Docking {
 		/// <param name="size">The size of the window.</param>
 		internal void InsertChild(int index, FrameworkElement child, Size size) {
 			if (childrenCollection.Contains(child)) {
-				throw new ArgumentException(SR.GetString(SRName.ExChildIsAlreadyParented, "child"));
+				throw new ArgumentException(SR.GetString(SRName.ExSplitContainerAlreadyInChildrenCollection, "child"));
 			}
 			else {
 				this.GetSlotSizeForCurrentSize();
@@ -140,7 +140,7 @@ namespace QuaneniaSoftware.Windows.Controls.Docking {
 		/// <param name="child">The child window to remove.</param>
 		internal void RemoveChild(FrameworkElement child) {
 			if (!(childrenCollection.Contains(child))) {
-				throw new ArgumentException(SR.GetString(SRName.ExChildNotFound, "child"));
+				throw new ArgumentException(SR.GetString(SRName.ExSplitContainerNotInChildrenCollection, "child"));
 			}
 			else {
 				this.GetSlotSizeForCurrentSize();
@@ -163,10 +163,10 @@ namespace QuaneniaSoftware.Windows.Controls.Docking {
 		/// <param name="oldChild">The child window to replace.</param>
 		internal void ReplaceChild(FrameworkElement newChild, FrameworkElement oldChild) {
 			if (childrenCollection.Contains(newChild)) {
-				throw new ArgumentException(SR.GetString(SRName.ExChildIsAlreadyParented, "newChild"));
+				throw new ArgumentException(SR.GetString(SRName.ExSplitContainerAlreadyInChildrenCollection, "newChild"));
 			}
 			else if (!(childrenCollection.Contains(oldChild))) {
-				throw new ArgumentException(SR.GetString(SRName.ExChildNotFound, "oldChild"));
+				throw new ArgumentException(SR.GetString(SRName.ExSplitContainerNotInChildrenCollection, "oldChild"));
 			}
 			else {
 				this.InitializeSlotSizesForCurrentSize();
@@ -196,7 +196,7 @@ namespace QuaneniaSoftware.Windows.Controls.Docking {
 		/// <param name="after">A value indicating whether to split the container after the specified previous child.</param>
 		internal void TransferChild(SplitContainer container, FrameworkElement previousChild, bool after) {
 			if (!(childrenCollection.Contains(previousChild))) {
-				throw new ArgumentException(SR.GetString(SRName.ExChildNotFound, "previousChild"));
+				throw new ArgumentException(SR.GetString(SRName.ExSplitContainerNotInChildrenCollection, "previousChild"));
 			}
 			else {
 				this.GetSlotSizeForCurrentSize();
@@ -205,7 +205,7 @@ namespace QuaneniaSoftware.Windows.Controls.Docking {
 				double totalSlotSize = this.GetTotalSlotSize();
 
 				// Record the size of the controls
-				Size dockSiteControlSize = DockSite.GetControlSizeForState(container, DockingWindow.GetDockingWindowState(this));
+				Size dockSiteControlSize = DockSite.GetControlSizeForState(container, DockingWindow.GetState(this));
 
 				double slotSize = Math.Min(this.IsHorizontal ? dockSiteControlSize.Width : dockSiteControlSize.Height, (totalSlotSize - this.SplitterSize) / (double)2);
 
@@ -236,10 +236,10 @@ namespace QuaneniaSoftware.Windows.Controls.Docking {
 		/// <param name="after">A value indicating whether to split the container after the specified previous child.</param>
 		internal void InsertChildBeside(FrameworkElement element, FrameworkElement previousChild, bool after) {
 			if (childrenCollection.Contains(element)) {
-				throw new ArgumentException(SR.GetString(SRName.ExChildIsAlreadyParented, "element"));
+				throw new ArgumentException(SR.GetString(SRName.ExSplitContainerAlreadyInChildrenCollection, "element"));
 			}
 			else if (!(childrenCollection.Contains(previousChild))) {
-				throw new ArgumentException(SR.GetString(SRName.ExChildNotFound, "previousChild"));
+				throw new ArgumentException(SR.GetString(SRName.ExSplitContainerNotInChildrenCollection, "previousChild"));
 			}
 			else {
 				this.GetSlotSizeForCurrentSize();
@@ -248,7 +248,7 @@ namespace QuaneniaSoftware.Windows.Controls.Docking {
 				double totalSlotSize = this.GetTotalSlotSize();
 
 				// Record the size of the control
-				Size dockSiteControlSize = DockSite.GetControlSizeForState(element, DockingWindow.GetDockingWindowState(this));
+				Size dockSiteControlSize = DockSite.GetControlSizeForState(element, DockingWindow.GetState(this));
 
 				double slotSize = Math.Min(this.IsHorizontal ? dockSiteControlSize.Width : dockSiteControlSize.Height, (totalSlotSize - this.SplitterSize) / (double)2);
 
@@ -695,7 +695,7 @@ namespace QuaneniaSoftware.Windows.Controls.Docking {
 					if (!DockSite.HasDockSiteAncestor(child)) {
 						double slotSize = SplitContainer.GetPreferredSize(child);
 						if ((!DockingLayoutHelper.IsFiniteValue(slotSize)) || (slotSize == 0)) {
-							Size dockSiteControlSize = DockSite.GetControlSizeForState(child, DockingWindow.GetDockingWindowState(this));
+							Size dockSiteControlSize = DockSite.GetControlSizeForState(child, DockingWindow.GetState(this));
 
 							if (this.IsHorizontal) {
 								// We're in a horizontal splitter orientation

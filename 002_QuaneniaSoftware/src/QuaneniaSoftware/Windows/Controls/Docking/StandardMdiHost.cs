@@ -256,7 +256,7 @@ namespace QuaneniaSoftware.Windows.Controls.Docking
 			if (window.IsOpen) {
 				if (window.Parent == this)
 					return;
-				throw new ArgumentException(QuaneniaSoftware.Products.Docking.SR.GetString(QuaneniaSoftware.Products.Docking.SRName.ExDockingWindowAlreadyOpen, window.Title));
+				throw new ArgumentException(QuaneniaSoftware.Products.Docking.SR.GetString(QuaneniaSoftware.Products.Docking.SRName.ExStandardMdiHostCannotOpenDockingWindow, window.Title));
 			}
 
 			// Set default size

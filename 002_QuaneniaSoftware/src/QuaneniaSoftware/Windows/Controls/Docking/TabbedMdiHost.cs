@@ -390,7 +390,7 @@ namespace QuaneniaSoftware.Windows.Controls.Docking {
             if (window.IsOpen) {
                 TabbedMdiContainer alreadyInContainer = window.ParentContainer as TabbedMdiContainer;
                 if ((alreadyInContainer != null) && (Array.IndexOf(tabbedMdiContainers, alreadyInContainer) != -1)) return;
-                throw new ArgumentException(SR.GetString(SRName.ExWindowCannotMoveBetweenHosts, window.Title));
+                throw new ArgumentException(SR.GetString(SRName.ExTabbedMdiHostCannotOpenDockingWindow, window.Title));
             }
 
             #endregion

@@ -590,7 +590,7 @@ namespace QuaneniaSoftware.Windows.Controls.Docking {
             if (ParentContainer == null)
                 return;
 
-            var state = DockingWindow.GetActualState(this);
+            var state = DockingWindow.GetState(this);
             switch (state) {
                 case DockingWindowState.Docked:
                 case DockingWindowState.Undocked:

@@ -102,8 +102,8 @@ namespace QuaneniaSoftware.Windows.Controls.Docking.Primitives {
 			this.topContainers.CollectionChanged += new NotifyCollectionChangedEventHandler(this.item_CollectionChanged);
 			this.closeDelayTimer = new DispatcherTimer();
 			this.closeDelayTimer.Tick += new EventHandler(this.CloseDelayTimer_Tick);
-			DockingWindow.SetIsAutoHidden(this, true);
-			DockingWindow.SetActiveState(this, DockingWindowState.AutoHide);
+			DockingWindow.SetIsAttached(this, true);
+			DockingWindow.SetState(this, DockingWindowState.AutoHide);
 		}
 		
 		private bool PerformActivate(ToolWindow toolWindow, bool focus, SlideAnimations animation)

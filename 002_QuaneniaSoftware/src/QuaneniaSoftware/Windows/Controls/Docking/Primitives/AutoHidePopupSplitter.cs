@@ -92,20 +92,20 @@ namespace QuaneniaSoftware.Windows.Controls.Docking.Primitives
 				switch (dock)
 				{
 				case Dock.Left:
-					base.Context.a = Math.Max(point.X - this.AutoHidePopup.MinimumSlot, 0.0);
-					base.Context.b = Math.Max(layoutSlot.Width - point.X - this.AutoHidePopup.MinimumSlot, 0.0);
+					base.Context.SpaceBefore = Math.Max(point.X - this.AutoHidePopup.MinimumSlot, 0.0);
+					base.Context.SpaceAfter = Math.Max(layoutSlot.Width - point.X - this.AutoHidePopup.MinimumSlot, 0.0);
 					return;
 				case Dock.Top:
-					base.Context.a = Math.Max(point.Y - this.AutoHidePopup.MinimumSlot, 0.0);
-					base.Context.b = Math.Max(layoutSlot.Height - point.Y - this.AutoHidePopup.MinimumSlot, 0.0);
+					base.Context.SpaceBefore = Math.Max(point.Y - this.AutoHidePopup.MinimumSlot, 0.0);
+					base.Context.SpaceAfter = Math.Max(layoutSlot.Height - point.Y - this.AutoHidePopup.MinimumSlot, 0.0);
 					return;
 				case Dock.Right:
-					base.Context.a = Math.Max(point.X - this.AutoHidePopup.MinimumSlot, 0.0);
-					base.Context.b = Math.Max(layoutSlot.Width - base.SplitterSize - point.X - this.AutoHidePopup.MinimumSlot, 0.0);
+					base.Context.SpaceBefore = Math.Max(point.X - this.AutoHidePopup.MinimumSlot, 0.0);
+					base.Context.SpaceAfter = Math.Max(layoutSlot.Width - base.SplitterSize - point.X - this.AutoHidePopup.MinimumSlot, 0.0);
 					return;
 				case Dock.Bottom:
-					base.Context.a = Math.Max(point.Y - this.AutoHidePopup.MinimumSlot, 0.0);
-					base.Context.b = Math.Max(layoutSlot.Height - base.SplitterSize - point.Y - this.AutoHidePopup.MinimumSlot, 0.0);
+					base.Context.SpaceBefore = Math.Max(point.Y - this.AutoHidePopup.MinimumSlot, 0.0);
+					base.Context.SpaceAfter = Math.Max(layoutSlot.Height - base.SplitterSize - point.Y - this.AutoHidePopup.MinimumSlot, 0.0);
 					return;
 				}
 			}

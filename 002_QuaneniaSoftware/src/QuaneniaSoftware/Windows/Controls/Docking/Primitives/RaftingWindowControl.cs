@@ -49,7 +49,7 @@ namespace QuaneniaSoftware.Windows.Controls.Docking.Primitives {
 			this.RaftingHost = container;
 
 			// Set up RaftingWindowControl
-			RaftingHost.SetRaftingWindowControl(this, this);
+			RaftingHost.SetRaftOwner(this, this);
 			this.RaftingHost.LayoutChanged += new RoutedEventHandler(this.RaftingHost_LayoutChanged);
 
 			// Restore size state
@@ -202,7 +202,7 @@ namespace QuaneniaSoftware.Windows.Controls.Docking.Primitives {
 
 		private void UpdateTitle() {
 			if (this.singleContainer != null) {
-				ToolWindowContainer.SetHasTitleBar(this.singleContainer, true);
+				ToolWindowContainer.SetAllowsTitleBar(this.singleContainer, true);
 				this.singleContainer.SelectionChanged -= new SelectionChangedEventHandler(this.singleContainer_SelectionChanged);
 				this.singleContainer.PropertyChanged -= new PropertyChangedEventHandler(this.singleContainer_PropertyChanged);
 				this.Title = string.Empty;
@@ -211,7 +211,7 @@ namespace QuaneniaSoftware.Windows.Controls.Docking.Primitives {
 			this.singleContainer = this.GetSingleContainer();
 
 			if (this.singleContainer != null) {
-				ToolWindowContainer.SetHasTitleBar(this.singleContainer, false);
+				ToolWindowContainer.SetAllowsTitleBar(this.singleContainer, false);
 				this.singleContainer.SelectionChanged += new SelectionChangedEventHandler(this.singleContainer_SelectionChanged);
 				this.singleContainer.PropertyChanged += new PropertyChangedEventHandler(this.singleContainer_PropertyChanged);
 				this.Title = (this.singleContainer.Title == null ? string.Empty : this.singleContainer.Title);

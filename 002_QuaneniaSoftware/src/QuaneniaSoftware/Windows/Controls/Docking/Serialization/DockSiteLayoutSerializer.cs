@@ -7,7 +7,6 @@ namespace QuaneniaSoftware.Windows.Controls.Docking.Serialization {
     using System.Windows;
     using System.Windows.Controls;
     using QuaneniaSoftware.Products.Docking;
-    using QuaneniaSoftware.Utilities;
     using QuaneniaSoftware.Windows;
     using QuaneniaSoftware.Windows.Serialization;
     using QuaneniaSoftware.Windows.Controls.Docking.Primitives;
@@ -338,7 +337,7 @@ using System.Xml.Serialization;
             if (dockSite.ToolWindows[xmlTrack.UniqueId] == null) return null;
 
             ControlSizeTarget track = new ControlSizeTarget();
-            track.UniqueTrackId(xmlTrack.UniqueId);
+            track.SetUniqueId(xmlTrack.UniqueId);
 			
             // Raise an event
             if (this.ObjectDeserializedHandler != null) this.ObjectDeserializedHandler(this, new ItemSerializationEventArgs(track, xmlTrack));
@@ -645,7 +644,7 @@ using System.Xml.Serialization;
         private XmlTrack SerializeLayoutObject(ControlSizeTarget track) {
             if (track == null) throw new ArgumentNullException("track");
             XmlTrack xmlTrack = new XmlTrack();
-            xmlTrack.UniqueId = track.UniqueTrackId();
+            xmlTrack.UniqueId = track.GetUniqueId();
 
             // Raise an event
             if (this.ObjectSerializedHandler != null) this.ObjectSerializedHandler(this, new ItemSerializationEventArgs(track, xmlTrack));

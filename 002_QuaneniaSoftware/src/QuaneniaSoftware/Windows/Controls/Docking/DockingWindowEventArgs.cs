@@ -1,0 +1,32 @@
+using System.Windows;
+
+namespace QuaneniaSoftware.Windows.Controls.Docking {
+
+	/// <summary>
+	/// Provides the data of the routed events that concern a <see cref="DockingWindow"/>.
+	/// </summary>
+	public class DockingWindowEventArgs : RoutedEventArgs {
+
+		/// <summary>
+		/// Initializes a new instance of the <see cref="DockingWindowEventArgs"/> class.
+		/// </summary>
+		/// <param name="window">The <see cref="DockingWindow"/> the event concerns.</param>
+		/// <param name="routedEvent">The routed event.</param>
+		/// <param name="source">The source of the event.</param>
+		public DockingWindowEventArgs(DockingWindow window, RoutedEvent routedEvent, object source) : base(routedEvent, source) {
+			this.Window = window;
+		}
+
+		/// <summary>
+		/// Gets or sets whether the action that raised the event is cancelled.
+		/// </summary>
+		/// <value><c>true</c> to cancel the action; otherwise, <c>false</c>.</value>
+		public bool Cancel { get; set; }
+
+		/// <summary>
+		/// Gets the <see cref="DockingWindow"/> the event concerns.
+		/// </summary>
+		/// <value>The <see cref="DockingWindow"/> the event concerns.</value>
+		public DockingWindow Window { get; private set; }
+	}
+}
