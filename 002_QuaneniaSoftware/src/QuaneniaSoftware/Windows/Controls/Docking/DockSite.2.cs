@@ -5,6 +5,7 @@ using System.Windows;
 using System.Windows.Automation.Peers;
 using System.Windows.Controls;
 using System.Windows.Data;
+using System.Windows.Input;
 using QuaneniaSoftware.Windows.Controls.Docking.Switching;
 using QuaneniaSoftware.Windows.Data;
 using QuaneniaSoftware.Windows.Media;
@@ -110,6 +111,19 @@ namespace QuaneniaSoftware.Windows.Controls.Docking {
 			EventManager.RegisterClassHandler(typeof(DockSite), WindowDraggingEvent, new RoutedEventHandler(DockSite.HandleWindowDragging));
 			EventManager.RegisterClassHandler(typeof(DockSite), WindowOpenedEvent, new EventHandler<DockingWindowEventArgs>(DockSite.HandleWindowOpened));
 			EventManager.RegisterClassHandler(typeof(DockSite), WindowOpeningEvent, new EventHandler<DockingWindowEventArgs>(DockSite.HandleWindowOpening));
+
+			// Bind the commands that the menus and title bars put on windows, containers and the dock site
+			CommandManager.RegisterClassCommandBinding(typeof(DockSite), new CommandBinding(DockingCommands.ActivateNextDocument, DockSite.OnActivateNextDocumentExecuted, DockSite.OnDocumentCommandCanExecute));
+			CommandManager.RegisterClassCommandBinding(typeof(DockSite), new CommandBinding(DockingCommands.ActivatePreviousDocument, DockSite.OnActivatePreviousDocumentExecuted, DockSite.OnDocumentCommandCanExecute));
+			CommandManager.RegisterClassCommandBinding(typeof(DockingWindow), new CommandBinding(DockingCommands.ActivateWindow, DockSite.OnActivateWindowExecuted, DockSite.OnActivateWindowCanExecute));
+			CommandManager.RegisterClassCommandBinding(typeof(DockingWindow), new CommandBinding(DockingCommands.OpenWindow, DockSite.OnOpenWindowExecuted, DockSite.OnOpenWindowCanExecute));
+			CommandManager.RegisterClassCommandBinding(typeof(DockingWindow), new CommandBinding(DockingCommands.DestroyWindow, DockSite.OnDestroyWindowExecuted, DockSite.OnDestroyWindowCanExecute));
+			CommandManager.RegisterClassCommandBinding(typeof(DockingWindow), new CommandBinding(DockingCommands.MoveToNewHorizontalContainer, DockSite.OnMoveToNewContainerExecuted, DockSite.OnMoveToNewContainerCanExecute));
+			CommandManager.RegisterClassCommandBinding(typeof(DockingWindow), new CommandBinding(DockingCommands.MoveToNewVerticalContainer, DockSite.OnMoveToNewContainerExecuted, DockSite.OnMoveToNewContainerCanExecute));
+			CommandManager.RegisterClassCommandBinding(typeof(DockingWindow), new CommandBinding(DockingCommands.MoveToNextContainer, DockSite.OnMoveToContainerExecuted, DockSite.OnMoveToContainerCanExecute));
+			CommandManager.RegisterClassCommandBinding(typeof(DockingWindow), new CommandBinding(DockingCommands.MoveToPreviousContainer, DockSite.OnMoveToContainerExecuted, DockSite.OnMoveToContainerCanExecute));
+			CommandManager.RegisterClassCommandBinding(typeof(DockingWindow), new CommandBinding(DockingCommands.ToggleWindowAutoHideState, DockSite.OnToggleWindowAutoHideStateExecuted, DockSite.OnToggleWindowAutoHideStateCanExecute));
+			CommandManager.RegisterClassCommandBinding(typeof(DockingWindowContainer), new CommandBinding(DockingCommands.ToggleWindowAutoHideState, DockSite.OnToggleWindowAutoHideStateExecuted, DockSite.OnToggleWindowAutoHideStateCanExecute));
 		}
 
 		private Dictionary<Guid, ControlSizeTarget> secondaryItemsById = new Dictionary<Guid, ControlSizeTarget>();

@@ -53,6 +53,8 @@ namespace QuaneniaSoftware.Windows.Controls.Docking {
           autoHideItem.IsChecked = toolWindow.State == DockingWindowState.AutoHide;
           e.ContextMenu.Items.Add((object) autoHideItem);
         }
+        if (e.ContextMenu == null)
+          e.ContextMenu = new ContextMenu();
         MenuItem closeItem = new MenuItem();
         closeItem.Command = (ICommand) DockingCommands.CloseWindow;
         FrameworkElement element = (FrameworkElement) toolWindow;
@@ -249,6 +251,123 @@ namespace QuaneniaSoftware.Windows.Controls.Docking {
     private static void HandleWindowOpening(object sender, DockingWindowEventArgs e) {
       DockSite dockSite = (DockSite) sender;
       dockSite.OnWindowOpening(e);
+    }
+
+    private static void OnDocumentCommandCanExecute(object sender, CanExecuteRoutedEventArgs e) {
+      e.CanExecute = ((DockSite) sender).HasDocuments;
+    }
+
+    private static void OnActivateNextDocumentExecuted(object sender, ExecutedRoutedEventArgs e) {
+      ((DockSite) sender).ActivateNextDocument();
+    }
+
+    private static void OnActivatePreviousDocumentExecuted(object sender, ExecutedRoutedEventArgs e) {
+      ((DockSite) sender).ActivatePreviousDocument();
+    }
+
+    private static void OnActivateWindowCanExecute(object sender, CanExecuteRoutedEventArgs e) {
+      DockingWindow window = (DockingWindow) sender;
+      e.CanExecute = window.IsOpen && (window.DockSite != null);
+    }
+
+    private static void OnActivateWindowExecuted(object sender, ExecutedRoutedEventArgs e) {
+      DockingWindow window = (DockingWindow) sender;
+      window.DockSite.ActivateWindow(window);
+    }
+
+    private static void OnOpenWindowCanExecute(object sender, CanExecuteRoutedEventArgs e) {
+      DockingWindow window = (DockingWindow) sender;
+      e.CanExecute = !window.IsOpen && (window.DockSite != null);
+    }
+
+    private static void OnOpenWindowExecuted(object sender, ExecutedRoutedEventArgs e) {
+      DockingWindow window = (DockingWindow) sender;
+      window.DockSite.OpenWindow(window, true);
+    }
+
+    private static void OnDestroyWindowCanExecute(object sender, CanExecuteRoutedEventArgs e) {
+      DockingWindow window = (DockingWindow) sender;
+      e.CanExecute = (window.DockSite != null) && (!window.IsOpen || window.CanCloseResolved);
+    }
+
+    private static void OnDestroyWindowExecuted(object sender, ExecutedRoutedEventArgs e) {
+      // A destroyed window is closed, then no longer tracked by the dock site
+      DockingWindow window = (DockingWindow) sender;
+      DockSite dockSite = window.DockSite;
+      if (!window.IsOpen || dockSite.CloseWindow(window, DisplayMode.Hidden, false))
+        dockSite.RemoveTrackedWindow(window);
+    }
+
+    private static void OnMoveToNewContainerCanExecute(object sender, CanExecuteRoutedEventArgs e) {
+      DockingWindow window = (DockingWindow) sender;
+      TabbedMdiContainer container = window.ParentContainer as TabbedMdiContainer;
+      e.CanExecute = (window.DockSite != null) && (container != null) && (container.VisualItems.Length > 1);
+    }
+
+    private static void OnMoveToNewContainerExecuted(object sender, ExecutedRoutedEventArgs e) {
+      // A new horizontal tab group goes below the window's group, a new vertical one beside it
+      DockingWindow window = (DockingWindow) sender;
+      Direction direction = (e.Command == DockingCommands.MoveToNewHorizontalContainer ? Direction.Bottom : Direction.Right);
+      window.DockSite.DockInto(window, window.ParentContainer, direction);
+      window.Activate();
+    }
+
+    private static void OnMoveToContainerCanExecute(object sender, CanExecuteRoutedEventArgs e) {
+      DockingWindow window = (DockingWindow) sender;
+      e.CanExecute = (window.DockSite != null) && (FindMoveTarget(window, e.Command) != null);
+    }
+
+    private static void OnMoveToContainerExecuted(object sender, ExecutedRoutedEventArgs e) {
+      DockingWindow window = (DockingWindow) sender;
+      TabbedMdiContainer target = FindMoveTarget(window, e.Command);
+      if (target == null)
+        return;
+      window.DockSite.DockInto(window, target, Direction.Content);
+      window.Activate();
+    }
+
+    private static TabbedMdiContainer FindMoveTarget(DockingWindow window, ICommand command) {
+      TabbedMdiContainer container = window.ParentContainer as TabbedMdiContainer;
+      if (container == null)
+        return null;
+      return (command == DockingCommands.MoveToNextContainer ? FindTabbedContainer(container) : FindNearestMdiContainer(container));
+    }
+
+    private static DependencyObject FindAutoHideItem(object sender) {
+      // A container toggles as a whole when the dock site auto-hides per container, else its selected window does
+      DockingWindowContainer container = sender as DockingWindowContainer;
+      if (container == null)
+        return sender as ToolWindow;
+      DockSite dockSite = container.DockSite;
+      if ((dockSite != null) && dockSite.AutoHidePerContainer && (container is ToolWindowContainer))
+        return container;
+      return container.SelectedWindow as ToolWindow;
+    }
+
+    private static ToolWindow FindAutoHideWindow(object sender) {
+      DockingWindowContainer container = sender as DockingWindowContainer;
+      return (container != null ? container.SelectedWindow : sender) as ToolWindow;
+    }
+
+    private static void OnToggleWindowAutoHideStateCanExecute(object sender, CanExecuteRoutedEventArgs e) {
+      ToolWindow toolWindow = FindAutoHideWindow(sender);
+      e.CanExecute = (FindAutoHideItem(sender) != null) && (toolWindow != null) && (toolWindow.DockSite != null) && toolWindow.CanAutoHideResolved;
+    }
+
+    private static void OnToggleWindowAutoHideStateExecuted(object sender, ExecutedRoutedEventArgs e) {
+      // An auto-hidden item goes back to its docked place and is activated; a docked one goes to the nearest side
+      DependencyObject item = FindAutoHideItem(sender);
+      ToolWindow toolWindow = FindAutoHideWindow(sender);
+      DockSite dockSite = (toolWindow != null ? toolWindow.DockSite : null);
+      if ((item == null) || (dockSite == null))
+        return;
+      if (DockingWindow.GetState(item) == DockingWindowState.AutoHide) {
+        dockSite.DockWithState(item, DockingWindowState.Docked);
+        dockSite.ActivateWindow(toolWindow);
+      }
+      else
+        dockSite.ResolveDockTarget(item);
+      e.Handled = true;
     }
 
     internal void HandleKeyDown(KeyEventArgs e) {

@@ -282,7 +282,7 @@ namespace QuaneniaSoftware.Windows.Controls.Docking {
 				}
 			}
 			if (!handled)
-				result = this.DockAtPoint(dwc, undocked, location, false);
+				result = this.DockAtPoint(toDockItem, undocked, location, false);
 			registry.RegisterHost(result);
 		}
 

@@ -263,7 +263,7 @@ namespace QuaneniaSoftware.Windows.Controls.Docking {
 
                         SplitContainer childSplitContainer = splitContainer.Children[index] as SplitContainer;
                         if (childSplitContainer != null) {
-                            container = FindMdiContainerInOrientation(childSplitContainer, childSplitContainer.Orientation);
+                            container = FindMdiContainerInOrientation(childSplitContainer, splitContainer.Orientation);
                             if (container != null)
                                 return container;
                         }
@@ -323,7 +323,7 @@ namespace QuaneniaSoftware.Windows.Controls.Docking {
 
                         SplitContainer childSplitContainer = splitContainer.Children[index] as SplitContainer;
                         if (childSplitContainer != null) {
-                            container = FindTabbedMdiContainer(childSplitContainer, childSplitContainer.Orientation);
+                            container = FindTabbedMdiContainer(childSplitContainer, splitContainer.Orientation);
                             if (container != null)
                                 return container;
                         }
