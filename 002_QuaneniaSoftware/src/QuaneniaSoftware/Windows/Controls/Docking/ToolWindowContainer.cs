@@ -85,6 +85,7 @@ namespace QuaneniaSoftware.Windows.Controls.Docking {
 			if ((this.SelectedWindow != null) && !this.SelectedWindow.CanDragResolved)
 				return;
 
+			this.dragStart = e.GetPosition(this);
 			IPreviewWindow previewWindow = dockSite.CreatePreviewWindow(this);
 			previewWindow.EnterMove += this.OnPreviewEnterMove;
 			previewWindow.Moving += this.OnPreviewMoving;
@@ -95,6 +96,7 @@ namespace QuaneniaSoftware.Windows.Controls.Docking {
 		}
 
 		private DropTargetBase dockAdapter;
+		private Point dragStart;
 
 		private void OnPreviewEnterMove(object sender, DockingPreviewEventArgs e) {
 			this.dockAdapter = DockSite.CreateToolWindowAdapter(this);
@@ -107,7 +109,10 @@ namespace QuaneniaSoftware.Windows.Controls.Docking {
 
 		private void OnPreviewExitMove(object sender, DockingPreviewEventArgs e) {
 			DockSite dockSite = this.DockSite;
-			if (!e.Cancel && (dockSite != null)) {
+			// A press and release without a move is a click, which leaves the container where it is
+			Vector moved = e.MouseEventArgs.GetPosition(this) - this.dragStart;
+			bool isDrag = (Math.Abs(moved.X) >= SystemParameters.MinimumHorizontalDragDistance) || (Math.Abs(moved.Y) >= SystemParameters.MinimumVerticalDragDistance);
+			if (!e.Cancel && isDrag && (dockSite != null)) {
 				DropResult dropResult = dockSite.UpdateDropTarget(this, this.dockAdapter, e.MouseEventArgs);
 				IDockTarget dockTarget = dropResult.GetTarget() as IDockTarget;
 				if ((dropResult.GetDirection() != Direction.None) && (dockTarget != null))
