@@ -20,6 +20,11 @@ public static class Module
         return string.Empty;
     }
 
+    public static string ___(string text)
+    {
+        return text;
+    }
+
     public static string Decode(string text, int seed)
     {
         return text;
@@ -33,5 +38,11 @@ public static class Module
     public static string GetString(int index)
     {
         return string.Empty;
+    }
+
+    /// <summary>Stands for a hidden name; given nothing, it returns an empty string.</summary>
+    public static string Gauge
+    {
+        get { return string.Empty; }
     }
 }

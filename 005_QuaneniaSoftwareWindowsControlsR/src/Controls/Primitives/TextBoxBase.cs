@@ -16,7 +16,7 @@ namespace QuaneniaSoftware.Windows.Controls.Ribbon.Controls.Primitives
     /// <summary>
     /// Represents the base class for text box controls that can be used in a ribbon.
     /// </summary>
-    public abstract class TextBoxBase : TextBox, IRibbonControl, IVariantControl
+    public abstract class TextBoxBase : TextBox, IRibbonControl, IVariantControl, IKeyTipTarget
     {
         #region Static Fields/Constructor
 
@@ -571,10 +571,10 @@ namespace QuaneniaSoftware.Windows.Controls.Ribbon.Controls.Primitives
             // because RaiseClickEvent hands over the same instance it used for the preview.
             e.RoutedEvent = TextBoxBase.ClickEvent;
             e.Source = this;
-            // The routed event is raised before RibbonCommand.OnClick, so Click handlers always
+            // The routed event is raised before RibbonCommand.InternalExecute, so Click handlers always
             // run before the command logic for this control.
             this.RaiseEvent(e);
-            RibbonCommand.OnClick(this);
+            RibbonCommand.InternalExecute(this);
         }
 
         /// <summary>
@@ -764,6 +764,14 @@ namespace QuaneniaSoftware.Windows.Controls.Ribbon.Controls.Primitives
         /// host closes.
         /// </summary>
         bool IRibbonControl.OnKeyTipAccessed(string keyTipAccessText)
+        {
+            return this.OnKeyTipAccessed(keyTipAccessText);
+        }
+
+        /// <summary>
+        /// Key tips reach the text box through the same protected virtual.
+        /// </summary>
+        bool IKeyTipTarget.PerformKeyTipAccess(string keyTipAccessText)
         {
             return this.OnKeyTipAccessed(keyTipAccessText);
         }
