@@ -13,6 +13,7 @@ namespace QuaneniaSoftware.Windows.Controls {
 	/// </summary>
 	/// <remarks>
 	/// The template names its title bar <c>PART_TitleBar</c>. Its buttons use the commands of <see cref="SystemCommands"/>.
+	/// The Docking part's themes hold the template (the key <c>WindowControlTemplate</c>) that its windows use.
 	/// </remarks>
 	[TemplatePart(Name = "PART_TitleBar", Type = typeof(FrameworkElement))]
 	public class WindowControl : ContentControl {
@@ -85,7 +86,6 @@ namespace QuaneniaSoftware.Windows.Controls {
 		/// </summary>
 		[SuppressMessage("Microsoft.Performance", "CA1810:InitializeReferenceTypeStaticFieldsInline")]
 		static WindowControl() {
-			DefaultStyleKeyProperty.OverrideMetadata(typeof(WindowControl), new FrameworkPropertyMetadata(typeof(WindowControl)));
 			KeyboardNavigation.TabNavigationProperty.OverrideMetadata(typeof(WindowControl), new FrameworkPropertyMetadata(KeyboardNavigationMode.Cycle));
 			CommandManager.RegisterClassCommandBinding(typeof(WindowControl), new CommandBinding(SystemCommands.CloseWindowCommand, delegate(object sender, ExecutedRoutedEventArgs e) { ((WindowControl)sender).Close(); }));
 			CommandManager.RegisterClassCommandBinding(typeof(WindowControl), new CommandBinding(SystemCommands.MinimizeWindowCommand, delegate(object sender, ExecutedRoutedEventArgs e) { ((WindowControl)sender).WindowState = WindowState.Minimized; }));
