@@ -77,11 +77,14 @@ namespace QuaneniaSoftware.Windows.Controls.Gauge {
 			double startHorizontalAngle = AngleHelper.Normalize(this.CalculateAngle(startValue));
 			double endHorizontalAngle = AngleHelper.Normalize(this.CalculateAngle(endValue));
 	
-			// Swap the angles if necessary
+			// Swap the angles if necessary, and the heights with them
 			if (this.IsReversed) {
 				double temporaryAngle = startHorizontalAngle;
 				startHorizontalAngle = endHorizontalAngle;
 				endHorizontalAngle = temporaryAngle;
+				double temporaryHeight = startHeight;
+				startHeight = endHeight;
+				endHeight = temporaryHeight;
 			}
 	
 			// Calculate sweep angle
