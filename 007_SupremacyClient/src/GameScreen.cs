@@ -7,8 +7,5 @@ namespace Supremacy.Client
     /// </summary>
     public class GameScreen : ContentControl
     {
-        public GameScreen()
-        {
-        }
     }
 }

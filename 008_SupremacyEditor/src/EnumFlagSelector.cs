@@ -3,7 +3,8 @@ using System.Windows.Controls;
 namespace Supremacy.Editor
 {
     /// <summary>
-    /// A list in which several values of a flags enum can be selected at once.
+    /// A selector of a flags enum's values, placed by BuildingEditor for its restrictions; as
+    /// nothing sets or reads it, it is a plain ListBox.
     /// </summary>
     public class EnumFlagSelector : ListBox
     {
