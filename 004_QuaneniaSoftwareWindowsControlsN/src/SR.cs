@@ -4,11 +4,11 @@ namespace QuaneniaSoftware.Windows.Controls.Navigation {
 	using QuaneniaSoftware.Products.Navigation;
 
 	/// <summary>
-	/// Represents the resource accessor of the navigation controls: the strings of SR.resx, named by <see cref="SRName"/>.
+	/// Represents a resource accessor.
 	/// </summary>
-	internal sealed class SR : SRBase {
+	public sealed class SR : SRBase {
 		private static volatile SR instance;
-		private static ResourceManager resourceManager;
+		private ResourceManager resourceManager;
 
 		/// <summary>
 		/// Initializes a new instance of the <see cref="SR"/> class.
@@ -59,7 +59,9 @@ namespace QuaneniaSoftware.Windows.Controls.Navigation {
 		/// Gets an unformatted string from the resource.
 		/// </summary>
 		/// <param name="name">The name of the string to retrieve.</param>
-		/// <returns>An unformatted string.</returns>
+		/// <returns>
+		/// An unformatted string.
+		/// </returns>
 		public static string GetString(SRName name) {
 			return Instance.GetStringCore(name.ToString(), null);
 		}
@@ -69,19 +71,24 @@ namespace QuaneniaSoftware.Windows.Controls.Navigation {
 		/// </summary>
 		/// <param name="name">The name of the format to retrieve.</param>
 		/// <param name="args">Arguments required by the format, if any.</param>
-		/// <returns>A formatted string.</returns>
+		/// <returns>
+		/// A formatted string.
+		/// </returns>
 		public static string GetString(SRName name, params object[] args) {
 			return Instance.GetStringCore(name.ToString(), args);
 		}
 
 		/// <summary>
-		/// Gets the resource manager of SR.resx.
+		/// Gets the resource manager.
 		/// </summary>
+		/// <value>
+		/// The resource manager.
+		/// </value>
 		public override ResourceManager ResourceManager {
 			get {
-				if (resourceManager == null)
-					resourceManager = new ResourceManager(typeof(SR));
-				return resourceManager;
+				if (this.resourceManager == null)
+					this.resourceManager = new ResourceManager(typeof(SR));
+				return this.resourceManager;
 			}
 		}
 	}

@@ -3,7 +3,7 @@ namespace QuaneniaSoftware.Windows.Controls.Wizard {
 	using QuaneniaSoftware.Products;
 
 	/// <summary>
-	/// Represents a resource accessor for the wizard's strings (SR.resx).
+	/// Represents a resource accessor.
 	/// </summary>
 	public sealed class SR : SRBase {
 		private static volatile SR instance;

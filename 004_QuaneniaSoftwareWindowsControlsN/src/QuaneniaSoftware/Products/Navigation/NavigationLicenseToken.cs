@@ -11,11 +11,6 @@ namespace QuaneniaSoftware.Products.Navigation {
 		/// <summary>
 		/// Initializes a new instance of the <b>NavigationLicenseToken</b> class.
 		/// </summary>
-		public NavigationLicenseToken() : this(null) {}
-
-		/// <summary>
-		/// Initializes a new instance of the <b>NavigationLicenseToken</b> class.
-		/// </summary>
 		/// <param name="owner">The object to associate with the license token.</param>
 		public NavigationLicenseToken(object owner) : base(owner) {
 			QuaneniaLicenseProvider.EnsureLicenseProvider(this, typeof(WpfStudioLicenseProvider<AssemblyInfo>));
