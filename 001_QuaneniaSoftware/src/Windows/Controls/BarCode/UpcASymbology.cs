@@ -44,21 +44,10 @@ namespace QuaneniaSoftware.Windows.Controls.BarCode {
                             };
 		}
 		
-		// Left-hand digits as bar and space widths, read like the right-hand ones: they differ only
+		// Left-hand digits have the bar and space widths of the right-hand ones: they differ only
 		// in starting with a space, which the alternating colours give.
 		internal static string[] GetUpcAEncodingSymbolsLeft() {
-                        return new string[10] {
-                                "3211",
-                                "2221",
-                                "2122",
-                                "1411",
-                                "1132",
-                                "1231",
-                                "1114",
-                                "1312",
-                                "1213",
-                                "3112"
-                            };
+			return GetUpcAEncodingSymbolsRight();
 		}		
 		
 		/// <summary>
