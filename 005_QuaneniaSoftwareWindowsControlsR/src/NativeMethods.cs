@@ -176,7 +176,7 @@ namespace QuaneniaSoftware.Windows.Controls.Ribbon {
 
 		/// <summary>Returns whether the desktop composes windows, which glass needs.</summary>
 		internal static bool IsCompositionEnabled() {
-			if ((Environment.OSVersion.Platform != PlatformID.Win32NT) || (Environment.OSVersion.Version.Major < 6)) return false;
+			if (!FrameworkHelper.IsVistaOrLater) return false;
 			bool enabled;
 			try {
 				DwmIsCompositionEnabled(out enabled);

@@ -213,9 +213,6 @@ namespace QuaneniaSoftware.Windows.Controls.Ribbon {
 		/// <summary>Gets the tabs, without those of the contextual tab groups.</summary>
 		public RibbonControlCollection<Tab> Tabs { get { return this.tabs ?? (this.tabs = new RibbonControlCollection<Tab>(this, ControlContext.RibbonTab)); } }
 
-		/// <summary>Gets the tabs shown: the tabs, then those of the active contextual tab groups.</summary>
-		public IEnumerable VisibleTabs { get { return this.visibleTabs; } }
-
 		private static object CoerceSelectedTab(DependencyObject d, object value) {
 			Ribbon ribbon = (Ribbon)d;
 			Tab tab = value as Tab;
@@ -353,7 +350,7 @@ namespace QuaneniaSoftware.Windows.Controls.Ribbon {
 			return paths.SaveToString();
 		}
 
-		/// <summary>Applies the template, places the groups and the Quick Access Toolbar, and starts the licence token.</summary>
+		/// <summary>Applies the template: shows the visible tabs, and places the groups and the Quick Access Toolbar.</summary>
 		public override void OnApplyTemplate() {
 			base.OnApplyTemplate();
 			TabStrip tabStrip = this.TabStrip;

@@ -76,14 +76,4 @@ namespace QuaneniaSoftware.Windows.Controls.Ribbon.Collections {
 			if ((parent != null) && (child != null) && (LogicalTreeHelper.GetParent(child) == this.owner)) parent.RemoveLogicalChild(item);
 		}
 	}
-
-	/// <summary>Defines an owner that makes the controls of its collections its logical children.</summary>
-	internal interface ILogicalParent {
-
-		/// <summary>Makes <paramref name="child"/> a logical child.</summary>
-		void AddLogicalChild(object child);
-
-		/// <summary>Removes <paramref name="child"/> from the logical children.</summary>
-		void RemoveLogicalChild(object child);
-	}
 }

@@ -90,13 +90,7 @@ namespace QuaneniaSoftware.Windows.Controls.Ribbon.Controls.Primitives {
 
 		/// <summary>Gets the logical children: the items, and the controls of the control's collections.</summary>
 		protected override IEnumerator LogicalChildren {
-			get {
-				List<object> children = new List<object>();
-				IEnumerator baseChildren = base.LogicalChildren;
-				while ((baseChildren != null) && baseChildren.MoveNext()) children.Add(baseChildren.Current);
-				if (this.logicalChildren != null) children.AddRange(this.logicalChildren);
-				return children.GetEnumerator();
-			}
+			get { return LogicalTreeHelperExtended.Merge(base.LogicalChildren, this.logicalChildren); }
 		}
 
 		/// <summary>Coerces the command parameter; returns the value unchanged.</summary>
