@@ -17,12 +17,6 @@ namespace QuaneniaSoftware.Windows {
 		private int updateCount;
 
 		/// <summary>
-		/// Initializes a new instance of the <see cref="DeferrableObservableCollection{T}"/> class.
-		/// </summary>
-		public DeferrableObservableCollection() {
-		}
-
-		/// <summary>
 		/// Adds the items to the end of the collection with one change notification.
 		/// </summary>
 		/// <param name="items">The items to add.</param>

@@ -5,9 +5,6 @@ namespace QuaneniaSoftware.Windows {
 	public class ObjectPropertyChangedRoutedEventArgs : PropertyChangedRoutedEventArgs<object> {
 
 		/// <summary>Initializes a new instance of the <see cref="ObjectPropertyChangedRoutedEventArgs"/> class.</summary>
-		public ObjectPropertyChangedRoutedEventArgs(object oldValue, object newValue) : base(oldValue, newValue) { }
-
-		/// <summary>Initializes a new instance of the <see cref="ObjectPropertyChangedRoutedEventArgs"/> class.</summary>
 		public ObjectPropertyChangedRoutedEventArgs(RoutedEvent routedEvent, object oldValue, object newValue) : base(routedEvent, oldValue, newValue) { }
 	}
 }

@@ -59,16 +59,6 @@ namespace QuaneniaSoftware.Windows.Serialization {
 		public abstract TRoot CreateRootNodeFor(TObject obj);
 
 		/// <summary>
-		/// Reads a layout from a file and applies it to an object.
-		/// </summary>
-		/// <param name="path">The path of the file.</param>
-		/// <param name="obj">The object to change.</param>
-		public void LoadFromFile(string path, TObject obj) {
-			using (StreamReader reader = new StreamReader(path))
-				this.Load(reader, obj);
-		}
-
-		/// <summary>
 		/// Reads a layout from a string and applies it to an object.
 		/// </summary>
 		/// <param name="text">The XML text.</param>
@@ -76,16 +66,6 @@ namespace QuaneniaSoftware.Windows.Serialization {
 		public void LoadFromString(string text, TObject obj) {
 			using (StringReader reader = new StringReader(text))
 				this.Load(reader, obj);
-		}
-
-		/// <summary>
-		/// Writes the layout of an object to a file.
-		/// </summary>
-		/// <param name="path">The path of the file, which is replaced.</param>
-		/// <param name="obj">The object whose layout is saved.</param>
-		public void SaveToFile(string path, TObject obj) {
-			using (StreamWriter writer = new StreamWriter(path))
-				this.Save(writer, obj);
 		}
 
 		/// <summary>

@@ -5,8 +5,8 @@ namespace QuaneniaSoftware.Windows.Themes {
 	/// <see cref="ThemeManager"/>.
 	/// </summary>
 	/// <remarks>
-	/// The <see cref="ThemeManager"/> finds the concrete registrars of the loaded assemblies and runs
-	/// them before it first applies a theme; a control may also run its own registrar.
+	/// The <see cref="ThemeManager"/> looks for no registrar: a part's controls run their own, where
+	/// their code says (when browser-hosted).
 	/// </remarks>
 	public abstract class AssemblyThemedResourceDictionaryRegistrar {
 
