@@ -1,5 +1,4 @@
 using System;
-using System.Collections;
 using System.Collections.Generic;
 using System.Diagnostics.CodeAnalysis;
 using System.Windows;
@@ -541,14 +540,6 @@ namespace QuaneniaSoftware.Windows.Controls.Docking {
 		}
 
 		/// <summary>
-		/// Returns a string that represents the window.
-		/// </summary>
-		/// <returns>A <see cref="string"/>.</returns>
-		public override string ToString() {
-			return String.Format(System.Globalization.CultureInfo.CurrentCulture, "{0} {{Title='{1}', UniqueId='{2}'}}", this.GetType(), this.Title, this.UniqueId);
-		}
-
-		/// <summary>
 		/// Resolves the flags from the window's own settings and the dock site's, which it inherits.
 		/// </summary>
 		private void ResolveFlags() {
@@ -695,7 +686,7 @@ namespace QuaneniaSoftware.Windows.Controls.Docking {
 		/// Compares docking windows by the time they last had the focus, most recent first; windows with the same time
 		/// keep the order of the list the comparer is given.
 		/// </summary>
-		public class LastFocusedDateTimeComparer : IComparer<DockingWindow>, IComparer {
+		public class LastFocusedDateTimeComparer : IComparer<DockingWindow> {
 
 			private readonly IList<DockingWindow> order;
 
@@ -721,10 +712,6 @@ namespace QuaneniaSoftware.Windows.Controls.Docking {
 				if ((result != 0) || (this.order == null))
 					return result;
 				return this.order.IndexOf(x).CompareTo(this.order.IndexOf(y));
-			}
-
-			int IComparer.Compare(object x, object y) {
-				return this.Compare(x as DockingWindow, y as DockingWindow);
 			}
 		}
 	}

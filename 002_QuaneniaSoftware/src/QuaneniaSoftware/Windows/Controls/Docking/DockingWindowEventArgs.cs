@@ -5,7 +5,7 @@ namespace QuaneniaSoftware.Windows.Controls.Docking {
 	/// <summary>
 	/// Provides the data of the routed events that concern a <see cref="DockingWindow"/>.
 	/// </summary>
-	public class DockingWindowEventArgs : RoutedEventArgs {
+	public class DockingWindowEventArgs : CancelRoutedEventArgs {
 
 		/// <summary>
 		/// Initializes a new instance of the <see cref="DockingWindowEventArgs"/> class.
@@ -16,12 +16,6 @@ namespace QuaneniaSoftware.Windows.Controls.Docking {
 		public DockingWindowEventArgs(DockingWindow window, RoutedEvent routedEvent, object source) : base(routedEvent, source) {
 			this.Window = window;
 		}
-
-		/// <summary>
-		/// Gets or sets whether the action that raised the event is cancelled.
-		/// </summary>
-		/// <value><c>true</c> to cancel the action; otherwise, <c>false</c>.</value>
-		public bool Cancel { get; set; }
 
 		/// <summary>
 		/// Gets the <see cref="DockingWindow"/> the event concerns.

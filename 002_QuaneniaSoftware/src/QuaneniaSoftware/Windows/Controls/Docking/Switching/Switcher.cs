@@ -39,7 +39,6 @@ namespace QuaneniaSoftware.Windows.Controls.Docking.Switching {
 		/// </summary>
 		[SuppressMessage("Microsoft.Performance", "CA1810:InitializeReferenceTypeStaticFieldsInline")]
 		static Switcher() {
-			DefaultStyleKeyProperty.OverrideMetadata(typeof(Switcher), new FrameworkPropertyMetadata(typeof(Switcher)));
 			EventManager.RegisterClassHandler(typeof(Switcher), Selector.SelectionChangedEvent, new SelectionChangedEventHandler(OnListSelectionChanged));
 		}
 
