@@ -34,11 +34,12 @@ namespace QuaneniaSoftware.Windows.Controls.Docking {
 		private static readonly DependencyPropertyKey IsOpenPropertyKey = DependencyProperty.RegisterReadOnly("IsOpen", typeof(bool), typeof(DockingWindow), new FrameworkPropertyMetadata(false));
 
 		/// <summary>
-		/// Identifies the <c>State</c> attached dependency property: the state that an element takes from its place in
+		/// Identifies the attached state (registered as <c>LayoutState</c>, so that XAML and bindings that name
+		/// <c>State</c> reach the window's own <see cref="State"/>): the state that an element takes from its place in
 		/// the layout (for example <see cref="DockingWindowState.AutoHide"/> within the auto-hide host). Hosts set it and
 		/// their descendants inherit it.
 		/// </summary>
-		public static readonly DependencyProperty StateProperty = DependencyProperty.RegisterAttached("State", typeof(DockingWindowState), typeof(DockingWindow),
+		public static readonly DependencyProperty StateProperty = DependencyProperty.RegisterAttached("LayoutState", typeof(DockingWindowState), typeof(DockingWindow),
 			new FrameworkPropertyMetadata(DockingWindowState.Docked, FrameworkPropertyMetadataOptions.Inherits));
 
 		/// <summary>
@@ -51,7 +52,7 @@ namespace QuaneniaSoftware.Windows.Controls.Docking {
 		/// <summary>
 		/// Identifies the <see cref="State"/> dependency property.
 		/// </summary>
-		public static readonly DependencyProperty DockingWindowStateProperty = DependencyProperty.Register("DockingWindowState", typeof(DockingWindowState), typeof(DockingWindow),
+		public static readonly DependencyProperty DockingWindowStateProperty = DependencyProperty.Register("State", typeof(DockingWindowState), typeof(DockingWindow),
 			new FrameworkPropertyMetadata(DockingWindowState.Docked, OnDockingWindowStatePropertyChanged));
 
 		/// <summary>
