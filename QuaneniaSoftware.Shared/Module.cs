@@ -1,7 +1,7 @@
 /// <summary>
 /// The string helpers that the suite's code calls where it hides its own names, keys and paths.
 /// They decode nothing (PLAN.md): each returns the text it is given as it is, and one that is
-/// given only numbers returns an empty string.
+/// given only numbers returns its number as text, in the invariant culture (Cw its second).
 /// </summary>
 public static class Module
 {
@@ -12,12 +12,12 @@ public static class Module
 
     public static string a(int index)
     {
-        return string.Empty;
+        return index.ToString(System.Globalization.CultureInfo.InvariantCulture);
     }
 
     public static string Cw(int key, long index)
     {
-        return string.Empty;
+        return index.ToString(System.Globalization.CultureInfo.InvariantCulture);
     }
 
     public static string ___(string text)
@@ -37,7 +37,7 @@ public static class Module
 
     public static string GetString(int index)
     {
-        return string.Empty;
+        return index.ToString(System.Globalization.CultureInfo.InvariantCulture);
     }
 
     /// <summary>Stands for a hidden name; given nothing, it returns an empty string.</summary>

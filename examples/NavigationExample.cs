@@ -23,7 +23,7 @@ namespace Examples
             var path = new TextBlock { Margin = new Thickness(4) };
             path.SetBinding(TextBlock.TextProperty, new Binding("Path") { Source = breadcrumb });
 
-            var navigationBar = new NavigationBar { Title = "Mail", Width = 200 };
+            var navigationBar = new NavigationBar { Title = "Mail", ContentWidth = 200 };
             navigationBar.Items.Add(new NavigationPane { Name = "Mail", Title = "Mail", Content = new TextBlock { Text = "Inbox" } });
             navigationBar.Items.Add(new NavigationPane { Name = "Calendar", Title = "Calendar", Content = new Calendar() });
             navigationBar.Items.Add(new NavigationPane { Name = "Contacts", Title = "Contacts", Content = new ListBox { ItemsSource = new[] { "Ann", "Bob" } } });

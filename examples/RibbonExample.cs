@@ -1,5 +1,6 @@
 using System.Windows;
 using System.Windows.Controls;
+using System.Windows.Controls.Primitives;
 using System.Windows.Input;
 using QuaneniaSoftware.Windows.Controls.Ribbon;
 using QuaneniaSoftware.Windows.Controls.Ribbon.Controls;
@@ -11,7 +12,8 @@ namespace Examples
 {
     /// <summary>
     /// A ribbon window: an application menu, two tabs with a group of buttons each (the second
-    /// with a gallery) and a Quick Access Toolbar button. Each runs a command that the window shows.
+    /// with a gallery) and a Quick Access Toolbar button. Each runs a command that the window's
+    /// status bar shows.
     /// </summary>
     public class RibbonExample : RibbonWindow
     {
@@ -22,7 +24,7 @@ namespace Examples
         private static readonly RibbonCommand PictureCommand = new RibbonCommand("Picture", typeof(RibbonExample), "Picture");
         private static readonly RibbonCommand StyleCommand = new RibbonCommand("Style", typeof(RibbonExample), "Style");
 
-        private readonly TextBlock status = new TextBlock { Margin = new Thickness(16) };
+        private readonly StatusBarItem status = new StatusBarItem();
 
         public RibbonExample()
         {
@@ -62,17 +64,17 @@ namespace Examples
             ribbon.Tabs.Add(insert);
             ribbon.QuickAccessToolBarItems.Add(new RibbonButton(SaveCommand));
 
-            var content = new DockPanel();
-            DockPanel.SetDock(ribbon, Dock.Top);
-            content.Children.Add(ribbon);
-            content.Children.Add(status);
-            Content = content;
+            var statusBar = new StatusBar();
+            statusBar.Items.Add(status);
+            StatusBar = statusBar;
+            ribbon.VerticalAlignment = VerticalAlignment.Top;
+            Content = ribbon;
         }
 
         private void OnCommandExecuted(object sender, ExecutedRoutedEventArgs e)
         {
             var valueParameter = e.Parameter as IValueCommandParameter;
-            status.Text = ((RibbonCommand)e.Command).Label + (valueParameter != null ? ": " + valueParameter.Value : string.Empty);
+            status.Content = ((RibbonCommand)e.Command).Label + (valueParameter != null ? ": " + valueParameter.Value : string.Empty);
         }
     }
 }

@@ -250,7 +250,7 @@ internal class FloatingHostWindow : Window, IFloatingWindow {
 				if ((window != null) && (toolWindows.Contains(window)) && (window.HasOptionsResolved)) {
 					DockingWindowContextMenuEventArgs e = new DockingWindowContextMenuEventArgs(window, DockSite.WindowContextMenuEvent, this);
 					e.ContextMenu = window.OptionsMenu;
-					dockSite.PopulateWindowContextMenu(e, this);
+					dockSite.PopulateWindowContextMenu(e, window);
 
 					// Check for menu unless the context menu was cancelled
 					if ((!e.Cancel) && (e.ContextMenu != null) && (e.ContextMenu.Items.Count > 0)) {

@@ -17,18 +17,13 @@ namespace QuaneniaSoftware.Windows {
 		private int updateCount;
 
 		/// <summary>
-		/// Adds the items to the end of the collection with one change notification.
+		/// Adds the items to the end of the collection one by one: each raises its own notification,
+		/// or, during a batch, joins the batch's one reset.
 		/// </summary>
 		/// <param name="items">The items to add.</param>
 		public void AddRange(IEnumerable<T> items) {
-			this.BeginUpdate();
-			try {
-				foreach (T item in items)
-					this.Add(item);
-			}
-			finally {
-				this.EndUpdate();
-			}
+			foreach (T item in items)
+				this.Add(item);
 		}
 
 		/// <summary>

@@ -9,7 +9,7 @@ namespace Supremacy.Tests.Shared
     public class DeferrableObservableCollectionTests
     {
         [Fact]
-        public void BatchedChangesRaiseOneResetWhenTheOutermostBatchEnds()
+        public void BatchedChangesRaiseOneResetAndAddRangeOutsideABatchRaisesOneAddAnItem()
         {
             var collection = new DeferrableObservableCollection<int>();
             var actions = new List<NotifyCollectionChangedAction>();
@@ -24,8 +24,8 @@ namespace Supremacy.Tests.Shared
             Assert.Equal(new[] { NotifyCollectionChangedAction.Reset }, actions);
             Assert.Equal(new[] { 2 }, collection);
 
-            collection.Add(3);
-            Assert.Equal(NotifyCollectionChangedAction.Add, actions[1]);
+            collection.AddRange(new[] { 3, 4 });
+            Assert.Equal(new[] { NotifyCollectionChangedAction.Reset, NotifyCollectionChangedAction.Add, NotifyCollectionChangedAction.Add }, actions);
             Assert.Throws<InvalidOperationException>(() => collection.EndUpdate());
         }
     }

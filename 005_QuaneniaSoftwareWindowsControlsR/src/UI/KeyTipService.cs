@@ -171,7 +171,11 @@ namespace QuaneniaSoftware.Windows.Controls.Ribbon.UI
 					if (exitMode)
 						HideKeyTips(true);
 					else if (GetIsKeyTipScope(existing))
+					{
+						// Lay out a newly selected tab so its groups are templated before their key tips are built
+						hostRibbon.UpdateLayout();
 						ShowKeyTips(existing);
+					}
 					else
 						HideKeyTips(false);
 					return true;

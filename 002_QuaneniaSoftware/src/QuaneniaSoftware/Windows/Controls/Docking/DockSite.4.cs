@@ -203,6 +203,10 @@ namespace QuaneniaSoftware.Windows.Controls.Docking
 			}
 			if (newValue != null)
 			{
+				if (newValue.State == global::QuaneniaSoftware.Windows.Controls.Docking.DockingWindowState.Document)
+					LastActiveDocument = newValue;
+				else if (newValue is global::QuaneniaSoftware.Windows.Controls.Docking.ToolWindow)
+					LastActiveToolWindow = (global::QuaneniaSoftware.Windows.Controls.Docking.ToolWindow)newValue;
 				RaiseEvent(new global::QuaneniaSoftware.Windows.Controls.Docking.DockingWindowEventArgs(newValue, global::QuaneniaSoftware.Windows.Controls.Docking.DockSite.WindowActivatedEvent, this));
 			}
 		}

@@ -226,6 +226,7 @@ namespace QuaneniaSoftware.Windows.Controls.Docking {
         }
 
         internal void ClearElementOverlays() {
+            this.ClearSelection();
             foreach (DockGuideManager overlay in this.elementOverlays.Values) {
                 overlay.Detach();
             }

@@ -472,11 +472,14 @@ namespace QuaneniaSoftware.Windows.Controls.Docking {
 		}
 
 		/// <summary>
-		/// Keeps the open state and the dock site's records of the window in step with its place in the layout.
+		/// Keeps the open state and the dock site's records of the window in step with its place in the layout, and
+		/// tells the window's container of a title change.
 		/// </summary>
 		/// <param name="e">The event data.</param>
 		protected override void OnPropertyChanged(DependencyPropertyChangedEventArgs e) {
 			base.OnPropertyChanged(e);
+			if ((e.Property == TitleProperty) && (this.ParentContainer != null))
+				this.ParentContainer.OnPropertyChanged("Title");
 			if (this.isContainerForItem)
 				return;
 
@@ -491,13 +494,18 @@ namespace QuaneniaSoftware.Windows.Controls.Docking {
 		}
 
 		/// <summary>
-		/// Records the time when the window takes the keyboard focus, and ends title editing when it loses it.
+		/// Records the time when the window takes the keyboard focus and makes it the dock site's active window, and
+		/// ends title editing when it loses it.
 		/// </summary>
 		/// <param name="e">The event data.</param>
 		protected override void OnIsKeyboardFocusWithinChanged(DependencyPropertyChangedEventArgs e) {
 			base.OnIsKeyboardFocusWithinChanged(e);
-			if (this.IsKeyboardFocusWithin)
+			if (this.IsKeyboardFocusWithin) {
 				this.LastFocusedDateTime = DateTime.Now;
+				// The dock site sees focus only in its own tree, not in its floating windows
+				if (this.DockSite != null)
+					this.DockSite.ActiveWindow = this;
+			}
 			else
 				this.IsEditingTitle = false;
 		}

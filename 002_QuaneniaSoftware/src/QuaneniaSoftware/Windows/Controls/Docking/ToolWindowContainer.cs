@@ -99,6 +99,7 @@ namespace QuaneniaSoftware.Windows.Controls.Docking {
 		private Point dragStart;
 
 		private void OnPreviewEnterMove(object sender, DockingPreviewEventArgs e) {
+			((IPreviewWindow)sender).IsActive = false;
 			this.dockAdapter = DockSite.CreateToolWindowAdapter(this);
 		}
 

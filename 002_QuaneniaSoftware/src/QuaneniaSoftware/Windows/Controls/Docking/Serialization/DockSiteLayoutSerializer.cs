@@ -274,6 +274,7 @@ using System.Xml.Serialization;
 
         private ToolWindow DeserializeToolWindow(XmlToolWindow xmlToolWindow, ToolWindow toolWindow) {
             // Transfer properties
+            toolWindow.State = xmlToolWindow.State;
             toolWindow.LastState = xmlToolWindow.LastState;
             toolWindow.RaftingLocation = xmlToolWindow.RaftingLocation;
             toolWindow.Title = xmlToolWindow.Title;
