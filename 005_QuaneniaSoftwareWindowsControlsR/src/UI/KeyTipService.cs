@@ -172,7 +172,7 @@ namespace QuaneniaSoftware.Windows.Controls.Ribbon.UI
 						HideKeyTips(true);
 					else if (GetIsKeyTipScope(existing))
 					{
-						// Lay out a newly selected tab so its groups are templated before their key tips are built
+						// Lay out the scope just entered, such as a newly selected tab, so its controls are templated before their key tips are built
 						hostRibbon.UpdateLayout();
 						ShowKeyTips(existing);
 					}
