@@ -399,8 +399,10 @@ namespace QuaneniaSoftware.Windows.Controls.Ribbon {
 		internal void Refresh() {
 			QuickAccessToolBar above = this.QatAbove, below = this.QatBelow;
 			bool isBelow = (this.QuickAccessToolBarLocation == QuickAccessToolBarLocation.Below);
-			if (above != null) above.ItemsSource = isBelow ? null : this.QuickAccessToolBarItems;
-			if (below != null) below.ItemsSource = isBelow ? this.QuickAccessToolBarItems : null;
+			// Empty the toolbar being left first: an item can have one visual parent only
+			QuickAccessToolBar leaving = isBelow ? above : below, entering = isBelow ? below : above;
+			if (leaving != null) leaving.ItemsSource = null;
+			if (entering != null) entering.ItemsSource = this.QuickAccessToolBarItems;
 			this.EnsureSmallIconQuickAccessToolBarVisible(false);
 		}
 

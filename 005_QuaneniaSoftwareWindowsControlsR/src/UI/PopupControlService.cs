@@ -88,11 +88,12 @@ namespace QuaneniaSoftware.Windows.Controls.Ribbon.UI {
 			return false;
 		}
 
-		/// <summary>Registers the class handler that closes an open popup when Escape is pressed.</summary>
+		/// <summary>Registers the class handlers that close an open popup when Escape is pressed, and keep open a popup that a mouse press opened.</summary>
 		internal static void Initialize() {
 			if (isInitialized) return;
 			isInitialized = true;
 			EventManager.RegisterClassHandler(typeof(FrameworkElement), Keyboard.KeyDownEvent, new KeyEventHandler(OnKeyDown));
+			EventManager.RegisterClassHandler(typeof(FrameworkElement), Mouse.PreviewMouseUpEvent, new MouseButtonEventHandler(OnPreviewMouseUp));
 		}
 
 		private static bool IsInPopupOf(IPopupControl control, DependencyObject element) {
@@ -118,6 +119,15 @@ namespace QuaneniaSoftware.Windows.Controls.Ribbon.UI {
 			((UIElement)sender).Focus();
 		}
 
+		private static void OnPreviewMouseUp(object sender, MouseButtonEventArgs e) {
+			IPopupControl control = sender as IPopupControl;
+			if ((control == null) || (!control.IsHandlingMouseUp)) return;
+			control.IsHandlingMouseUp = false;
+			// The release of the press that opened the popup falls outside it and would close it again
+			Popup popup = control.Popup;
+			if (control.IsPopupOpen && (popup != null) && (popup.Child != null) && (!popup.Child.IsMouseOver)) e.Handled = true;
+		}
+
 		private void OnPopupOpen(IPopupControl control, DependencyObject d) {
 			if (!control.OnPopupOpening()) {
 				d.SetCurrentValue(IsPopupOpenProperty, false);
@@ -129,6 +139,7 @@ namespace QuaneniaSoftware.Windows.Controls.Ribbon.UI {
 				other.IsPopupOpen = false;
 			}
 			control.PopupCloseReason = PopupCloseReason.Unknown;
+			control.IsHandlingMouseUp = (Mouse.LeftButton == MouseButtonState.Pressed);
 			this.openPopups.Add(control);
 			control.OnPopupOpened();
 		}
