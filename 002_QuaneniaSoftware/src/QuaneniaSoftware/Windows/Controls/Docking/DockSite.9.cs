@@ -47,9 +47,10 @@ namespace QuaneniaSoftware.Windows.Controls.Docking {
                     // The filter is created once and reused on later drag moves.
                     if (dockTargetFilter == null)
                         dockTargetFilter = new Predicate<DependencyObject>(DockSite.IsHierarchyNode);
-                    // With inOrder true the list is in pre-order, parents before children, so the
-                    // loop below keeps the last matching node that is under the mouse.
+                    // With inOrder true the list is in pre-order, parents before children. It is
+                    // reversed so the loop below meets the deepest matching node under the mouse first.
                     List<DependencyObject> targets = CollectDockTargets(host, dockTargetFilter, true);
+                    targets.Reverse();
 
                     foreach (DependencyObject target in targets) {
                         // The dragged object is never offered as its own target.
@@ -162,7 +163,7 @@ namespace QuaneniaSoftware.Windows.Controls.Docking {
         internal DropResult UpdateDropTarget(DependencyObject draggedObject, DropTargetBase dropTarget, MouseEventArgs e) {
             DropResult result = this.ResolveDropTarget(draggedObject, dropTarget, e);
             // The preview is rebuilt only when the target or direction changes. A change to None
-            // only clears the selection, and the stored target and direction stay as they were.
+            // only clears the selection, which also resets the stored target and direction.
             if ((object)dropTargetElement != (object)result.GetElement() || dockDirection != result.GetDirection()) {
                 this.ClearSelection();
                 if (result.GetDirection() != Direction.None) {
