@@ -470,11 +470,11 @@ namespace QuaneniaSoftware.Windows.Controls.Docking {
 					break;
 			}
 
+			// LastCloseReason is assigned before WindowClosed is raised, so WindowClosed handlers
+			// see the reason for this close.
+			dockingWindow.LastCloseReason = closeReason;
 			// Fire WindowClosed event
 			this.RaiseEvent(new DockingWindowEventArgs(dockingWindow, WindowClosedEvent, this));
-			// LastCloseReason is assigned after WindowClosed is raised, so WindowClosed handlers
-			// still see the reason from the previous close.
-			dockingWindow.LastCloseReason = closeReason;
 
 			// Check for destroying document windows
 			if (this.AreDocumentWindowsDestroyedOnClose == true) {
