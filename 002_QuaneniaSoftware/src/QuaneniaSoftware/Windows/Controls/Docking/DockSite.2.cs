@@ -35,16 +35,16 @@ namespace QuaneniaSoftware.Windows.Controls.Docking {
 
 			// Register dependency properties
 			ActiveWindowPropertyKey = DependencyProperty.RegisterReadOnly("ActiveWindow", typeof(DockingWindow), typeof(DockSite), new FrameworkPropertyMetadata(null, new PropertyChangedCallback(DockSite.OnActiveWindowPropertyChanged)));
-			LastActiveDocumentPropertyKey = DependencyProperty.RegisterReadOnly("AutoHideHost", typeof(QuaneniaSoftware.Windows.Controls.Docking.Primitives.AutoHideHost), typeof(DockSite), new FrameworkPropertyMetadata(null));
-			LastActiveToolWindowPropertyKey = DependencyProperty.RegisterReadOnly("DockHost", typeof(DockHost), typeof(DockSite), new FrameworkPropertyMetadata(null));
+			AutoHideHostPropertyKey = DependencyProperty.RegisterReadOnly("AutoHideHost", typeof(QuaneniaSoftware.Windows.Controls.Docking.Primitives.AutoHideHost), typeof(DockSite), new FrameworkPropertyMetadata(null));
+			DockHostPropertyKey = DependencyProperty.RegisterReadOnly("DockHost", typeof(DockHost), typeof(DockSite), new FrameworkPropertyMetadata(null));
 			DockSitePropertyKey = DependencyProperty.RegisterAttachedReadOnly("DockSite", typeof(DockSite), typeof(DockSite), new FrameworkPropertyMetadata(null, FrameworkPropertyMetadataOptions.Inherits, new PropertyChangedCallback(DockSite.OnDockSiteChanged)));
-			LastActiveDocumentPropertyKey2 = DependencyProperty.RegisterReadOnly("LastActiveDocument", typeof(DockingWindow), typeof(DockSite), new FrameworkPropertyMetadata(null));
-			HasDocumentsPropertyKey = DependencyProperty.RegisterReadOnly("LastActiveToolWindow", typeof(ToolWindow), typeof(DockSite), new FrameworkPropertyMetadata(null));
-			IsFullScreenPropertyKey = DependencyProperty.RegisterReadOnly("UniqueId", typeof(Guid), typeof(DockSite), new FrameworkPropertyMetadata(Guid.Empty));
+			LastActiveDocumentPropertyKey = DependencyProperty.RegisterReadOnly("LastActiveDocument", typeof(DockingWindow), typeof(DockSite), new FrameworkPropertyMetadata(null));
+			LastActiveToolWindowPropertyKey = DependencyProperty.RegisterReadOnly("LastActiveToolWindow", typeof(ToolWindow), typeof(DockSite), new FrameworkPropertyMetadata(null));
+			UniqueIdPropertyKey = DependencyProperty.RegisterReadOnly("UniqueId", typeof(Guid), typeof(DockSite), new FrameworkPropertyMetadata(Guid.Empty));
 
 			ActiveWindowProperty = DockSite.ActiveWindowPropertyKey.DependencyProperty;
 			AreDocumentWindowsDestroyedOnCloseProperty = DependencyProperty.Register("AreDocumentWindowsDestroyedOnClose", typeof(bool), typeof(DockSite), new FrameworkPropertyMetadata(true));
-			AutoHideHostProperty = DockSite.LastActiveDocumentPropertyKey.DependencyProperty;
+			AutoHideHostProperty = DockSite.AutoHideHostPropertyKey.DependencyProperty;
 			AutoHideControlSizeProperty = DependencyProperty.RegisterAttached("AutoReClosingSize", typeof(Size), typeof(DockSite), new FrameworkPropertyMetadata(new Size()));
 			AutoHidePerContainerProperty = DependencyProperty.Register("AutoHidePerContainer", typeof(bool), typeof(DockSite), new FrameworkPropertyMetadata(true));
 			AutoHidePopupCloseAnimationProperty = DependencyProperty.Register("AutoHidePopupCloseAnimation", typeof(SlideAnimations), typeof(DockSite), new FrameworkPropertyMetadata(SlideAnimations.Slide | SlideAnimations.Fade));
@@ -72,19 +72,19 @@ namespace QuaneniaSoftware.Windows.Controls.Docking {
 			ContentTemplateSelectorProperty = DependencyProperty.Register("ContentTemplateSelector", typeof(DataTemplateSelector), typeof(DockSite), new FrameworkPropertyMetadata(null));
 			ControlSizeProperty = DependencyProperty.RegisterAttached("ControlSize", typeof(Size), typeof(DockSite), new FrameworkPropertyMetadata(new Size()));
 			DefaultControlSizeProperty = DependencyProperty.Register("DefaultControlSize", typeof(Size), typeof(DockSite), new FrameworkPropertyMetadata(new Size(200, 200)));
-			DocumentWindowsProperty = DependencyProperty.RegisterAttached("ReClosingSize", typeof(Size), typeof(DockSite), new FrameworkPropertyMetadata(new Size()));
-			DockHostProperty = DockSite.LastActiveToolWindowPropertyKey.DependencyProperty;
-			DockSiteHostProperty = DependencyProperty.RegisterAttached("TransientReClosingSize", typeof(Size), typeof(DockSite), new FrameworkPropertyMetadata(new Size()));
+			DockedControlSizeProperty = DependencyProperty.RegisterAttached("ReClosingSize", typeof(Size), typeof(DockSite), new FrameworkPropertyMetadata(new Size()));
+			DockHostProperty = DockSite.DockHostPropertyKey.DependencyProperty;
+			DocumentControlSizeProperty = DependencyProperty.RegisterAttached("TransientReClosingSize", typeof(Size), typeof(DockSite), new FrameworkPropertyMetadata(new Size()));
 			DockSiteProperty = DockSite.DockSitePropertyKey.DependencyProperty;
 			FullScreenProperty = DependencyProperty.Register("FullScreen", typeof(bool), typeof(DockSite), new FrameworkPropertyMetadata(false, new PropertyChangedCallback(DockSite.OnFullScreenPropertyChanged)));
-			RaftingWindowsProperty = DependencyProperty.RegisterAttached("IsFloatingWindowDragEnabled", typeof(bool), typeof(DockSite), new FrameworkPropertyMetadata(true));
-			RaftingHostsProperty = DependencyProperty.RegisterAttached("IsHostedRaftingWindowsDisabled", typeof(bool), typeof(DockSite), new FrameworkPropertyMetadata(false));
+			IsFloatingWindowDragEnabledProperty = DependencyProperty.RegisterAttached("IsFloatingWindowDragEnabled", typeof(bool), typeof(DockSite), new FrameworkPropertyMetadata(true));
+			IsHostedRaftingWindowsDisabledProperty = DependencyProperty.RegisterAttached("IsHostedRaftingWindowsDisabled", typeof(bool), typeof(DockSite), new FrameworkPropertyMetadata(false));
 			InactiveRaftingWindowFadeDelayProperty = DependencyProperty.Register("InactiveRaftingWindowFadeDelay", typeof(Duration), typeof(DockSite), new FrameworkPropertyMetadata(new Duration(TimeSpan.FromSeconds(20))), new ValidateValueCallback(ValidationHelper.ValidateDurationIsPositiveTimeSpan));
 			InactiveRaftingWindowFadeDurationProperty = DependencyProperty.Register("InactiveRaftingWindowFadeDuration", typeof(Duration), typeof(DockSite), new FrameworkPropertyMetadata(new Duration(TimeSpan.FromSeconds(20))), new ValidateValueCallback(ValidationHelper.ValidateDurationIsPositiveTimeSpan));
 			InactiveRaftingWindowFadeOpacityProperty = DependencyProperty.Register("InactiveRaftingWindowFadeOpacity", typeof(double), typeof(DockSite), new FrameworkPropertyMetadata(0.25), new ValidateValueCallback(ValidationHelper.ValidateDoubleIsPercentage));
 			IsInactiveRaftingWindowFadeEnabledProperty = DependencyProperty.Register("IsInactiveRaftingWindowFadeEnabled", typeof(bool), typeof(DockSite), new FrameworkPropertyMetadata(true, new PropertyChangedCallback(DockSite.RefreshRaftingWindows)));
-			LastActiveDocumentProperty = DockSite.LastActiveDocumentPropertyKey2.DependencyProperty;
-			LastActiveToolWindowProperty = DockSite.HasDocumentsPropertyKey.DependencyProperty;
+			LastActiveDocumentProperty = DockSite.LastActiveDocumentPropertyKey.DependencyProperty;
+			LastActiveToolWindowProperty = DockSite.LastActiveToolWindowPropertyKey.DependencyProperty;
 			MinimumSlotProperty = DependencyProperty.Register("MinimumSlot", typeof(double), typeof(DockSite), new FrameworkPropertyMetadata(42d));
 			SplitterSizeProperty = DependencyProperty.RegisterAttached("SplitterSize", typeof(double), typeof(DockSite), new FrameworkPropertyMetadata(4d, FrameworkPropertyMetadataOptions.AffectsMeasure | FrameworkPropertyMetadataOptions.Inherits), new ValidateValueCallback(DockSite.IsValueAtLeastTwo));
 			SwitcherProperty = DependencyProperty.RegisterAttached("Switcher", typeof(Switcher), typeof(DockSite), new FrameworkPropertyMetadata(null, new PropertyChangedCallback(DockSite.OnSwitcherChanged)));
@@ -93,7 +93,7 @@ namespace QuaneniaSoftware.Windows.Controls.Docking {
 			ToolWindowsHaveTitleBarsProperty = DependencyProperty.RegisterAttached("ToolWindowsHaveTitleBars", typeof(bool), typeof(DockSite), new FrameworkPropertyMetadata(true, FrameworkPropertyMetadataOptions.Inherits));
 			ToolWindowTransitionSelectorProperty = DependencyProperty.RegisterAttached("ToolWindowTransitionSelector", typeof(QuaneniaSoftware.Windows.Media.Animation.TransitionSelector), typeof(DockSite), new FrameworkPropertyMetadata(null, FrameworkPropertyMetadataOptions.Inherits));
 			FloatingControlSizeProperty = DependencyProperty.RegisterAttached("FloatingReClosingSize", typeof(Size), typeof(DockSite), new FrameworkPropertyMetadata(new Size()));
-			UniqueIdProperty = DockSite.IsFullScreenPropertyKey.DependencyProperty;
+			UniqueIdProperty = DockSite.UniqueIdPropertyKey.DependencyProperty;
 			UseHostedRaftingWindowsProperty = DependencyProperty.Register("UseHostedRaftingWindows", typeof(bool), typeof(DockSite), new FrameworkPropertyMetadata(false, new PropertyChangedCallback(DockSite.OnHostedWindowsChanged)));
 
 			// Override metadata
@@ -179,7 +179,7 @@ namespace QuaneniaSoftware.Windows.Controls.Docking {
 		/// </summary>
 		internal DockHost DockHost {
 			get { return this.GetValue(DockSite.DockHostProperty) as DockHost; }
-			private set { this.SetValue(DockSite.LastActiveToolWindowPropertyKey, value); }
+			private set { this.SetValue(DockSite.DockHostPropertyKey, value); }
 		}
 
 		#endregion

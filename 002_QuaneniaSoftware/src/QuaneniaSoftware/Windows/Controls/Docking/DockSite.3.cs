@@ -97,28 +97,28 @@ namespace QuaneniaSoftware.Windows.Controls.Docking {
       int stringIndex = 2;
       if (obj == null)
         throw new ArgumentNullException(Module.DecryptString("", stringIndex));
-      return (bool) obj.GetValue(RaftingWindowsProperty);
+      return (bool) obj.GetValue(IsFloatingWindowDragEnabledProperty);
     }
 
     internal static void SetIsHosted(DependencyObject obj, bool value) {
       int stringIndex = 0;
       if (obj == null)
         throw new ArgumentNullException(Module.DecryptString("", stringIndex));
-      obj.SetValue(RaftingWindowsProperty, value);
+      obj.SetValue(IsFloatingWindowDragEnabledProperty, value);
     }
 
     internal static bool GetIsRafted(DependencyObject obj) {
       int stringIndex = 11;
       if (obj == null)
         throw new ArgumentNullException(Module.DecryptString("", stringIndex));
-      return (bool) obj.GetValue(RaftingHostsProperty);
+      return (bool) obj.GetValue(IsHostedRaftingWindowsDisabledProperty);
     }
 
     internal static void SetIsRafted(DependencyObject obj, bool value) {
       int stringIndex = 3;
       if (obj == null)
         throw new ArgumentNullException(Module.DecryptString("", stringIndex));
-      obj.SetValue(RaftingHostsProperty, value);
+      obj.SetValue(IsHostedRaftingWindowsDisabledProperty, value);
     }
 
     internal static bool HasDockSiteAncestor(DependencyObject obj) {
@@ -417,7 +417,7 @@ namespace QuaneniaSoftware.Windows.Controls.Docking {
 
     public Primitives.AutoHideHost AutoHideHost {
       get { return (Primitives.AutoHideHost) this.GetValue(AutoHideHostProperty); }
-      private set { this.SetValue(LastActiveDocumentPropertyKey, value); }
+      private set { this.SetValue(AutoHideHostPropertyKey, value); }
     }
 
     public ToolWindowContainerCollection AutoHideLeftContainers {

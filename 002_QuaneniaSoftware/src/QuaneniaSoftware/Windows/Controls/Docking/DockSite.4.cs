@@ -19,20 +19,20 @@ namespace QuaneniaSoftware.Windows.Controls.Docking
 			{
 				target.SetValue(global::QuaneniaSoftware.Windows.Controls.Docking.DockSite.FloatingControlSizeProperty, size);
 			}
-			size = (global::System.Windows.Size)source.GetValue(global::QuaneniaSoftware.Windows.Controls.Docking.DockSite.DocumentWindowsProperty);
+			size = (global::System.Windows.Size)source.GetValue(global::QuaneniaSoftware.Windows.Controls.Docking.DockSite.DockedControlSizeProperty);
 			if (!global::DockingLayoutHelper.IsZeroSize(size))
 			{
-				target.SetValue(global::QuaneniaSoftware.Windows.Controls.Docking.DockSite.DocumentWindowsProperty, size);
+				target.SetValue(global::QuaneniaSoftware.Windows.Controls.Docking.DockSite.DockedControlSizeProperty, size);
 			}
 			size = (global::System.Windows.Size)source.GetValue(global::QuaneniaSoftware.Windows.Controls.Docking.DockSite.AutoHideControlSizeProperty);
 			if (!global::DockingLayoutHelper.IsZeroSize(size))
 			{
 				target.SetValue(global::QuaneniaSoftware.Windows.Controls.Docking.DockSite.AutoHideControlSizeProperty, size);
 			}
-			size = (global::System.Windows.Size)source.GetValue(global::QuaneniaSoftware.Windows.Controls.Docking.DockSite.DockSiteHostProperty);
+			size = (global::System.Windows.Size)source.GetValue(global::QuaneniaSoftware.Windows.Controls.Docking.DockSite.DocumentControlSizeProperty);
 			if (!global::DockingLayoutHelper.IsZeroSize(size))
 			{
-				target.SetValue(global::QuaneniaSoftware.Windows.Controls.Docking.DockSite.DockSiteHostProperty, size);
+				target.SetValue(global::QuaneniaSoftware.Windows.Controls.Docking.DockSite.DocumentControlSizeProperty, size);
 			}
 			size = (global::System.Windows.Size)source.GetValue(global::QuaneniaSoftware.Windows.Controls.Docking.DockSite.ControlSizeProperty);
 			if (!global::DockingLayoutHelper.IsZeroSize(size))
@@ -52,9 +52,9 @@ namespace QuaneniaSoftware.Windows.Controls.Docking
 				if (state == global::QuaneniaSoftware.Windows.Controls.Docking.DockingWindowState.Undocked || state == global::QuaneniaSoftware.Windows.Controls.Docking.DockingWindowState.Floating)
 					size = (global::System.Windows.Size)obj.GetValue(global::QuaneniaSoftware.Windows.Controls.Docking.DockSite.FloatingControlSizeProperty);
 				else if (state == global::QuaneniaSoftware.Windows.Controls.Docking.DockingWindowState.Docked)
-					size = (global::System.Windows.Size)obj.GetValue(global::QuaneniaSoftware.Windows.Controls.Docking.DockSite.DocumentWindowsProperty);
+					size = (global::System.Windows.Size)obj.GetValue(global::QuaneniaSoftware.Windows.Controls.Docking.DockSite.DockedControlSizeProperty);
 				else if (state == global::QuaneniaSoftware.Windows.Controls.Docking.DockingWindowState.Document)
-					size = (global::System.Windows.Size)obj.GetValue(global::QuaneniaSoftware.Windows.Controls.Docking.DockSite.DockSiteHostProperty);
+					size = (global::System.Windows.Size)obj.GetValue(global::QuaneniaSoftware.Windows.Controls.Docking.DockSite.DocumentControlSizeProperty);
 				else if (state == global::QuaneniaSoftware.Windows.Controls.Docking.DockingWindowState.AutoHide)
 					size = (global::System.Windows.Size)obj.GetValue(global::QuaneniaSoftware.Windows.Controls.Docking.DockSite.AutoHideControlSizeProperty);
 				if (global::DockingLayoutHelper.IsZeroSize(size))
@@ -91,11 +91,11 @@ namespace QuaneniaSoftware.Windows.Controls.Docking
 				}
 				else if (state == global::QuaneniaSoftware.Windows.Controls.Docking.DockingWindowState.Docked)
 				{
-					obj.SetValue(global::QuaneniaSoftware.Windows.Controls.Docking.DockSite.DocumentWindowsProperty, value);
+					obj.SetValue(global::QuaneniaSoftware.Windows.Controls.Docking.DockSite.DockedControlSizeProperty, value);
 				}
 				else if (state == global::QuaneniaSoftware.Windows.Controls.Docking.DockingWindowState.Document)
 				{
-					obj.SetValue(global::QuaneniaSoftware.Windows.Controls.Docking.DockSite.DockSiteHostProperty, value);
+					obj.SetValue(global::QuaneniaSoftware.Windows.Controls.Docking.DockSite.DocumentControlSizeProperty, value);
 				}
 				else if (state == global::QuaneniaSoftware.Windows.Controls.Docking.DockingWindowState.AutoHide)
 				{
@@ -163,14 +163,14 @@ namespace QuaneniaSoftware.Windows.Controls.Docking
 			get
 				=> (global::QuaneniaSoftware.Windows.Controls.Docking.DockingWindow)GetValue(global::QuaneniaSoftware.Windows.Controls.Docking.DockSite.LastActiveDocumentProperty);
 			internal set
-				=> SetValue(global::QuaneniaSoftware.Windows.Controls.Docking.DockSite.LastActiveDocumentPropertyKey2, value);
+				=> SetValue(global::QuaneniaSoftware.Windows.Controls.Docking.DockSite.LastActiveDocumentPropertyKey, value);
 		}
 		public global::QuaneniaSoftware.Windows.Controls.Docking.ToolWindow LastActiveToolWindow
 		{
 			get
 				=> (global::QuaneniaSoftware.Windows.Controls.Docking.ToolWindow)GetValue(global::QuaneniaSoftware.Windows.Controls.Docking.DockSite.LastActiveToolWindowProperty);
 			internal set
-				=> SetValue(global::QuaneniaSoftware.Windows.Controls.Docking.DockSite.HasDocumentsPropertyKey, value);
+				=> SetValue(global::QuaneniaSoftware.Windows.Controls.Docking.DockSite.LastActiveToolWindowPropertyKey, value);
 		}
 		protected override global::System.Collections.IEnumerator LogicalChildren
 		{
@@ -357,7 +357,7 @@ namespace QuaneniaSoftware.Windows.Controls.Docking
 		internal static void SetUniqueId(global::System.Windows.DependencyObject obj, global::System.Guid value)
 		{
 			if (obj == null) throw new global::System.ArgumentNullException("obj");
-			obj.SetValue(global::QuaneniaSoftware.Windows.Controls.Docking.DockSite.IsFullScreenPropertyKey, value);
+			obj.SetValue(global::QuaneniaSoftware.Windows.Controls.Docking.DockSite.UniqueIdPropertyKey, value);
 		}
 		public bool UseHostedRaftingWindows
 		{

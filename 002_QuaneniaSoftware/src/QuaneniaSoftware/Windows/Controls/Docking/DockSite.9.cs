@@ -267,7 +267,7 @@ namespace QuaneniaSoftware.Windows.Controls.Docking {
             cachedWindows = new DockingWindowCollection();
             // Filled only when the cache is null. Changes to the window set after that point are
             // not seen until ResetWindowCache runs.
-            cachedWindows.AddRange(allWindows2.ToArray(true));
+            cachedWindows.AddRange(readOnlyWindows.ToArray(true));
         }
 
         internal DockingWindow GetFirstWindow() {

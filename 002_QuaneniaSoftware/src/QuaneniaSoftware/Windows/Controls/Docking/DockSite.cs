@@ -16,7 +16,7 @@ namespace QuaneniaSoftware.Windows.Controls.Docking {
 
 		// Collections
 		private DockingWindowCollection allWindows;
-		private ReadOnlyDockingWindowCollection allWindows2;
+		private ReadOnlyDockingWindowCollection readOnlyWindows;
 		private System.Windows.Controls.Canvas ContainerCanvas;
 		private QuaneniaSoftware.Products.QuaneniaLicenseToken LicenseToken;
 
@@ -72,17 +72,17 @@ namespace QuaneniaSoftware.Windows.Controls.Docking {
 		/// </summary>
 		private static readonly System.Windows.DependencyPropertyKey ActiveWindowPropertyKey;
 
+		private static readonly System.Windows.DependencyPropertyKey AutoHideHostPropertyKey;
+
+		private static readonly System.Windows.DependencyPropertyKey DockHostPropertyKey;
+
+		internal static readonly System.Windows.DependencyPropertyKey DockSitePropertyKey;
+
 		private static readonly System.Windows.DependencyPropertyKey LastActiveDocumentPropertyKey;
 
 		private static readonly System.Windows.DependencyPropertyKey LastActiveToolWindowPropertyKey;
 
-		internal static readonly System.Windows.DependencyPropertyKey DockSitePropertyKey;
-
-		private static readonly System.Windows.DependencyPropertyKey LastActiveDocumentPropertyKey2;
-
-		private static readonly System.Windows.DependencyPropertyKey HasDocumentsPropertyKey;
-
-		internal static readonly System.Windows.DependencyPropertyKey IsFullScreenPropertyKey;
+		internal static readonly System.Windows.DependencyPropertyKey UniqueIdPropertyKey;
 
 		// Property identifiers
 		/// <summary>
@@ -232,14 +232,14 @@ namespace QuaneniaSoftware.Windows.Controls.Docking {
 		/// </summary>
 		public static readonly System.Windows.DependencyProperty DefaultControlSizeProperty;
 
-		private static readonly System.Windows.DependencyProperty DocumentWindowsProperty;
+		private static readonly System.Windows.DependencyProperty DockedControlSizeProperty;
 
 		/// <summary>
 		/// Identifies the DockHost dependency property.
 		/// </summary>
 		public static readonly System.Windows.DependencyProperty DockHostProperty;
 
-		private static readonly System.Windows.DependencyProperty DockSiteHostProperty;
+		private static readonly System.Windows.DependencyProperty DocumentControlSizeProperty;
 
 		/// <summary>
 		/// Identifies the DockSite dependency property.
@@ -251,9 +251,9 @@ namespace QuaneniaSoftware.Windows.Controls.Docking {
 		/// </summary>
 		public static readonly System.Windows.DependencyProperty FullScreenProperty;
 
-		internal static readonly System.Windows.DependencyProperty RaftingWindowsProperty;
+		internal static readonly System.Windows.DependencyProperty IsFloatingWindowDragEnabledProperty;
 
-		internal static readonly System.Windows.DependencyProperty RaftingHostsProperty;
+		internal static readonly System.Windows.DependencyProperty IsHostedRaftingWindowsDisabledProperty;
 
 		/// <summary>
 		/// Identifies the InactiveRaftingWindowFadeDelay dependency property.
@@ -355,7 +355,7 @@ namespace QuaneniaSoftware.Windows.Controls.Docking {
 			this.allWindows.CollectionChanged += new System.Collections.Specialized.NotifyCollectionChangedEventHandler(this.OnWindowsCollectionChanged);
 
 			// Create a read-only version for general access
-			this.allWindows2 = new ReadOnlyDockingWindowCollection(this.allWindows);
+			this.readOnlyWindows = new ReadOnlyDockingWindowCollection(this.allWindows);
 		}
 
 		internal bool ActivateWindow(DockingWindow dockingWindow) {
@@ -577,7 +577,7 @@ namespace QuaneniaSoftware.Windows.Controls.Docking {
 		public ReadOnlyDockingWindowCollection Documents {
 			// This returns every tracked window from the shared collection, and it is the same
 			// collection HasDocuments counts.
-			get { return this.allWindows2; }
+			get { return this.readOnlyWindows; }
 		}
 
 		/// <summary>
@@ -586,7 +586,7 @@ namespace QuaneniaSoftware.Windows.Controls.Docking {
 		/// <value><c>true</c> if this <see cref="DockSite"/> has any <see cref="DocumentWindow"/> instances; otherwise, <c>false</c>.</value>
 		public bool HasDocuments {
 			// The count comes from the read-only wrapper, which reflects the live collection.
-			get { return (this.allWindows2.Count > 0); }
+			get { return (this.readOnlyWindows.Count > 0); }
 		}
 
 		/// <summary>

@@ -387,7 +387,7 @@ namespace QuaneniaSoftware.Windows.Controls.Docking {
 		/// </summary>
 		public Guid UniqueId {
 			get { return (Guid)this.GetValue(QuaneniaSoftware.Windows.Controls.Docking.DockSite.UniqueIdProperty); }
-			internal set { this.SetValue(QuaneniaSoftware.Windows.Controls.Docking.DockSite.IsFullScreenPropertyKey, value); }
+			internal set { this.SetValue(QuaneniaSoftware.Windows.Controls.Docking.DockSite.UniqueIdPropertyKey, value); }
 		}
 
 		#endregion

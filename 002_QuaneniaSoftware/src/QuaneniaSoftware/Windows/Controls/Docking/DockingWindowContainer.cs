@@ -759,7 +759,7 @@ namespace QuaneniaSoftware.Windows.Controls.Docking {
 		/// <value>The unique identifier for the current object.</value>
 		public Guid UniqueId {
 			get { return (Guid)this.GetValue(DockSite.UniqueIdProperty); }
-			internal set { this.SetValue(DockSite.IsFullScreenPropertyKey, value); }
+			internal set { this.SetValue(DockSite.UniqueIdPropertyKey, value); }
 		}
 	}
 }

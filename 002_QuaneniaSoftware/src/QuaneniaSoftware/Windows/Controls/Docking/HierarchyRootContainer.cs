@@ -44,7 +44,7 @@ namespace QuaneniaSoftware.Windows.Controls.Docking {
 			// Read through DockSite's shared attached property, so the value is the same one
 			// DockSite uses.
 			get => (Guid)this.GetValue(DockSite.UniqueIdProperty);
-			internal set => this.SetValue(DockSite.IsFullScreenPropertyKey, value);
+			internal set => this.SetValue(DockSite.UniqueIdPropertyKey, value);
 		}
 	}
 }

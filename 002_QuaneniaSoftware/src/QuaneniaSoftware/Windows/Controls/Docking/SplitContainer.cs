@@ -734,7 +734,7 @@ namespace QuaneniaSoftware.Windows.Controls.Docking {
 		/// <value>The globally unique identifier.</value>
 		public Guid UniqueId {
 			get { return (Guid)this.GetValue(DockSite.UniqueIdProperty); }
-			internal set { this.SetValue(DockSite.IsFullScreenPropertyKey, value); }
+			internal set { this.SetValue(DockSite.UniqueIdPropertyKey, value); }
 		}
 
 		/// <summary>

@@ -91,8 +91,8 @@ namespace QuaneniaSoftware.Windows.Controls.Docking {
         /// </summary>
         [SuppressMessage("Microsoft.Performance", "CA1810:InitializeReferenceTypeStaticFieldsInline")]
         static TabbedMdiHost() {
-            DockSite.RaftingHostsProperty.OverrideMetadata(typeof(TabbedMdiHost), new FrameworkPropertyMetadata(true));
-            DockSite.RaftingWindowsProperty.OverrideMetadata(typeof(TabbedMdiHost), new FrameworkPropertyMetadata(false));
+            DockSite.IsHostedRaftingWindowsDisabledProperty.OverrideMetadata(typeof(TabbedMdiHost), new FrameworkPropertyMetadata(true));
+            DockSite.IsFloatingWindowDragEnabledProperty.OverrideMetadata(typeof(TabbedMdiHost), new FrameworkPropertyMetadata(false));
 
             DefaultStyleKeyProperty.OverrideMetadata(typeof(TabbedMdiHost), new FrameworkPropertyMetadata(typeof(TabbedMdiHost)));
             VisibilityProperty.OverrideMetadata(typeof(TabbedMdiHost), new FrameworkPropertyMetadata(Visibility.Hidden));

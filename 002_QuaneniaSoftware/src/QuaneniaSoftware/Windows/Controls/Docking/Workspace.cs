@@ -38,8 +38,8 @@ public class Workspace : ContentControl, IHierarchyNode, IDockTarget
 
 		// Override metadata for dependency properties
 		IsTabStopProperty.OverrideMetadata(typeof(Workspace), new FrameworkPropertyMetadata(false));
-		DockSite.RaftingHostsProperty.OverrideMetadata(typeof(Workspace), new FrameworkPropertyMetadata(true));
-		DockSite.RaftingWindowsProperty.OverrideMetadata(typeof(Workspace), new FrameworkPropertyMetadata(false));
+		DockSite.IsHostedRaftingWindowsDisabledProperty.OverrideMetadata(typeof(Workspace), new FrameworkPropertyMetadata(true));
+		DockSite.IsFloatingWindowDragEnabledProperty.OverrideMetadata(typeof(Workspace), new FrameworkPropertyMetadata(false));
 		FrameworkElement.DefaultStyleKeyProperty.OverrideMetadata(typeof(Workspace), new FrameworkPropertyMetadata(typeof(Workspace))); 
 		
 		// Make sure that the workspace is NEVER focusable
@@ -239,7 +239,7 @@ public class Workspace : ContentControl, IHierarchyNode, IDockTarget
 	/// </remarks>
 	public Guid UniqueId {
 		get => (Guid)GetValue(DockSite.UniqueIdProperty);
-		internal set => SetValue(DockSite.IsFullScreenPropertyKey, value);
+		internal set => SetValue(DockSite.UniqueIdPropertyKey, value);
 	}
 
 	/// <summary>
