@@ -618,7 +618,8 @@ namespace QuaneniaSoftware.Windows.Controls.Ribbon.Controls.Primitives
             // Key tip access only moves keyboard focus into the text box; it does not raise Click
             // or run the command.
             this.Focus();
-            // Returning false leaves any key tip host open, per the contract stated above.
+            // Returning false closes the key tips without clearing the keyboard focus, so the
+            // focus stays in the text box.
             return false;
         }
 

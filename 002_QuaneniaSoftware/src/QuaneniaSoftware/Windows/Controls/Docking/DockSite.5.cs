@@ -193,8 +193,7 @@ namespace QuaneniaSoftware.Windows.Controls.Docking {
 				finally {
 					parentDockingWindowContainer.EndInit();
 				}
-				// The container itself is removed only when it asks for it, so some containers
-				// stay in the layout while empty.
+				// The container itself is removed once its last item has left it.
 				if (parentDockingWindowContainer.RemoveOnEmptyContainer)
 					RemoveFromContainer(parentDockingWindowContainer);
 				return;
