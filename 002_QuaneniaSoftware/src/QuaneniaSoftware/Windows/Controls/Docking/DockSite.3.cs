@@ -374,8 +374,8 @@ namespace QuaneniaSoftware.Windows.Controls.Docking {
       DependencyObject focusedElement = System.Windows.Input.Keyboard.FocusedElement as DependencyObject;
       if (focusedElement == null)
         return;
-      DockSite dockSite1 = GetDockSite(focusedElement);
-      if (dockSite1 != null && dockSite1 != this || Switcher == null)
+      DockSite focusedDockSite = GetDockSite(focusedElement);
+      if (focusedDockSite != null && focusedDockSite != this || Switcher == null)
         return;
       Switcher.ProcessKeyDown(this, e);
     }

@@ -455,14 +455,14 @@ namespace QuaneniaSoftware.Windows.Controls.Docking
 					parentContainer.Items.Remove(dockingWindow);
 				}
 			}
-			foreach (global::QuaneniaSoftware.Windows.Controls.Docking.DockingWindowContainer dockingWindowContainer2 in dictionary.Values)
+			foreach (global::QuaneniaSoftware.Windows.Controls.Docking.DockingWindowContainer parentContainer in dictionary.Values)
 			{
-				dockingWindowContainer2.EndInit();
+				parentContainer.EndInit();
 			}
-			foreach (global::System.Windows.DependencyObject dependencyObject2 in list)
+			foreach (global::System.Windows.DependencyObject dependencyObject in list)
 			{
-				global::QuaneniaSoftware.Windows.Controls.Docking.DockingWindow dockingWindow2 = (global::QuaneniaSoftware.Windows.Controls.Docking.DockingWindow)dependencyObject2;
-				dockingWindowContainer.Items.Add(dockingWindow2);
+				global::QuaneniaSoftware.Windows.Controls.Docking.DockingWindow dockingWindow = (global::QuaneniaSoftware.Windows.Controls.Docking.DockingWindow)dependencyObject;
+				dockingWindowContainer.Items.Add(dockingWindow);
 			}
 		}
 		private void DockToHierarchyRoot(global::System.Windows.DependencyObject element, global::System.Windows.DependencyObject target, global::QuaneniaSoftware.Windows.Controls.Docking.Direction direction)

@@ -324,17 +324,17 @@ namespace QuaneniaSoftware.Windows.Controls.Docking {
 				int indexOf = twc.Items.IndexOf(lastPosition);
 				// Matches each tracked item by its unique id in the target container; items with
 				// no counterpart there are skipped and leave newIndex as it was.
-				int indexOf2 = newToolWindowContainer.Items.IndexOf(newToolWindowContainer.FindItemByUniqueId(lastPosition.GetUniqueId()));
-				if (indexOf2 < 0)
+				int targetIndex = newToolWindowContainer.Items.IndexOf(newToolWindowContainer.FindItemByUniqueId(lastPosition.GetUniqueId()));
+				if (targetIndex < 0)
 					continue;
 				// Walks tracked items in order; the first one at or after the tool window's own
 				// index decides the slot before it, otherwise the window goes just after the last
 				// matched item.
 				if (toolWindowIndex <= indexOf) {
-					newIndex = indexOf2;
+					newIndex = targetIndex;
 					break;
 				}
-				newIndex = indexOf2 + 1;
+				newIndex = targetIndex + 1;
 			}
 			// Clamps the result into 0..Count of the target container, so a caller's starting
 			// value of -1 or a stale index still yields a valid insert position.

@@ -171,8 +171,8 @@ namespace QuaneniaSoftware.Windows.Controls.Docking {
             return new DockHost();
         }
 
-        internal static DropTargetBase CreateWindowAdapter(DependencyObject target, bool flag) {
-            return new DocumentDropTarget(target, flag);
+        internal static DropTargetBase CreateWindowAdapter(DependencyObject target, bool canDockToSelf) {
+            return new DocumentDropTarget(target, canDockToSelf);
         }
 
         internal IPreviewWindow CreatePreviewWindow(DependencyObject target) {

@@ -50,31 +50,31 @@ namespace QuaneniaSoftware.Windows.Controls.Docking.Primitives
 					{
 						Rect layoutSlot = LayoutInformation.GetLayoutSlot(this.AutoHidePopup);
 						Point point = base.TranslatePoint(new Point(), this.AutoHidePopup);
-						double num = base.Delta;
-						if (num != 0.0)
+						double slot = base.Delta;
+						if (slot != 0.0)
 						{
-							double num2;
+							double offset;
 							if (base.IsHorizontal)
 							{
-								num2 = point.X;
+								offset = point.X;
 							}
 							else
 							{
-								num2 = point.Y;
+								offset = point.Y;
 							}
-							num += num2;
+							slot += offset;
 							Dock dock = this.AutoHidePopup.Dock;
 							switch (dock)
 							{
 							case Dock.Right:
-								num = layoutSlot.Width - base.SplitterSize - num;
+								slot = layoutSlot.Width - base.SplitterSize - slot;
 								break;
 							case Dock.Bottom:
-								num = layoutSlot.Height - base.SplitterSize - num;
+								slot = layoutSlot.Height - base.SplitterSize - slot;
 								break;
 							}
-							num = Math.Max(num, this.AutoHidePopup.MinimumSlot);
-							this.AutoHidePopup.Slot = num;
+							slot = Math.Max(slot, this.AutoHidePopup.MinimumSlot);
+							this.AutoHidePopup.Slot = slot;
 						}
 					}
 				}

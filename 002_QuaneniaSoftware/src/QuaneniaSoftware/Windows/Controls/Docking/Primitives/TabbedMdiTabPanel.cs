@@ -231,16 +231,16 @@ namespace QuaneniaSoftware.Windows.Controls.Docking.Primitives {
 		/// <returns>The child <see cref="T:System.Windows.Media.Visual"/> that is located at the specified index value in the parent <see cref="T:System.Windows.Media.VisualCollection"/>.</returns>
 		/// <param name="index">The zero-based index value of the child <see cref="T:System.Windows.Media.Visual"/> to return.</param>
 		protected override Visual GetVisualChild(int index) {
-			int index1 = this.InternalChildren.Count - 1 - index;
-			int index2 = this.InternalChildren.IndexOf(this.SelectedTab);
+			int reverseIndex = this.InternalChildren.Count - 1 - index;
+			int selectedIndex = this.InternalChildren.IndexOf(this.SelectedTab);
 
-			if (index2 < 0)
+			if (selectedIndex < 0)
 				return base.GetVisualChild(index);
-			if (index1 == 0)
+			if (reverseIndex == 0)
 				return this.SelectedTab;
-			if (index1 > index2)
-				return this.InternalChildren[index1];
-			return this.InternalChildren[index1 - 1];
+			if (reverseIndex > selectedIndex)
+				return this.InternalChildren[reverseIndex];
+			return this.InternalChildren[reverseIndex - 1];
 		}
 
 		/// <summary>

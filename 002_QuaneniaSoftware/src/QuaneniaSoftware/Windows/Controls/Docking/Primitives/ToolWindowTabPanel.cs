@@ -41,14 +41,14 @@ namespace QuaneniaSoftware.Windows.Controls.Docking.Primitives
 		/// <returns></returns>
 		protected override Size ArrangeOverride(Size finalSize)
 		{
-			double num1 = 0;
-			foreach (UIElement element1 in InternalChildren)
+			double left = 0;
+			foreach (UIElement element in InternalChildren)
 			{
-				if (element1.Visibility != Visibility.Collapsed)
+				if (element.Visibility != Visibility.Collapsed)
 				{
-					Rect rect1 = new Rect(num1, 0, GetFlexible(element1), finalSize.Height);
-					element1.Arrange(rect1);
-					num1 += rect1.Width;
+					Rect slot = new Rect(left, 0, GetFlexible(element), finalSize.Height);
+					element.Arrange(slot);
+					left += slot.Width;
 				}
 			}
 			return finalSize;
@@ -69,21 +69,21 @@ namespace QuaneniaSoftware.Windows.Controls.Docking.Primitives
 			double desiredHeight = 0;
 			double width = 0;
 			int count = 0;
-			foreach (UIElement element1 in InternalChildren)
+			foreach (UIElement element in InternalChildren)
 			{
-				if (element1.Visibility != Visibility.Collapsed)
+				if (element.Visibility != Visibility.Collapsed)
 				{
 					count++;
 
-					element1.Measure(new Size(double.PositiveInfinity, availableSize.Height));
+					element.Measure(new Size(double.PositiveInfinity, availableSize.Height));
 
-					Size size1 = element1.DesiredSize;
-					size1.Width = System.Math.Ceiling(size1.Width);
-					size1.Height = System.Math.Ceiling(size1.Height);
-					width += size1.Width;
+					Size size = element.DesiredSize;
+					size.Width = System.Math.Ceiling(size.Width);
+					size.Height = System.Math.Ceiling(size.Height);
+					width += size.Width;
 
-					if (size1.Height > desiredHeight)
-						desiredHeight = size1.Height;
+					if (size.Height > desiredHeight)
+						desiredHeight = size.Height;
 				}
 			}
 
