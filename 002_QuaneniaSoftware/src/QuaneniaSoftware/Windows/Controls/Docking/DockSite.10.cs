@@ -32,7 +32,7 @@ namespace QuaneniaSoftware.Windows.Controls.Docking {
 		private static bool IsWindowHostElement(DependencyObject element) => element is ControlSizeTarget;
 		private static bool IsDockingWindowNode(DependencyObject element) => element is DockingWindow;
 		private static bool IsHierarchyNode(DependencyObject element) => element is IHierarchyNode;
-		private static bool IsDockedChild(DependencyObject element) => GetIsRafted(element);
+		private static bool IsRafted(DependencyObject element) => GetIsRafted(element);
 
 		/// <summary>
 		/// Activates the next <see cref="DockingWindow"/> with document-like docking capabilities in the <see cref="DockSite"/> to the last active window with document-like docking capabilities.
@@ -193,7 +193,7 @@ namespace QuaneniaSoftware.Windows.Controls.Docking {
 			if (dockHost != null) {
 				var raftingHost = dockHost as RaftingHost;
 				dockHosts.Add(dockHost);
-				dockHost.LayoutChanged += this.HandleRaftingHostUnloaded;
+				dockHost.LayoutChanged += this.HandleDockHostLayoutChanged;
 				if (raftingHost != null)
 					raftingHost.Activated += this.BringHostToFront;
 				return;
@@ -247,7 +247,7 @@ namespace QuaneniaSoftware.Windows.Controls.Docking {
 			if (dockHost != null) {
 				var raftingHost = dockHost as RaftingHost;
 				dockHosts.Remove(dockHost);
-				dockHost.LayoutChanged -= this.HandleRaftingHostUnloaded;
+				dockHost.LayoutChanged -= this.HandleDockHostLayoutChanged;
 				if (raftingHost != null)
 					raftingHost.Activated -= this.BringHostToFront;
 				return;

@@ -126,7 +126,7 @@ namespace QuaneniaSoftware.Windows.Controls.Docking {
 			CommandManager.RegisterClassCommandBinding(typeof(DockingWindowContainer), new CommandBinding(DockingCommands.ToggleWindowAutoHideState, DockSite.OnToggleWindowAutoHideStateExecuted, DockSite.OnToggleWindowAutoHideStateCanExecute));
 		}
 
-		private Dictionary<Guid, ControlSizeTarget> secondaryItemsById = new Dictionary<Guid, ControlSizeTarget>();
+		private Dictionary<Guid, ControlSizeTarget> floatingWindows = new Dictionary<Guid, ControlSizeTarget>();
 
 		private Dictionary<Guid, ControlSizeTarget> dockedWindows = new Dictionary<Guid, ControlSizeTarget>();
 
@@ -142,7 +142,7 @@ namespace QuaneniaSoftware.Windows.Controls.Docking {
 
 			this.InitializeOverlayCanvas();
 
-			this.InitializeCollections2();
+			this.InitializeAllWindows();
 
 			// Initialize the host
 			this.InitializeCollections();
@@ -157,7 +157,7 @@ namespace QuaneniaSoftware.Windows.Controls.Docking {
 			this.AddLogicalChild(this.AutoHideHost);
 			this.AutoHideHost.DockSite = this;
 			this.AutoHideHost.Content = this.DockHost;
-			this.AutoHideHost.LayoutChanged += HandleRaftingHostLoaded;
+			this.AutoHideHost.LayoutChanged += HandleAutoHideHostLayoutChanged;
 
 			// Add event handlers
 			this.AddHandler(FrameworkElement.LoadedEvent, new RoutedEventHandler(this.OnDockSiteLoaded));

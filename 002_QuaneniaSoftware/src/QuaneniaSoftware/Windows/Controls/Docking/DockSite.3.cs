@@ -74,13 +74,13 @@ namespace QuaneniaSoftware.Windows.Controls.Docking {
             verticalItem.CommandTarget = (IInputElement) e.Window;
             e.ContextMenu.Items.Add((object) verticalItem);
           }
-          if (target != null && FindNearestMdiContainer(target) != null) {
+          if (target != null && FindPreviousMdiContainer(target) != null) {
             MenuItem previousItem = new MenuItem();
             previousItem.Command = (ICommand) DockingCommands.MoveToPreviousContainer;
             previousItem.CommandTarget = (IInputElement) e.Window;
             e.ContextMenu.Items.Add((object) previousItem);
           }
-          if (target != null && FindTabbedContainer(target) != null) {
+          if (target != null && FindNextMdiContainer(target) != null) {
             MenuItem nextItem = new MenuItem();
             nextItem.Command = (ICommand) DockingCommands.MoveToNextContainer;
             nextItem.CommandTarget = (IInputElement) e.Window;
@@ -122,7 +122,7 @@ namespace QuaneniaSoftware.Windows.Controls.Docking {
     }
 
     internal static bool HasDockSiteAncestor(DependencyObject obj) {
-      List<DependencyObject> matches = CollectDockTargets(obj, isDockingWindow ?? (isDockingWindow = new Predicate<DependencyObject>(IsDockedChild)), false);
+      List<DependencyObject> matches = CollectDockTargets(obj, isDockingWindow ?? (isDockingWindow = new Predicate<DependencyObject>(IsRafted)), false);
       return matches.Count > 0;
     }
 
@@ -142,11 +142,11 @@ namespace QuaneniaSoftware.Windows.Controls.Docking {
       dockSite.OnActiveWindowChanged(e.OldValue as DockingWindow, e.NewValue as DockingWindow);
     }
 
-    private void HandleRaftingHostLoaded(object sender, RoutedEventArgs e) {
+    private void HandleAutoHideHostLayoutChanged(object sender, RoutedEventArgs e) {
       this.ResetActiveWindows();
     }
 
-    private void HandleRaftingHostUnloaded(object sender, RoutedEventArgs e) {
+    private void HandleDockHostLayoutChanged(object sender, RoutedEventArgs e) {
       RaftingHost host = sender as RaftingHost;
       if (host != null) {
         this.HandleRaftingHostChange(host);
@@ -330,7 +330,7 @@ namespace QuaneniaSoftware.Windows.Controls.Docking {
       TabbedMdiContainer container = window.ParentContainer as TabbedMdiContainer;
       if (container == null)
         return null;
-      return (command == DockingCommands.MoveToNextContainer ? FindTabbedContainer(container) : FindNearestMdiContainer(container));
+      return (command == DockingCommands.MoveToNextContainer ? FindNextMdiContainer(container) : FindPreviousMdiContainer(container));
     }
 
     private static DependencyObject FindAutoHideItem(object sender) {
@@ -366,7 +366,7 @@ namespace QuaneniaSoftware.Windows.Controls.Docking {
         dockSite.ActivateWindow(toolWindow);
       }
       else
-        dockSite.ResolveDockTarget(item);
+        dockSite.AutoHide(item);
       e.Handled = true;
     }
 

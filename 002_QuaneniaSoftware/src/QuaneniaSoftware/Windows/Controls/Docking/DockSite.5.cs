@@ -216,7 +216,7 @@ namespace QuaneniaSoftware.Windows.Controls.Docking {
 		/// <summary>Removes a docking window container from the layout.</summary>
 		/// <param name="element">The docking window container.</param>
 		/// <returns>The container, or <c>null</c> if it holds no items.</returns>
-		private DependencyObject RemoveIfEmpty(DependencyObject element) {
+		private DependencyObject RemoveContainer(DependencyObject element) {
 			var dwc = (DockingWindowContainer)element;
 			RemoveFromContainer(dwc);
 			// The container is taken out of the layout in either case; null only tells the caller
@@ -257,7 +257,7 @@ namespace QuaneniaSoftware.Windows.Controls.Docking {
 		/// <summary>Takes a tool window out of the layout, leaving a placeholder for it, or removes a document.</summary>
 		/// <param name="element">The tool window.</param>
 		/// <returns>The tool window.</returns>
-		private DependencyObject WrapInContainer(DependencyObject element) {
+		private DependencyObject ReplaceWithPlaceholder(DependencyObject element) {
 			// A document is removed outright; a tool window leaves a ControlSizeTarget in its
 			// place that keeps its size.
 			if (DockingWindow.GetState(element) == DockingWindowState.Document) {
@@ -315,9 +315,9 @@ namespace QuaneniaSoftware.Windows.Controls.Docking {
 			if (element is ToolWindowContainer)
 				return MoveToolWindowItems(element);
 			if (element is ToolWindow)
-				return WrapInContainer(element);
+				return ReplaceWithPlaceholder(element);
 			if (element is DockingWindowContainer)
-				return RemoveIfEmpty(element);
+				return RemoveContainer(element);
 			if (element is DockingWindow)
 				return ReleaseElement(element);
 			// A placeholder has nothing to move.
@@ -416,13 +416,13 @@ namespace QuaneniaSoftware.Windows.Controls.Docking {
 						mdiHost.CanDockWindow(window);
 						return window;
 					}
-					return ResolveHost(element);
+					return DetachFromParent(element);
 				}
 				case DockingWindowState.AutoHide:
 					// An auto-hidden element goes back to its normal docked place.
 					return NormalizeDockItem(element);
 				default:
-					return ResolveHost(element);
+					return DetachFromParent(element);
 			}
 		}
 	}

@@ -15,7 +15,7 @@ namespace QuaneniaSoftware.Windows.Controls.Docking {
 		/// <summary>Detaches the specified dependency object from its logical parent.</summary>
 		/// <param name="dependencyObject">A <see cref="DependencyObject"/>.</param>
 		/// <returns>The detached <see cref="DependencyObject"/>.</returns>
-		internal DependencyObject ResolveHost(DependencyObject dependencyObject) {
+		internal DependencyObject DetachFromParent(DependencyObject dependencyObject) {
 			DependencyObject result = null;
 			DependencyObject parent = LogicalTreeHelper.GetParent(dependencyObject);
 			// An object with no logical parent is already detached and is returned unchanged.
@@ -54,7 +54,7 @@ namespace QuaneniaSoftware.Windows.Controls.Docking {
 				dwc.Items.Remove(returnItem = item);
 			// Removing the last window can leave the container empty; when it is flagged to go
 			// away, it is detached from its own parent recursively.
-			if (dwc.RemoveOnEmptyContainer) ResolveHost(dwc);
+			if (dwc.RemoveOnEmptyContainer) DetachFromParent(dwc);
 			return returnItem;
 		}
 
@@ -71,7 +71,7 @@ namespace QuaneniaSoftware.Windows.Controls.Docking {
 			// single child is replaced by that child, so no split pane stays around holding one or
 			// zero children.
 			if (psc.Children.Count == 0) {
-				ResolveHost(psc);
+				DetachFromParent(psc);
 			}
 			else if (psc.Children.Count == 1) {
 				// The child must be removed from the split container before it can be placed where
@@ -179,7 +179,7 @@ namespace QuaneniaSoftware.Windows.Controls.Docking {
 					ApplyDockLayout(toDockItem, registry, false);
 					break;
 				case DockingWindowState.Document:
-					RemoveMdiChildren(toDockItem);
+					AddToMdiHost(toDockItem);
 					break;
 				case DockingWindowState.AutoHide:
 					DockWithDirection(toDockItem, registry, direction);
@@ -263,7 +263,7 @@ namespace QuaneniaSoftware.Windows.Controls.Docking {
 			if (dw != null) {
 				// Look for a previously stored location
 				ControlSizeTarget sizeTarget = null;
-				secondaryItemsById.TryGetValue(dw.UniqueId, out sizeTarget);
+				floatingWindows.TryGetValue(dw.UniqueId, out sizeTarget);
 				if (sizeTarget != null) {
 					RaftingHost rafting = RaftingHost.GetRaftingHost(sizeTarget);
 					if (rafting != null) {
@@ -286,7 +286,7 @@ namespace QuaneniaSoftware.Windows.Controls.Docking {
 			registry.RegisterHost(result);
 		}
 
-		private void RemoveMdiChildren(DependencyObject dependencyObject) {
+		private void AddToMdiHost(DependencyObject dependencyObject) {
 			// Sanity check
 			if (!HasMdi)
 				throw new InvalidOperationException(SR.GetString(SRName.ExDockSiteNoMdiHost));

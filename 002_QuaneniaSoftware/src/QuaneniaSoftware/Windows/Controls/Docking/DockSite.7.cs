@@ -101,14 +101,14 @@ namespace QuaneniaSoftware.Windows.Controls.Docking {
             stackResult = stackList.ToArray();
             indexNumberResult = indexNumberList.ToArray();
         }
-        internal DependencyObject ResolveDockTarget(DependencyObject item) {
-            return this.AttachToDockSide(item, this.GetDockSide(item));
+        internal DependencyObject AutoHide(DependencyObject item) {
+            return this.AutoHide(item, this.GetDockSide(item));
         }
         /// <summary>
         /// Host registration happens both before and after the move, so the layout-change
         /// notification covers the host the item leaves and the host it joins.
         /// </summary>
-        internal DependencyObject AttachToDockSide(DependencyObject item, Dock dock) {
+        internal DependencyObject AutoHide(DependencyObject item, Dock dock) {
             DockHostRegistry registry = new DockHostRegistry();
 
             // Keep track of the hosts before we start
@@ -213,7 +213,7 @@ namespace QuaneniaSoftware.Windows.Controls.Docking {
             }
 
             this.dockedWindows.Clear();
-            this.secondaryItemsById.Clear();
+            this.floatingWindows.Clear();
 
             // Detach the rafting hosts
             DockHost[] dockHosts = this.DockHosts;
@@ -247,7 +247,7 @@ namespace QuaneniaSoftware.Windows.Controls.Docking {
         /// Searches the following siblings, then moves up one parent at a time, for a document
         /// container that holds windows; it returns null once it runs out of parents.
         /// </summary>
-        internal static TabbedMdiContainer FindTabbedContainer(FrameworkElement element) {
+        internal static TabbedMdiContainer FindNextMdiContainer(FrameworkElement element) {
             if (element == null)
                 return null;
 
@@ -263,7 +263,7 @@ namespace QuaneniaSoftware.Windows.Controls.Docking {
 
                         SplitContainer childSplitContainer = splitContainer.Children[index] as SplitContainer;
                         if (childSplitContainer != null) {
-                            container = FindMdiContainerInOrientation(childSplitContainer, splitContainer.Orientation);
+                            container = FindFirstMdiContainer(childSplitContainer, splitContainer.Orientation);
                             if (container != null)
                                 return container;
                         }
@@ -272,10 +272,10 @@ namespace QuaneniaSoftware.Windows.Controls.Docking {
             }
 
             // Continue with the parent
-            return FindTabbedContainer(element.Parent as FrameworkElement);
+            return FindNextMdiContainer(element.Parent as FrameworkElement);
         }
 
-        private static TabbedMdiContainer FindMdiContainerInOrientation(FrameworkElement element, Orientation orientation) {
+        private static TabbedMdiContainer FindFirstMdiContainer(FrameworkElement element, Orientation orientation) {
             SplitContainer splitContainer = element as SplitContainer;
             if (splitContainer == null)
                 return null;
@@ -304,10 +304,10 @@ namespace QuaneniaSoftware.Windows.Controls.Docking {
         }
 
         /// <summary>
-        /// The mirror of FindTabbedContainer: it searches the preceding siblings from nearest to
+        /// The mirror of FindNextMdiContainer: it searches the preceding siblings from nearest to
         /// farthest, then moves up to the parent.
         /// </summary>
-        internal static TabbedMdiContainer FindNearestMdiContainer(FrameworkElement element) {
+        internal static TabbedMdiContainer FindPreviousMdiContainer(FrameworkElement element) {
             if (element == null)
                 return null;
 
@@ -323,7 +323,7 @@ namespace QuaneniaSoftware.Windows.Controls.Docking {
 
                         SplitContainer childSplitContainer = splitContainer.Children[index] as SplitContainer;
                         if (childSplitContainer != null) {
-                            container = FindTabbedMdiContainer(childSplitContainer, splitContainer.Orientation);
+                            container = FindLastMdiContainer(childSplitContainer, splitContainer.Orientation);
                             if (container != null)
                                 return container;
                         }
@@ -332,7 +332,7 @@ namespace QuaneniaSoftware.Windows.Controls.Docking {
             }
 
             // Continue with the parent
-            return FindNearestMdiContainer(element.Parent as FrameworkElement);
+            return FindPreviousMdiContainer(element.Parent as FrameworkElement);
         }
     }
 }

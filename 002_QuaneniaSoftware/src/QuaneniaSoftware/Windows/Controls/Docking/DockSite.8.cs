@@ -19,7 +19,7 @@ namespace QuaneniaSoftware.Windows.Controls.Docking {
 	public partial class DockSite : Control, IDockTarget {
 
 	    // Methods
-        private static TabbedMdiContainer FindTabbedMdiContainer(FrameworkElement element, Orientation orientation) {
+        private static TabbedMdiContainer FindLastMdiContainer(FrameworkElement element, Orientation orientation) {
             SplitContainer splitContainer = element as SplitContainer;
             if (splitContainer == null)
                 return null;
@@ -70,7 +70,7 @@ namespace QuaneniaSoftware.Windows.Controls.Docking {
 
                 case DockingWindowState.Undocked:
                 case DockingWindowState.Floating:
-                    return this.secondaryItemsById;
+                    return this.floatingWindows;
             }
             return null;
         }

@@ -347,7 +347,7 @@ namespace QuaneniaSoftware.Windows.Controls.Docking {
 		/// <summary>
 		/// Initializes the window collections.
 		/// </summary>
-		private void InitializeCollections2() {
+		private void InitializeAllWindows() {
 			// Initialize
 			this.allWindows = new DockingWindowCollection();
 			// The handler is attached before the read-only wrapper is created. The wrapper reads

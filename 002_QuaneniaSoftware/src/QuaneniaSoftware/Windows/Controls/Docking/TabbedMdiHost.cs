@@ -452,7 +452,7 @@ namespace QuaneniaSoftware.Windows.Controls.Docking {
         private bool RefreshDockSiteWindows(DockingWindow window) {
             DockSite dockSite = DockSite.GetDockSite(this);
             if (dockSite == null) return false;
-            if (!object.ReferenceEquals(dockSite.ResolveHost(window), window)) return false;
+            if (!object.ReferenceEquals(dockSite.DetachFromParent(window), window)) return false;
 
             dockSite.RefreshWindowCollection();
             return false;

@@ -343,7 +343,7 @@ namespace QuaneniaSoftware.Windows.Controls.Docking {
         public void AutoHide() {
             var dockSite = this.DockSite;
             if (dockSite != null)
-                dockSite.ResolveDockTarget(this);
+                dockSite.AutoHide(this);
         }
 
         /// <summary>
@@ -353,7 +353,7 @@ namespace QuaneniaSoftware.Windows.Controls.Docking {
         public void AutoHide(Dock dock) {
             var dockSite = this.DockSite;
             if (dockSite != null)
-                dockSite.AttachToDockSide(this, dock);
+                dockSite.AutoHide(this, dock);
         }
 
         /// <summary>
