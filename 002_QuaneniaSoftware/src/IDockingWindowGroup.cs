@@ -4,6 +4,6 @@ using QuaneniaSoftware.Windows.Controls.Docking;
 /// A group holds docking windows and reports when it has none left.
 /// </summary>
 internal interface IDockingWindowGroup {
-	DockingWindow[] GetWindowGroups();
-	bool IsEmpty();
+	DockingWindow[] GetWindows();
+	bool HasWindows();
 }

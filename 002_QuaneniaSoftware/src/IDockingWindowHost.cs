@@ -2,13 +2,13 @@ using QuaneniaSoftware.Windows.Serialization;
 using QuaneniaSoftware.Windows.Controls.Docking;
 
 /// <summary>
-/// Owner of docking windows; TryDock returns false when the window is not docked.
+/// Owner of docking windows; ActivateWindow returns false when the window is not docked.
 /// </summary>
 internal interface IDockingWindowHost {
-	bool TryDock(DockingWindow window, bool activate);
-	bool CanDockWindow(DockingWindow window);
+	bool ActivateWindow(DockingWindow window, bool focus);
+	bool RemoveWindow(DockingWindow window);
 	IDockingWindowGroup[] GetWindowGroups();
-	void RemoveWindow(DockingWindow window);
-	bool IsEmpty();
+	void OnWindowRemoving(DockingWindow window);
+	bool HasWindowGroups();
 	void AddWindow(DockingWindow window);
 }

@@ -410,10 +410,10 @@ namespace QuaneniaSoftware.Windows.Controls.Docking {
 			switch (DockingWindow.GetState(element)) {
 				case DockingWindowState.Document: {
 					DockingWindow window = element as DockingWindow;
-					// A document goes to the MDI host when there is one; otherwise it is handled
+					// A document is taken out of the MDI host when there is one; otherwise it is handled
 					// like any other state.
 					if ((mdiHost != null) && (window != null)) {
-						mdiHost.CanDockWindow(window);
+						mdiHost.RemoveWindow(window);
 						return window;
 					}
 					return DetachFromParent(element);

@@ -402,7 +402,7 @@ namespace QuaneniaSoftware.Windows.Controls.Docking {
 				case DockingWindowState.Document:
 					// Validate
 					if (this.mdiHost == null) return false;
-					return this.mdiHost.TryDock(dockingWindow, giveFocus);
+					return this.mdiHost.ActivateWindow(dockingWindow, giveFocus);
 				case DockingWindowState.AutoHide:
 					// Only a ToolWindow can be auto-hidden here. The cast yields null for any
 					// other DockingWindow type.
@@ -445,7 +445,7 @@ namespace QuaneniaSoftware.Windows.Controls.Docking {
 				case DockingWindowState.Document:
 					// A document is taken out of the MDI host first, so the host no longer holds
 					// it when it is re-docked.
-					if (this.mdiHost != null) this.mdiHost.RemoveWindow(dockingWindow);
+					if (this.mdiHost != null) this.mdiHost.OnWindowRemoving(dockingWindow);
 					this.DockWindow(dockingWindow);
 					break;
 				case DockingWindowState.AutoHide:

@@ -65,7 +65,7 @@ namespace QuaneniaSoftware.Windows.Controls.Docking
 		/// <summary>
 		/// Returns the docking windows within this group.
 		/// </summary>
-		DockingWindow[] IDockingWindowGroup.GetWindowGroups() {
+		DockingWindow[] IDockingWindowGroup.GetWindows() {
 			return this.GetMdiWindows();
 		}
 
@@ -73,7 +73,7 @@ namespace QuaneniaSoftware.Windows.Controls.Docking
 		/// <summary>
 		/// Returns whether the host contains any docking window.
 		/// </summary>
-		bool IDockingWindowGroup.IsEmpty() {
+		bool IDockingWindowGroup.HasWindows() {
 			foreach (object item in this.Items) {
 				if (item is DockingWindow)
 					return true;
@@ -85,7 +85,7 @@ namespace QuaneniaSoftware.Windows.Controls.Docking
 		/// <summary>
 		/// Attempts to activate the specified window.
 		/// </summary>
-		bool IDockingWindowHost.TryDock(DockingWindow window, bool focus) {
+		bool IDockingWindowHost.ActivateWindow(DockingWindow window, bool focus) {
 			return this.ActivateWindow(window, focus, false);
 		}
 
@@ -93,7 +93,7 @@ namespace QuaneniaSoftware.Windows.Controls.Docking
 		/// <summary>
 		/// Removes the specified window from the host.
 		/// </summary>
-		bool IDockingWindowHost.CanDockWindow(DockingWindow window) {
+		bool IDockingWindowHost.RemoveWindow(DockingWindow window) {
 			return this.RemoveWindow(window);
 		}
 
@@ -102,7 +102,7 @@ namespace QuaneniaSoftware.Windows.Controls.Docking
 		/// Returns the window groups within the host.
 		/// </summary>
 		IDockingWindowGroup[] IDockingWindowHost.GetWindowGroups() {
-			if (((IDockingWindowGroup)this).IsEmpty())
+			if (((IDockingWindowGroup)this).HasWindows())
 				return new IDockingWindowGroup[] { this };
 			return new IDockingWindowGroup[0];
 		}
@@ -111,7 +111,7 @@ namespace QuaneniaSoftware.Windows.Controls.Docking
 		/// <summary>
 		/// Activates the window that follows the specified window in focus order.
 		/// </summary>
-		void IDockingWindowHost.RemoveWindow(DockingWindow window) {
+		void IDockingWindowHost.OnWindowRemoving(DockingWindow window) {
 
 			// Sort the windows by the time they were last focused
 			List<DockingWindow> windows = new List<DockingWindow>(this.GetMdiWindows());
@@ -147,8 +147,8 @@ namespace QuaneniaSoftware.Windows.Controls.Docking
 		/// <summary>
 		/// Returns whether the host contains any docking window.
 		/// </summary>
-		bool IDockingWindowHost.IsEmpty() {
-			return ((IDockingWindowGroup)this).IsEmpty();
+		bool IDockingWindowHost.HasWindowGroups() {
+			return ((IDockingWindowGroup)this).HasWindows();
 		}
 
 

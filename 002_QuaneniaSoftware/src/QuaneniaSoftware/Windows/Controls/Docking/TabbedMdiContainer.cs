@@ -264,7 +264,7 @@ namespace QuaneniaSoftware.Windows.Controls.Docking {
 		/// Returns the <see cref="DockingWindow"/> instances within the container.
 		/// </summary>
 		/// <returns>The <see cref="DockingWindow"/> instances within the container.</returns>
-		DockingWindow[] IDockingWindowGroup.GetWindowGroups() {
+		DockingWindow[] IDockingWindowGroup.GetWindows() {
 			return VisualItems;
 		}
 
@@ -274,7 +274,7 @@ namespace QuaneniaSoftware.Windows.Controls.Docking {
 		/// <returns>
 		/// <see langword="true"/> if the container has at least one window; otherwise, <see langword="false"/>.
 		/// </returns>
-		bool IDockingWindowGroup.IsEmpty() {
+		bool IDockingWindowGroup.HasWindows() {
 			return HasWindows;
 		}
 

@@ -477,11 +477,11 @@ namespace QuaneniaSoftware.Windows.Controls.Docking {
 
         #region IDockingWindowHost Interface Implementation
 
-        bool IDockingWindowHost.TryDock(DockingWindow window, bool focus) {
+        bool IDockingWindowHost.ActivateWindow(DockingWindow window, bool focus) {
             return SelectWindow(window, focus);
         }
 
-        bool IDockingWindowHost.CanDockWindow(DockingWindow window) {
+        bool IDockingWindowHost.RemoveWindow(DockingWindow window) {
             return RefreshDockSiteWindows(window);
         }
 
@@ -489,11 +489,11 @@ namespace QuaneniaSoftware.Windows.Controls.Docking {
             return Containers;
         }
 
-        void IDockingWindowHost.RemoveWindow(DockingWindow window) {
+        void IDockingWindowHost.OnWindowRemoving(DockingWindow window) {
             OnWindowRemoving(window);
         }
 
-        bool IDockingWindowHost.IsEmpty() {
+        bool IDockingWindowHost.HasWindowGroups() {
             return HasContainers;
         }
 

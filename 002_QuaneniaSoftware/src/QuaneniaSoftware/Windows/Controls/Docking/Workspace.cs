@@ -67,10 +67,10 @@ public class Workspace : ContentControl, IHierarchyNode, IDockTarget
 	internal DockingWindowCollection GetDockingWindows() {
         var result = new DockingWindowCollection();
         var mdiHost = Content as IDockingWindowHost;
-        if ((mdiHost != null) && mdiHost.IsEmpty()) {
+        if ((mdiHost != null) && mdiHost.HasWindowGroups()) {
             var containers = mdiHost.GetWindowGroups();
             foreach (var container in containers)
-                result.AddRange(container.GetWindowGroups());
+                result.AddRange(container.GetWindows());
         }
 
         return result;
@@ -145,7 +145,7 @@ public class Workspace : ContentControl, IHierarchyNode, IDockTarget
         var containers = GetDockingWindows();
         if (oldHost != null) {
             foreach (var container in containers)
-                oldHost.CanDockWindow(container);
+                oldHost.RemoveWindow(container);
         }
 
 		// Copy the document windows to the new mdiHost
