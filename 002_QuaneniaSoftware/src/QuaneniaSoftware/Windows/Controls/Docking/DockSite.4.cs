@@ -220,8 +220,8 @@ namespace QuaneniaSoftware.Windows.Controls.Docking
 			{
 				fullScreenFilter = new global::System.Predicate<global::System.Windows.DependencyObject>(IsSplitContainer);
 			}
-			global::System.Collections.Generic.List<global::System.Windows.DependencyObject> list = FindDockTargets(fullScreenFilter, false);
-			foreach (global::System.Windows.DependencyObject item in list)
+			global::System.Collections.Generic.List<global::System.Windows.DependencyObject> splitContainers = FindDockTargets(fullScreenFilter, false);
+			foreach (global::System.Windows.DependencyObject item in splitContainers)
 			{
 				global::QuaneniaSoftware.Windows.Controls.Docking.SplitContainer splitContainer = (global::QuaneniaSoftware.Windows.Controls.Docking.SplitContainer)item;
 				splitContainer.InvalidateMeasure();
@@ -439,27 +439,27 @@ namespace QuaneniaSoftware.Windows.Controls.Docking
 			{
 				isAutoHideHost = new global::System.Predicate<global::System.Windows.DependencyObject>(IsDockingWindowHost);
 			}
-			global::System.Collections.Generic.List<global::System.Windows.DependencyObject> list = CollectDockTargets(element, isAutoHideHost, true);
-			global::System.Collections.Generic.Dictionary<global::System.Guid, global::QuaneniaSoftware.Windows.Controls.Docking.DockingWindowContainer> dictionary = new global::System.Collections.Generic.Dictionary<global::System.Guid, global::QuaneniaSoftware.Windows.Controls.Docking.DockingWindowContainer>();
-			foreach (global::System.Windows.DependencyObject dependencyObject in list)
+			global::System.Collections.Generic.List<global::System.Windows.DependencyObject> windows = CollectDockTargets(element, isAutoHideHost, true);
+			global::System.Collections.Generic.Dictionary<global::System.Guid, global::QuaneniaSoftware.Windows.Controls.Docking.DockingWindowContainer> parentContainers = new global::System.Collections.Generic.Dictionary<global::System.Guid, global::QuaneniaSoftware.Windows.Controls.Docking.DockingWindowContainer>();
+			foreach (global::System.Windows.DependencyObject dependencyObject in windows)
 			{
 				global::QuaneniaSoftware.Windows.Controls.Docking.DockingWindow dockingWindow = (global::QuaneniaSoftware.Windows.Controls.Docking.DockingWindow)dependencyObject;
 				global::QuaneniaSoftware.Windows.Controls.Docking.DockingWindowContainer parentContainer = dockingWindow.ParentContainer;
 				if (parentContainer != null)
 				{
-					if (!dictionary.ContainsKey(parentContainer.UniqueId))
+					if (!parentContainers.ContainsKey(parentContainer.UniqueId))
 					{
-						dictionary[parentContainer.UniqueId] = parentContainer;
+						parentContainers[parentContainer.UniqueId] = parentContainer;
 						parentContainer.BeginInit();
 					}
 					parentContainer.Items.Remove(dockingWindow);
 				}
 			}
-			foreach (global::QuaneniaSoftware.Windows.Controls.Docking.DockingWindowContainer parentContainer in dictionary.Values)
+			foreach (global::QuaneniaSoftware.Windows.Controls.Docking.DockingWindowContainer parentContainer in parentContainers.Values)
 			{
 				parentContainer.EndInit();
 			}
-			foreach (global::System.Windows.DependencyObject dependencyObject in list)
+			foreach (global::System.Windows.DependencyObject dependencyObject in windows)
 			{
 				global::QuaneniaSoftware.Windows.Controls.Docking.DockingWindow dockingWindow = (global::QuaneniaSoftware.Windows.Controls.Docking.DockingWindow)dependencyObject;
 				dockingWindowContainer.Items.Add(dockingWindow);

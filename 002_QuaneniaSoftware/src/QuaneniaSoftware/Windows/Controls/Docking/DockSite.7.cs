@@ -152,16 +152,16 @@ namespace QuaneniaSoftware.Windows.Controls.Docking {
             if (!this.NeedsDockRelocation(item, dock))
                 return item;
 
-            ToolWindowContainer temp = null;
+            ToolWindowContainer targetContainer = null;
             int index = 0;
-            this.LocateToolWindowIndex(item as ToolWindow, dock, ref temp, ref index);
+            this.LocateToolWindowIndex(item as ToolWindow, dock, ref targetContainer, ref index);
             // The target pane and index are looked up before the item is resolved, so the lookup
             // uses the original ToolWindow reference.
             item = ResolveDockedWindow(item);
 
-            if (temp != null) {
+            if (targetContainer != null) {
                 // Insert into the existing pane
-                temp.Items.Insert(index, item);
+                targetContainer.Items.Insert(index, item);
             }
             else if (item is ToolWindow || item is ToolWindowContainer) {
                 // Add to the AutoHideHost as a new container
