@@ -204,9 +204,9 @@ namespace QuaneniaSoftware.Windows.Controls.Docking {
 					newDWC = WrapInContainer(dw, allowWindowMerge) as DockingWindowContainer;
 			}
 			DependencyObject root;
-			// Direction 0 means no target side, so the group goes to a rafting host instead of a
+			// Direction.None means no target side, so the group goes to a rafting host instead of a
 			// side of the dock host.
-			if (direction == 0)
+			if (direction == Direction.None)
 				root = this.ShowRaftingHost(newDWC, true, false);
 			else
 				root = this.ResolveDockTarget(newDWC, this.DockHost, direction);
@@ -234,7 +234,7 @@ namespace QuaneniaSoftware.Windows.Controls.Docking {
 					newWindows.Add(dockedItem);
 					// With no explicit side, a tool window's default dock decides; Right is the
 					// fallback used at the end.
-					if ((direction == Direction.Content) || (direction == 0)) {
+					if ((direction == Direction.Content) || (direction == Direction.None)) {
 						ToolWindow tw = toDockItem as ToolWindow;
 						if (tw != null)
 							direction = DockingLayoutHelper.ToDockDirection(tw.DefaultDock);
@@ -245,7 +245,7 @@ namespace QuaneniaSoftware.Windows.Controls.Docking {
 				registry.RegisterHost(dockedItem);
 			}
 
-			if ((direction == Direction.Content) || (direction == 0))
+			if ((direction == Direction.Content) || (direction == Direction.None))
 				direction = Direction.Right;
 			DockGroup(newWindows, registry, direction, false);
 		}
