@@ -24,73 +24,73 @@ namespace QuaneniaSoftware.Windows.Controls.Docking {
           if (e.ContextMenu == null)
             e.ContextMenu = new ContextMenu();
           MenuItem floatingItem = new MenuItem();
-          floatingItem.Command = (ICommand) DockingCommands.MakeFloating;
-          floatingItem.CommandTarget = (IInputElement) toolWindow;
+          floatingItem.Command = DockingCommands.MakeFloating;
+          floatingItem.CommandTarget = toolWindow;
           floatingItem.IsCheckable = true;
           floatingItem.IsChecked = toolWindow.State == DockingWindowState.Floating;
-          e.ContextMenu.Items.Add((object) floatingItem);
+          e.ContextMenu.Items.Add(floatingItem);
           MenuItem dockableItem = new MenuItem();
-          dockableItem.Command = (ICommand) DockingCommands.MakeDockable;
-          dockableItem.CommandTarget = (IInputElement) toolWindow;
+          dockableItem.Command = DockingCommands.MakeDockable;
+          dockableItem.CommandTarget = toolWindow;
           dockableItem.IsCheckable = true;
           dockableItem.IsChecked = toolWindow.State == DockingWindowState.Docked || toolWindow.State == DockingWindowState.Undocked;
-          e.ContextMenu.Items.Add((object) dockableItem);
+          e.ContextMenu.Items.Add(dockableItem);
           if (HasMdi) {
             MenuItem documentItem = new MenuItem();
-            documentItem.Command = (ICommand) DockingCommands.MakeDocument;
-            documentItem.CommandTarget = (IInputElement) toolWindow;
+            documentItem.Command = DockingCommands.MakeDocument;
+            documentItem.CommandTarget = toolWindow;
             documentItem.IsCheckable = true;
             documentItem.IsChecked = toolWindow.State == DockingWindowState.Document;
-            e.ContextMenu.Items.Add((object) documentItem);
+            e.ContextMenu.Items.Add(documentItem);
           }
           MenuItem autoHideItem = new MenuItem();
-          autoHideItem.Command = (ICommand) DockingCommands.ToggleWindowAutoHideState;
-          FrameworkElement autoHideTarget = (FrameworkElement) toolWindow;
+          autoHideItem.Command = DockingCommands.ToggleWindowAutoHideState;
+          FrameworkElement autoHideTarget = toolWindow;
           if (target != null)
             autoHideTarget = target;
-          autoHideItem.CommandTarget = (IInputElement) autoHideTarget;
+          autoHideItem.CommandTarget = autoHideTarget;
           autoHideItem.IsCheckable = true;
           autoHideItem.IsChecked = toolWindow.State == DockingWindowState.AutoHide;
-          e.ContextMenu.Items.Add((object) autoHideItem);
+          e.ContextMenu.Items.Add(autoHideItem);
         }
         if (e.ContextMenu == null)
           e.ContextMenu = new ContextMenu();
         MenuItem closeItem = new MenuItem();
-        closeItem.Command = (ICommand) DockingCommands.CloseWindow;
-        FrameworkElement element = (FrameworkElement) toolWindow;
+        closeItem.Command = DockingCommands.CloseWindow;
+        FrameworkElement element = toolWindow;
         if (target != null)
           element = target;
-        closeItem.CommandTarget = (IInputElement) element;
-        e.ContextMenu.Items.Add((object) closeItem);
+        closeItem.CommandTarget = element;
+        e.ContextMenu.Items.Add(closeItem);
         if (isTabbedDocument) {
           int separatorIndex = e.ContextMenu.Items.Count;
           if (e.Window.ParentContainer != null && e.Window.ParentContainer.VisualItems.Length > 1) {
             MenuItem horizontalItem = new MenuItem();
-            horizontalItem.Command = (ICommand) DockingCommands.MoveToNewHorizontalContainer;
-            horizontalItem.CommandTarget = (IInputElement) e.Window;
-            e.ContextMenu.Items.Add((object) horizontalItem);
+            horizontalItem.Command = DockingCommands.MoveToNewHorizontalContainer;
+            horizontalItem.CommandTarget = e.Window;
+            e.ContextMenu.Items.Add(horizontalItem);
             MenuItem verticalItem = new MenuItem();
-            verticalItem.Command = (ICommand) DockingCommands.MoveToNewVerticalContainer;
-            verticalItem.CommandTarget = (IInputElement) e.Window;
-            e.ContextMenu.Items.Add((object) verticalItem);
+            verticalItem.Command = DockingCommands.MoveToNewVerticalContainer;
+            verticalItem.CommandTarget = e.Window;
+            e.ContextMenu.Items.Add(verticalItem);
           }
           if (target != null && FindPreviousMdiContainer(target) != null) {
             MenuItem previousItem = new MenuItem();
-            previousItem.Command = (ICommand) DockingCommands.MoveToPreviousContainer;
-            previousItem.CommandTarget = (IInputElement) e.Window;
-            e.ContextMenu.Items.Add((object) previousItem);
+            previousItem.Command = DockingCommands.MoveToPreviousContainer;
+            previousItem.CommandTarget = e.Window;
+            e.ContextMenu.Items.Add(previousItem);
           }
           if (target != null && FindNextMdiContainer(target) != null) {
             MenuItem nextItem = new MenuItem();
-            nextItem.Command = (ICommand) DockingCommands.MoveToNextContainer;
-            nextItem.CommandTarget = (IInputElement) e.Window;
-            e.ContextMenu.Items.Add((object) nextItem);
+            nextItem.Command = DockingCommands.MoveToNextContainer;
+            nextItem.CommandTarget = e.Window;
+            e.ContextMenu.Items.Add(nextItem);
           }
           if (separatorIndex > 0 && e.ContextMenu.Items.Count != separatorIndex)
-            e.ContextMenu.Items.Insert(separatorIndex, (object) new Separator());
+            e.ContextMenu.Items.Insert(separatorIndex, new Separator());
         }
       }
-      this.RaiseEvent((RoutedEventArgs) e);
+      this.RaiseEvent(e);
     }
 
     internal static bool GetIsHosted(DependencyObject obj) {
@@ -151,7 +151,7 @@ namespace QuaneniaSoftware.Windows.Controls.Docking {
       if (host != null) {
         this.HandleRaftingHostChange(host);
         if (host.Content == null)
-          ((DockHost) host).DockSite = null;
+          host.DockSite = null;
       }
       this.ResetActiveWindows();
     }
@@ -184,8 +184,8 @@ namespace QuaneniaSoftware.Windows.Controls.Docking {
 
     private void OnDockSiteLoaded(object sender, RoutedEventArgs e) {
       LicenseToken = new DockingLicenseToken(this);
-      SetWindowStates((IList) DocumentWindows);
-      SetWindowStates((IList) ToolWindows);
+      SetWindowStates(DocumentWindows);
+      SetWindowStates(ToolWindows);
       this.RefreshWindowCollection();
       this.SetAutoHideDockDefaults();
     }

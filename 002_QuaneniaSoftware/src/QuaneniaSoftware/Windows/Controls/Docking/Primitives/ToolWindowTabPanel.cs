@@ -108,7 +108,7 @@ namespace QuaneniaSoftware.Windows.Controls.Docking.Primitives
 			// First, allocate their desired width to all children that fit within the maximum width, and the maximum width to the rest
 			for (int i = 0;i < InternalChildren.Count;i++)
 			{
-				UIElement element = (UIElement)InternalChildren[i];
+				UIElement element = InternalChildren[i];
 
 				if (element.Visibility != Visibility.Collapsed)
 				{
