@@ -10,16 +10,16 @@ using QuaneniaSoftware.Windows.Controls.Docking.Preview;
 internal class DockTargetFilter : DropTargetBase {
 
 	// Fields
-	private DependencyObject dockTarget;
-	private static Predicate<DependencyObject> isResolveDockablePredicate;
+	private DependencyObject draggedElement;
+	private static Predicate<DependencyObject> isToolWindow;
 
 	/// <summary>
 	/// Initializes a new instance of the class.
 	/// </summary>
-	/// <param name="dockTarget">The element that is being dragged.</param>
-	public DockTargetFilter(DependencyObject dockTarget) {
+	/// <param name="draggedElement">The element that is being dragged.</param>
+	public DockTargetFilter(DependencyObject draggedElement) {
 		// Assign the actual dock target
-		this.dockTarget = dockTarget;
+		this.draggedElement = draggedElement;
 	}
 
 	/// <summary>
@@ -34,12 +34,12 @@ internal class DockTargetFilter : DropTargetBase {
 		if (targetObject == null) return false;
 
 		// Never allow dropping on ourself
-		if (targetObject == this.dockTarget) return false;
+		if (targetObject == this.draggedElement) return false;
 
 		if (direction == Direction.None) return false;
 
 		// Every resolved window must allow the direction
-		if (!CanDockResolvedChildren(this.dockTarget, targetObject, direction)) return false;
+		if (!CanDockResolvedChildren(this.draggedElement, targetObject, direction)) return false;
 
 		var dockHost = targetObject as DockHost;
 		if (dockHost != null) return dockHost.Content == null;
@@ -50,7 +50,7 @@ internal class DockTargetFilter : DropTargetBase {
 		if (!(targetObject is ToolWindowContainer)) return false;
 
 		// Determine if the target is part of another raft
-		var thisRaftingHost = this.dockTarget as RaftingHost;
+		var thisRaftingHost = this.draggedElement as RaftingHost;
 		if (thisRaftingHost == null) return true;
 
 		var intoRaftingHost = RaftingHost.GetRaftingHost(targetObject);
@@ -64,24 +64,24 @@ internal class DockTargetFilter : DropTargetBase {
 	/// <returns>
 	/// <b>true</b> if the object is a <see cref="ToolWindow" />; otherwise, <b>false</b>.
 	/// </returns>
-	private static bool IsResolveDockablePredicate(DependencyObject resolvedChild) {
+	private static bool IsToolWindow(DependencyObject resolvedChild) {
 		return resolvedChild is ToolWindow;
 	}
 
 	/// <summary>
 	/// Returns whether all tool windows resolved from the dragged element allow the drop.
 	/// </summary>
-	/// <param name="dockTarget">The element that is being dragged.</param>
+	/// <param name="draggedElement">The element that is being dragged.</param>
 	/// <param name="targetObject">The target object for a possible drop.</param>
 	/// <param name="direction">The <see cref="Direction" />.</param>
 	/// <returns>
 	/// <b>true</b> if all resolved tool windows allow the drop; otherwise, <b>false</b>.
 	/// </returns>
-	private static bool CanDockResolvedChildren(DependencyObject dockTarget, DependencyObject targetObject, Direction direction) {
-		if (isResolveDockablePredicate == null)
-			isResolveDockablePredicate = new Predicate<DependencyObject>(IsResolveDockablePredicate);
+	private static bool CanDockResolvedChildren(DependencyObject draggedElement, DependencyObject targetObject, Direction direction) {
+		if (isToolWindow == null)
+			isToolWindow = new Predicate<DependencyObject>(IsToolWindow);
 
-		var resolvedChildren = DockSite.CollectDockTargets(dockTarget, isResolveDockablePredicate, false);
+		var resolvedChildren = DockSite.CollectDockTargets(draggedElement, isToolWindow, false);
 
 		foreach (ToolWindow resolvedChild in resolvedChildren) {
 			switch (direction) {
@@ -118,7 +118,7 @@ internal class DockTargetFilter : DropTargetBase {
 		if (targetDockHost == null) return false;
 
 		// Don't allow docking on the outer nodes of the same dock host we are in
-		if (targetDockHost == this.dockTarget)
+		if (targetDockHost == this.draggedElement)
 			return false;
 
 		if (!targetDockHost.AllowOuterDockGuides) return false;
@@ -126,7 +126,7 @@ internal class DockTargetFilter : DropTargetBase {
 		if (direction == Direction.None) return false;
 
 		// Return whether we can dock in that direction
-		return CanDockResolvedChildren(this.dockTarget, targetDockHost, direction);
+		return CanDockResolvedChildren(this.draggedElement, targetDockHost, direction);
 	}
 
 	/// <summary>
