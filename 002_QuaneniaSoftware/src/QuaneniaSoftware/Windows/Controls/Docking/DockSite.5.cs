@@ -31,12 +31,12 @@ namespace QuaneniaSoftware.Windows.Controls.Docking {
 		/// <param name="location">The location.</param>
 		/// <param name="asChild">if set to <c>true</c> [as child].</param>
 		/// <returns>The element that was placed in the rafting host.</returns>
-		internal DependencyObject DockAt(DependencyObject element, bool asToolWindow, Point? location, bool asChild) {
+		internal DependencyObject Float(DependencyObject element, bool asToolWindow, Point? location, bool asChild) {
 			// The hosts are registered before the move and again with the result, so the
 			// layout-changed event reaches both the old host and the new one.
 			DockHostRegistry registry = new DockHostRegistry();
 			registry.RegisterHost(element);
-			element = DockAtPoint(element, asToolWindow, location, asChild);
+			element = FloatInRaftingHost(element, asToolWindow, location, asChild);
 			// The layout is restored after the element has been placed, because taking it out can
 			// leave empty or single-child containers behind.
 			RestoreWindowLayout(registry);
@@ -340,7 +340,7 @@ namespace QuaneniaSoftware.Windows.Controls.Docking {
 				CreateRaftingWindow(raftingHost).Show();
 				return element;
 			}
-			return DockAtPoint(element, isTool, null, asChild);
+			return FloatInRaftingHost(element, isTool, null, asChild);
 		}
 
 		/// <summary>Floats an element in a rafting host.</summary>
@@ -349,7 +349,7 @@ namespace QuaneniaSoftware.Windows.Controls.Docking {
 		/// <param name="mousePosition">The mouse position.</param>
 		/// <param name="asChild">if set to <c>true</c> [as child].</param>
 		/// <returns>The element that was placed in the rafting host.</returns>
-		private DependencyObject DockAtPoint(DependencyObject element, bool isTool, Point? mousePosition, bool asChild) {
+		private DependencyObject FloatInRaftingHost(DependencyObject element, bool isTool, Point? mousePosition, bool asChild) {
 			DockingWindowState windowState = DockingWindow.GetState(element);
 
 			if ((windowState == DockingWindowState.Undocked) || (windowState == DockingWindowState.Floating)) {

@@ -282,7 +282,7 @@ namespace QuaneniaSoftware.Windows.Controls.Docking {
 				}
 			}
 			if (!handled)
-				result = this.DockAtPoint(toDockItem, undocked, location, false);
+				result = this.FloatInRaftingHost(toDockItem, undocked, location, false);
 			registry.RegisterHost(result);
 		}
 

@@ -123,7 +123,7 @@ namespace QuaneniaSoftware.Windows.Controls.Docking {
                 dockSite.ToolWindows.Add(this);
         }
 
-        internal ToolWindow(bool __dummyParameter) : base(__dummyParameter) {
+        internal ToolWindow(bool isContainerForItem) : base(isContainerForItem) {
         }
 
         private static void OnMakeDockableCanExecute(object sender, CanExecuteRoutedEventArgs e) {
@@ -209,13 +209,13 @@ namespace QuaneniaSoftware.Windows.Controls.Docking {
             }
         }
 
-        private void OnMoved(object sender, DockingPreviewEventArgs e) {
+        private void OnPreviewEnterMove(object sender, DockingPreviewEventArgs e) {
             var previewWindow = (IPreviewWindow)sender;
             this.AddPreviewWindow(previewWindow, e);
             Context.DockAdapter = DockSite.CreateToolWindowAdapter(this);
         }
 
-        private void OnMoving(object sender, DockingPreviewEventArgs e) {
+        private void OnPreviewMoving(object sender, DockingPreviewEventArgs e) {
             var previewWindow = (IPreviewWindow)sender;
 
             if (DockingLayoutHelper.IsControlKeyDown() || !VisualTreeHelperExtended.IsMouseOver(this.Context.SourceElement, e.MouseEventArgs)) {
@@ -227,7 +227,7 @@ namespace QuaneniaSoftware.Windows.Controls.Docking {
             this.UpdatePreviewWindow(previewWindow, e);
         }
 
-        private void OnMoveStopped(object sender, DockingPreviewEventArgs e) {
+        private void OnPreviewExitMove(object sender, DockingPreviewEventArgs e) {
             var previewWindow = (IPreviewWindow)sender;
             if (!e.Cancel && !VisualTreeHelperExtended.IsMouseOver(this.Context.SourceElement, e.MouseEventArgs)) {
                 QuaneniaSoftware.Windows.Controls.Docking.DockSite.MoveWindowToIndex(this, Context.OriginalIndex);
@@ -237,7 +237,7 @@ namespace QuaneniaSoftware.Windows.Controls.Docking {
                 if (dropResult.GetDirection() != Direction.None && dockTarget != null)
                     this.DockSite.DockInto(this, dockTarget, dropResult.GetDirection());
                 else if (CanRaftResolved)
-                    this.DockSite.DockAt(this, true, previewWindow.Location, true);
+                    this.DockSite.Float(this, true, previewWindow.Location, true);
             }
 
             this.RemovePreviewWindow(previewWindow, e);
@@ -436,7 +436,7 @@ namespace QuaneniaSoftware.Windows.Controls.Docking {
         public void Float() {
             var dockSite = this.DockSite;
             if (dockSite != null)
-                dockSite.DockAt(this, false, RaftingLocation, false);
+                dockSite.Float(this, false, RaftingLocation, false);
         }
 
         /// <summary>
@@ -446,7 +446,7 @@ namespace QuaneniaSoftware.Windows.Controls.Docking {
         public void Float(Point position) {
             var dockSite = this.DockSite;
             if (dockSite != null)
-                dockSite.DockAt(this, false, position, false);
+                dockSite.Float(this, false, position, false);
         }
 
         /// <summary>
@@ -623,9 +623,9 @@ namespace QuaneniaSoftware.Windows.Controls.Docking {
 
                     // Start a tool window preview
                     var previewWindow = dockSite.CreatePreviewWindow(this);
-                    previewWindow.EnterMove += new EventHandler<DockingPreviewEventArgs>(this.OnMoved);
-                    previewWindow.Moving += new EventHandler<DockingPreviewEventArgs>(this.OnMoving);
-                    previewWindow.ExitMove += new EventHandler<DockingPreviewEventArgs>(this.OnMoveStopped);
+                    previewWindow.EnterMove += new EventHandler<DockingPreviewEventArgs>(this.OnPreviewEnterMove);
+                    previewWindow.Moving += new EventHandler<DockingPreviewEventArgs>(this.OnPreviewMoving);
+                    previewWindow.ExitMove += new EventHandler<DockingPreviewEventArgs>(this.OnPreviewExitMove);
                     previewWindow.SetupByControl(this, new ToolWindowRaftingDropTarget());
                     previewWindow.StartPreview();
                 }
@@ -668,7 +668,7 @@ namespace QuaneniaSoftware.Windows.Controls.Docking {
         public void Undock() {
             var dockSite = this.DockSite;
             if (dockSite != null)
-                dockSite.DockAt(this, true, RaftingLocation, false);
+                dockSite.Float(this, true, RaftingLocation, false);
         }
 
         /// <summary>
@@ -678,7 +678,7 @@ namespace QuaneniaSoftware.Windows.Controls.Docking {
         public void Undock(Point position) {
             var dockSite = this.DockSite;
             if (dockSite != null)
-                dockSite.DockAt(this, true, position, false);
+                dockSite.Float(this, true, position, false);
         }
 
     }

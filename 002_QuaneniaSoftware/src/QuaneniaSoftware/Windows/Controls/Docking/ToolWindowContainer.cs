@@ -74,7 +74,7 @@ namespace QuaneniaSoftware.Windows.Controls.Docking {
 			DockingWindowState state = DockingWindow.GetState(this);
 			if (e.ClickCount == 2) {
 				if (state == DockingWindowState.Docked)
-					dockSite.DockAt(this, true, null, false);
+					dockSite.Float(this, true, null, false);
 				else if (state == DockingWindowState.Undocked)
 					dockSite.DockWithState(this, DockingWindowState.Docked);
 				e.Handled = true;
@@ -119,7 +119,7 @@ namespace QuaneniaSoftware.Windows.Controls.Docking {
 				if ((dropResult.GetDirection() != Direction.None) && (dockTarget != null))
 					dockSite.DockInto(this, dockTarget, dropResult.GetDirection());
 				else
-					dockSite.DockAt(this, true, ((IPreviewWindow)sender).Location, false);
+					dockSite.Float(this, true, ((IPreviewWindow)sender).Location, false);
 			}
 			if (dockSite != null) {
 				dockSite.ResetDockSite();

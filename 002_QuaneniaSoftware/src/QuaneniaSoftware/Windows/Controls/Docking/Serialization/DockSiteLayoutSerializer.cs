@@ -186,7 +186,7 @@ using System.Xml.Serialization;
             // Raise an event
             if (this.ObjectDeserializedHandler != null) this.ObjectDeserializedHandler(this, new ItemSerializationEventArgs(raftingHost, xmlRaftingHost));
 
-            dockSite.DockAt(raftingHost, xmlRaftingHost.State == DockingWindowState.Undocked, raftingHost.Location, false);
+            dockSite.Float(raftingHost, xmlRaftingHost.State == DockingWindowState.Undocked, raftingHost.Location, false);
             return raftingHost;
         }
 
