@@ -1,6 +1,6 @@
 /// <summary>
 /// The string helpers that the suite's code calls where it hides its own names, keys and paths.
-/// They decode nothing (PLAN.md): each returns the text it is given as it is, and one that is
+/// They decode nothing: each returns the text it is given as it is, and one that is
 /// given only numbers returns its number as text, in the invariant culture (Cw its second).
 /// </summary>
 public static class Module

@@ -2,7 +2,7 @@ namespace QuaneniaSoftware.Utility {
 
 	/// <summary>
 	/// Holds the helper the suite's code calls where it hides its own names and paths. It decodes
-	/// nothing (PLAN.md): the text it is given comes back as it is.
+	/// nothing: the text it is given comes back as it is.
 	/// </summary>
 	public static class Utility {
 
