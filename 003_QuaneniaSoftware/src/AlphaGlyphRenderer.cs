@@ -129,8 +129,8 @@ if('.' == character)
 double dotSize = bounds.Width*(0.6);
 double dotLeft = bounds.Left+((bounds.Width)*(0.2));
 Geometry dot = new EllipseGeometry(new Rect(dotLeft, bounds.Bottom-dotSize, dotSize, dotSize));
-// No unlit background is drawn for separators; only the lit brush from d() is used.
-drawingContext.DrawGeometry(d(), null, dot);
+// No unlit background is drawn for separators; only the lit brush from GetForegroundBrush() is used.
+drawingContext.DrawGeometry(GetForegroundBrush(), null, dot);
 return;
 }
 if(':' == character)
@@ -139,9 +139,9 @@ double dotSize = bounds.Width*(0.6);
 double dotLeft = bounds.Left+((bounds.Width)*(0.2));
 // The two colon dots are centred at one quarter and three quarters of the height.
 Geometry dot = new EllipseGeometry(new Rect(dotLeft, bounds.Top+((bounds.Height)/(4.0))-((dotSize)/(2.0)), dotSize, dotSize));
-drawingContext.DrawGeometry(d(), null, dot);
+drawingContext.DrawGeometry(GetForegroundBrush(), null, dot);
 dot = new EllipseGeometry(new Rect(dotLeft, bounds.Top+((bounds.Height)*(0.75))-((dotSize)/(2.0)), dotSize, dotSize));
-drawingContext.DrawGeometry(d(), null, dot);
+drawingContext.DrawGeometry(GetForegroundBrush(), null, dot);
 return;
 }
 int[] segments;
@@ -301,11 +301,11 @@ break;
 // or it would be painted over.
 for(int segment = 1; segment <= 14; segment++)
 {
-DrawSegment(drawingContext, bounds, g(), segment);
+DrawSegment(drawingContext, bounds, GetBackgroundBrush(), segment);
 }
 for(int index = 0; index < segments.Length; index++)
 {
-DrawSegment(drawingContext, bounds, d(), segments[index]);
+DrawSegment(drawingContext, bounds, GetForegroundBrush(), segments[index]);
 }
 }
 }

@@ -52,8 +52,6 @@ internal static class AngleHelper
 		return degrees;
 	}
 
-	public static double a(double degrees) => NormalizeAngle(degrees);
-
 	public static double Normalize(double degrees) => NormalizeAngle(degrees);
 
 	/// <summary>

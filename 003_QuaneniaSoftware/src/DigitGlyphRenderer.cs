@@ -81,7 +81,7 @@ if('.' == character)
 double dotSize = bounds.Width*(0.6);
 double dotLeft = bounds.Left+((bounds.Width)*(0.2));
 Geometry dot = new EllipseGeometry(new Rect(dotLeft, bounds.Bottom-dotSize, dotSize, dotSize));
-drawingContext.DrawGeometry(d(), null, dot);
+drawingContext.DrawGeometry(GetForegroundBrush(), null, dot);
 return;
 }
 if(':' == character)
@@ -89,9 +89,9 @@ if(':' == character)
 double dotSize = bounds.Width*(0.6);
 double dotLeft = bounds.Left+((bounds.Width)*(0.2));
 Geometry dot = new EllipseGeometry(new Rect(dotLeft, bounds.Top+((bounds.Height)/(4.0))-((dotSize)/(2.0)), dotSize, dotSize));
-drawingContext.DrawGeometry(d(), null, dot);
+drawingContext.DrawGeometry(GetForegroundBrush(), null, dot);
 dot = new EllipseGeometry(new Rect(dotLeft, bounds.Top+((bounds.Height)*(0.75))-((dotSize)/(2.0)), dotSize, dotSize));
-drawingContext.DrawGeometry(d(), null, dot);
+drawingContext.DrawGeometry(GetForegroundBrush(), null, dot);
 return;
 }
 int[] segments;
@@ -243,11 +243,11 @@ break;
 // The unlit pass over all seven segments must come before the lit pass, which draws over it.
 for(int segment = 1; segment <= 7; segment++)
 {
-DrawSegment(drawingContext, bounds, g(), segment);
+DrawSegment(drawingContext, bounds, GetBackgroundBrush(), segment);
 }
 for(int index = 0; index < segments.Length; index++)
 {
-DrawSegment(drawingContext, bounds, d(), segments[index]);
+DrawSegment(drawingContext, bounds, GetForegroundBrush(), segments[index]);
 }
 }
 }

@@ -25,7 +25,7 @@ namespace QuaneniaSoftware.Windows.Controls.Gauge.Primitives
 			IntervalOrigin origin = this.IntervalOrigin;
 			double scaleMaximum = Maximum;
 			double scaleMinimum = Minimum;
-			double sweepAngle = AngleHelper.a(SweepAngle);
+			double sweepAngle = AngleHelper.NormalizeAngle(SweepAngle);
 			// A normalized sweep of zero means the ends meet, so the minimum tick would sit on the
 			// maximum and is left out.
 			bool isFullCircle = (0d == sweepAngle);
@@ -201,7 +201,7 @@ namespace QuaneniaSoftware.Windows.Controls.Gauge.Primitives
 					currentValue = scaleMinimum;
 					// On a full circle the minimum coincides with the maximum, so the first minor
 					// step is taken from one interval up.
-					if (0d == AngleHelper.a(SweepAngle))
+					if (0d == AngleHelper.NormalizeAngle(SweepAngle))
 						currentValue = scaleMinimum + minorInterval;
 
 					// The do loop runs once even when Minimum equals Maximum, so a value may be
@@ -228,7 +228,7 @@ namespace QuaneniaSoftware.Windows.Controls.Gauge.Primitives
 					currentValue = scaleMaximum;
 					// Raising the local minimum ends the loop one interval early, keeping a minor
 					// tick off the shared full-circle end.
-					if (0d == AngleHelper.a(SweepAngle))
+					if (0d == AngleHelper.NormalizeAngle(SweepAngle))
 						scaleMinimum += minorInterval;
 
 					do
@@ -254,7 +254,7 @@ namespace QuaneniaSoftware.Windows.Controls.Gauge.Primitives
 					{
 						// The raised local minimum also filters the values tested in both halves
 						// below.
-						if (0d == AngleHelper.a(SweepAngle))
+						if (0d == AngleHelper.NormalizeAngle(SweepAngle))
 							scaleMinimum += minorInterval;
 
 						currentValue = 0d;
@@ -321,9 +321,9 @@ namespace QuaneniaSoftware.Windows.Controls.Gauge.Primitives
 				// With no range the division below would be by zero, so the value maps to the
 				// start or, reversed, to the end of the sweep.
 				if (IsReversed)
-					return AngleHelper.a(scaleStartAngle + scaleSweepAngle);
+					return AngleHelper.NormalizeAngle(scaleStartAngle + scaleSweepAngle);
 				else
-					return AngleHelper.a(scaleStartAngle);
+					return AngleHelper.NormalizeAngle(scaleStartAngle);
 			}
 
 			// Keep the value within the range of the scale
@@ -338,9 +338,9 @@ namespace QuaneniaSoftware.Windows.Controls.Gauge.Primitives
 
 			// Ensure the start/sweep angle are normalized
 			if (IsReversed)
-				return AngleHelper.a(scaleStartAngle + (scaleMaximum - value) * anglePerValue);
+				return AngleHelper.NormalizeAngle(scaleStartAngle + (scaleMaximum - value) * anglePerValue);
 			else
-				return AngleHelper.a(scaleStartAngle + (value - scaleMinimum) * anglePerValue);
+				return AngleHelper.NormalizeAngle(scaleStartAngle + (value - scaleMinimum) * anglePerValue);
 		}
 
 		/// <summary>
