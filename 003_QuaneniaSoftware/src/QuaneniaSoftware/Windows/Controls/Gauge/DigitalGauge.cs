@@ -118,11 +118,11 @@ namespace QuaneniaSoftware.Windows.Controls.Gauge
 		{
 			if (this.glyphRenderer != null)
 			{
-				double num1;
-				double num2;
-			    num1 = finalSize.Width / 2 - this.glyphRenderer.DesiredSize.Width / 2;
-				num2 = finalSize.Height / 2 - this.glyphRenderer.DesiredSize.Height / 2;
-				this.glyphRenderer.Arrange(new Rect(new Point(num1, num2), this.glyphRenderer.DesiredSize));
+				double left;
+				double top;
+			    left = finalSize.Width / 2 - this.glyphRenderer.DesiredSize.Width / 2;
+				top = finalSize.Height / 2 - this.glyphRenderer.DesiredSize.Height / 2;
+				this.glyphRenderer.Arrange(new Rect(new Point(left, top), this.glyphRenderer.DesiredSize));
 			}
 			return base.ArrangeOverride(finalSize);
 		}
@@ -236,12 +236,12 @@ namespace QuaneniaSoftware.Windows.Controls.Gauge
 			if (this.glyphRenderer != null)
 			{
 				Thickness characterPadding;
-				Size availableSize2;
+				Size characterAvailableSize;
 				characterPadding = this.CharacterPadding;
-				availableSize2 = availableSize;
-				availableSize2.Width -= characterPadding.Left + characterPadding.Right;
-				availableSize2.Height -= characterPadding.Top + characterPadding.Bottom;
-				this.glyphRenderer.Measure(availableSize2);
+				characterAvailableSize = availableSize;
+				characterAvailableSize.Width -= characterPadding.Left + characterPadding.Right;
+				characterAvailableSize.Height -= characterPadding.Top + characterPadding.Bottom;
+				this.glyphRenderer.Measure(characterAvailableSize);
 			}
 			return base.MeasureOverride(availableSize);
 		}

@@ -204,9 +204,9 @@ namespace QuaneniaSoftware.Windows.Controls.Gauge {
 					}
 					f.IsClosed = true;
 
-					PathGeometry g2 = new PathGeometry();
-					g2.Figures.Add(f);
-					rectBulb.Geometry2 = g2;
+					PathGeometry bulbGeometry = new PathGeometry();
+					bulbGeometry.Figures.Add(f);
+					rectBulb.Geometry2 = bulbGeometry;
 					pointerGeometry = rectBulb;
 					break;
 				}
@@ -273,9 +273,9 @@ namespace QuaneniaSoftware.Windows.Controls.Gauge {
 					}
 					f.IsClosed = true;
 
-					PathGeometry g2 = new PathGeometry();
-					g2.Figures.Add(f);
-					pointerGeometry = g2;
+					PathGeometry barGeometry = new PathGeometry();
+					barGeometry.Figures.Add(f);
+					pointerGeometry = barGeometry;
 					break;
 				}
 

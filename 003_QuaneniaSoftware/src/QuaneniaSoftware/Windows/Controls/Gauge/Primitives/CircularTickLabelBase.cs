@@ -214,8 +214,8 @@ namespace QuaneniaSoftware.Windows.Controls.Gauge.Primitives
 
 							// Create geometry
 							FormattedText ft = formattedText;
-							Point point2 = (this.FlowDirection == FlowDirection.LeftToRight ? labelRect.TopLeft : labelRect.TopRight);
-							Geometry geometry = ft.BuildGeometry(point2);
+							Point textOrigin = (this.FlowDirection == FlowDirection.LeftToRight ? labelRect.TopLeft : labelRect.TopRight);
+							Geometry geometry = ft.BuildGeometry(textOrigin);
 
 							// Render DropShadow, if necessary
 							if (this.HasDropShadow) DropShadowRenderer.DrawShadow(drawingContext, geometry, 2, 2, tickAngle + angle, transform);

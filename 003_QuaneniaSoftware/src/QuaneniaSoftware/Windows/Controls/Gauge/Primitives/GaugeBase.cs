@@ -128,8 +128,8 @@ namespace QuaneniaSoftware.Windows.Controls.Gauge.Primitives {
 		[SuppressMessage("Microsoft.Maintainability", "CA1502:AvoidExcessiveComplexity")]
 		[SuppressMessage("Microsoft.Maintainability", "CA1506:AvoidExcessiveClassCoupling")]
 		protected virtual Point GetLocation(UIElement element, Size size) {
-			double radius = size.Width / 2;
-			double origin = size.Height / 2;
+			double centerX = size.Width / 2;
+			double centerY = size.Height / 2;
 			double x = 0;
 			double y = 0;
 
@@ -154,24 +154,24 @@ namespace QuaneniaSoftware.Windows.Controls.Gauge.Primitives {
 					y = size.Height;
 					break;
 				case CoordinateOrigin.CenterTop:
-					x = radius;
+					x = centerX;
 					y = 0;
 					break;
 				case CoordinateOrigin.CenterBottom:
-					x = radius;
+					x = centerX;
 					y = size.Height;
 					break;
 				case CoordinateOrigin.MiddleLeft:
 					x = 0;
-					y = origin;
+					y = centerY;
 					break;
 				case CoordinateOrigin.MiddleRight:
 					x = size.Width;
-					y = origin;
+					y = centerY;
 					break;
 				default:
-					x = radius;
-					y = origin;
+					x = centerX;
+					y = centerY;
 					break;
 			}
 
@@ -181,10 +181,10 @@ namespace QuaneniaSoftware.Windows.Controls.Gauge.Primitives {
 			HorizontalAlignment horizontalAlignment = HorizontalAlignment.Center;
 			VerticalAlignment verticalAlignment = VerticalAlignment.Center;
 
-			FrameworkElement pair = element as FrameworkElement;
-			if (pair != null) {
-				horizontalAlignment = pair.HorizontalAlignment;
-				verticalAlignment = pair.VerticalAlignment;
+			FrameworkElement frameworkElement = element as FrameworkElement;
+			if (frameworkElement != null) {
+				horizontalAlignment = frameworkElement.HorizontalAlignment;
+				verticalAlignment = frameworkElement.VerticalAlignment;
 			}
 
 			// Get positions based on element alignment
