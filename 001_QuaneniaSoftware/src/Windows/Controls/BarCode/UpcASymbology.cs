@@ -75,28 +75,28 @@ namespace QuaneniaSoftware.Windows.Controls.BarCode {
 		    string[] encodeRight;
 		    string[] encodeLeft;
 		    
-		    int j, sum, eanC, i;
-			byte[] cData;
+		    int j, sum, checkDigit, i;
+			byte[] digits;
 			StringBuilder barBuilder;
 
 			encodeLeft = GetUpcAEncodingSymbolsLeft();
 			encodeRight = GetUpcAEncodingSymbolsRight();
-			cData = new byte[12];
+			digits = new byte[12];
 			
 			for (i = 0; i < 11; ++i)
-				cData[i] = byte.Parse(newValue[i].ToString(), CultureInfo.InvariantCulture);
+				digits[i] = byte.Parse(newValue[i].ToString(), CultureInfo.InvariantCulture);
 			
 			sum = 0;
 			for (i = 0; i < 11; i += 2)
-				sum += cData[i];
+				sum += digits[i];
 			sum *= 3;
 			for (i = 1; i < 11; i += 2)
-				sum += cData[i];
+				sum += digits[i];
 			sum %= 10;
-			eanC = (sum > 0 ? 10 - sum : 0);
-			cData[11] = (byte)eanC;
+			checkDigit = (sum > 0 ? 10 - sum : 0);
+			digits[11] = (byte)checkDigit;
 			
-			DisplayValue = newValue + eanC;
+			DisplayValue = newValue + checkDigit;
 			
 			barBuilder = new StringBuilder();
 			barBuilder.Append(LinearBarCodeSymbology.GetInstructionChar(LinearBarCodeSymbologyInstruction.ControlCharacterStart));
@@ -105,7 +105,7 @@ namespace QuaneniaSoftware.Windows.Controls.BarCode {
 
 			for (j = 0; j < 6; ++j) {
 				barBuilder.Append(LinearBarCodeSymbology.GetInstructionChar(LinearBarCodeSymbologyInstruction.EncodedCharacterStart));
-				barBuilder.Append(encodeLeft[cData[j]]);
+				barBuilder.Append(encodeLeft[digits[j]]);
 				barBuilder.Append(LinearBarCodeSymbology.GetInstructionChar(LinearBarCodeSymbologyInstruction.CharacterEnd));
 			}
 			
@@ -115,7 +115,7 @@ namespace QuaneniaSoftware.Windows.Controls.BarCode {
 
 			for (j = 6; j < 12; ++j) {
 				barBuilder.Append(LinearBarCodeSymbology.GetInstructionChar(LinearBarCodeSymbologyInstruction.EncodedCharacterStart));
-				barBuilder.Append(encodeRight[cData[j]]);
+				barBuilder.Append(encodeRight[digits[j]]);
 				barBuilder.Append(LinearBarCodeSymbology.GetInstructionChar(LinearBarCodeSymbologyInstruction.CharacterEnd));
 			}
 
