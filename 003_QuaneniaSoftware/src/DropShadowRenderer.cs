@@ -13,7 +13,7 @@ internal static class DropShadowRenderer {
     /// <param name="x">The x coordinate.</param>
     /// <param name="y">The y coordinate.</param>
     public static void DrawShadow(DrawingContext drawingContext, Geometry geometry, double x, double y) {
-        DropShadowRenderer.DrawShadow(drawingContext, geometry, x, y, (double)0);
+        DropShadowRenderer.DrawShadow(drawingContext, geometry, x, y, 0d);
     }
 
     /// <summary>
@@ -25,7 +25,7 @@ internal static class DropShadowRenderer {
     /// <param name="y">The y coordinate.</param>
     /// <param name="angle">An angle.</param>
     public static void DrawShadow(DrawingContext drawingContext, Geometry geometry, double x, double y, double angle) {
-        DropShadowRenderer.DrawShadow(drawingContext, geometry, x, y, angle, (Transform)null);
+        DropShadowRenderer.DrawShadow(drawingContext, geometry, x, y, angle, null);
     }
 
     /// <summary>
@@ -39,28 +39,28 @@ internal static class DropShadowRenderer {
     /// <param name="renderTransform">A <see cref="System.Windows.Media.Transform" />.  Defaults to <c>null</c>.</param>
     public static void DrawShadow(DrawingContext drawingContext, Geometry geometry, double x, double y, double angle, Transform renderTransform) {
         // At zero angle the offsets are used unchanged.
-        if (angle != (double)0) {
+        if (angle != 0d) {
             // A unit radius gives only a direction, so the offsets below are scaled by it rather
             // than replaced. The 45 degree base is added to the caller's angle.
-            Point point = AngleHelper.PolarToPoint(new Point(), (double)1, angle + DropShadowRenderer.baseAngle);
-            x = (double)point.Y * x;
-            y = (double)point.X * y;
+            Point point = AngleHelper.PolarToPoint(new Point(), 1d, angle + DropShadowRenderer.baseAngle);
+            x = point.Y * x;
+            y = point.X * y;
         }
         // The offset is pushed first, so it applies after renderTransform: the geometry is
         // transformed, then shifted in the outer coordinate space.
-        drawingContext.PushTransform((Transform)new TranslateTransform(x, y));
-        if ((bool)(renderTransform != (Transform)null)) {
+        drawingContext.PushTransform(new TranslateTransform(x, y));
+        if (renderTransform != null) {
             drawingContext.PushTransform(renderTransform);
         }
         try {
             Brush brush = LinearGradientBrushExtension.CreateBrush(ColorShades.TintColorWithAlpha(Colors.Black, 2f, 150), ColorShades.TintColorWithAlpha(Colors.Black, 3f, 150), LinearGradientType.Angle135);
             // A null pen fills the shadow with no outline.
-            drawingContext.DrawGeometry(brush, (Pen)null, geometry);
+            drawingContext.DrawGeometry(brush, null, geometry);
         }
         finally {
             // Pops run in reverse order of the pushes and sit in finally, so the context stays
             // balanced even if drawing throws.
-            if ((bool)(renderTransform != (Transform)null)) {
+            if (renderTransform != null) {
                 drawingContext.Pop();
             }
             drawingContext.Pop();

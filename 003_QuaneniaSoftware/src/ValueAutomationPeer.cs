@@ -12,8 +12,7 @@ internal class ValueAutomationPeer : FrameworkElementAutomationPeer, IValueProvi
 	{
 		get
 		{
-			GlyphRendererBase owner = (GlyphRendererBase)(object)Owner;
-			return owner.GetDisplayValue();
+			return ((GlyphRendererBase)Owner).GetDisplayValue();
 		}
 	}
 

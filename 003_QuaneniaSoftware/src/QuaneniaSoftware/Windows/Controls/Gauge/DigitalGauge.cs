@@ -83,17 +83,13 @@ namespace QuaneniaSoftware.Windows.Controls.Gauge
 			switch (this.CharacterType)
 			{
 				case DigitalCharacterType.Segment7Normal:
-				    DigitGlyphRenderer digitRenderer;
-					digitRenderer = new DigitGlyphRenderer();
-					this.glyphRenderer = digitRenderer;
+					this.glyphRenderer = new DigitGlyphRenderer();
 					break;
 				case DigitalCharacterType.Segment7Trapezoid:
 					this.glyphRenderer = new SegmentGlyphRenderer();
 					break;
 				case DigitalCharacterType.Segment14Normal:
-				    AlphaGlyphRenderer alphaRenderer;
-				    alphaRenderer = new AlphaGlyphRenderer();
-				    this.glyphRenderer = alphaRenderer;
+					this.glyphRenderer = new AlphaGlyphRenderer();
 					break;
 			}
 			

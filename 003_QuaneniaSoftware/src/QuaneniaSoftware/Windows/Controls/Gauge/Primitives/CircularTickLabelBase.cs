@@ -213,9 +213,8 @@ namespace QuaneniaSoftware.Windows.Controls.Gauge.Primitives
 							}
 
 							// Create geometry
-							FormattedText ft = formattedText;
 							Point textOrigin = (this.FlowDirection == FlowDirection.LeftToRight ? labelRect.TopLeft : labelRect.TopRight);
-							Geometry geometry = ft.BuildGeometry(textOrigin);
+							Geometry geometry = formattedText.BuildGeometry(textOrigin);
 
 							// Render DropShadow, if necessary
 							if (this.HasDropShadow) DropShadowRenderer.DrawShadow(drawingContext, geometry, 2, 2, tickAngle + angle, transform);
