@@ -111,20 +111,20 @@ namespace QuaneniaSoftware.Windows.Controls.Ribbon.Controls
 				this.ApplicationButton.Fill = new VisualBrush(element);
 				this.applicationButtonWeakReference = new WeakReference(element);
 
-				Point point1 = new Point(), point2 = new Point();
+				Point elementScreenPoint = new Point(), menuScreenPoint = new Point();
 				if (!BrowserInteropHelper.IsBrowserHosted)
 				{
 					try
 					{
-						point1 = element.PointToScreen(new Point(0, 0));
-						point2 = this.PointToScreen(new Point(0, -26));
+						elementScreenPoint = element.PointToScreen(new Point(0, 0));
+						menuScreenPoint = this.PointToScreen(new Point(0, -26));
 					}
 					catch (InvalidOperationException)
 					{
 					}
 				}
 
-				if (point1.Y == point2.Y)
+				if (elementScreenPoint.Y == menuScreenPoint.Y)
 					this.ApplicationButton.Visibility = Visibility.Visible;
 				else
 					this.ApplicationButton.Visibility = Visibility.Collapsed;
@@ -132,7 +132,7 @@ namespace QuaneniaSoftware.Windows.Controls.Ribbon.Controls
 				if (this.ApplicationButton.Visibility != Visibility.Visible)
 					return;
 
-				this.ApplicationButton.RenderTransform = new TranslateTransform((point1.X - point2.X), -26);
+				this.ApplicationButton.RenderTransform = new TranslateTransform((elementScreenPoint.X - menuScreenPoint.X), -26);
 			}
 		}
 

@@ -28,7 +28,7 @@ namespace QuaneniaSoftware.Windows.Controls.Ribbon.Controls {
 		}
 
 		// Private
-		private DeferrableObservableCollection<SolidColorBrush> pd;
+		private DeferrableObservableCollection<SolidColorBrush> brushes;
 
 		[SuppressMessage("Microsoft.Performance", "CA1819:PropertiesShouldNotReturnArrays")]
 		public static Color[] DefaultThemeColors {
@@ -66,7 +66,7 @@ namespace QuaneniaSoftware.Windows.Controls.Ribbon.Controls {
 		protected override IEnumerable GetCategorizedItemsSource() {
 			UpdateList();
 			if (this.CategorizedItemsSource == null) return null;
-			return this.pd;
+			return this.brushes;
 		}
 
 		/// <summary>
@@ -97,16 +97,16 @@ namespace QuaneniaSoftware.Windows.Controls.Ribbon.Controls {
 		}
 		
 		private void UpdateList() {
-			if (this.pd == null) this.pd = new DeferrableObservableCollection<SolidColorBrush>();
-			else this.pd.Clear();
+			if (this.brushes == null) this.brushes = new DeferrableObservableCollection<SolidColorBrush>();
+			else this.brushes.Clear();
 
 			if (this.CategorizedItemsSource == null) return;
 
-			this.pd.BeginUpdate();
+			this.brushes.BeginUpdate();
 			try {
 				foreach (object group in this.CategorizedItemsSource) {
 					SolidColorBrush brush = group as SolidColorBrush;
-					if (brush != null) this.pd.Add(brush);
+					if (brush != null) this.brushes.Add(brush);
 				}
 
 				const int ThemeColorCount = 5;//Number of shades to display for each shaded color.
@@ -117,7 +117,7 @@ namespace QuaneniaSoftware.Windows.Controls.Ribbon.Controls {
 
 				List<SolidColorBrush> list = new List<SolidColorBrush>();
 				for (int row = 0; row < ThemeColorCount; row++) {
-					foreach (SolidColorBrush brush in this.pd) {
+					foreach (SolidColorBrush brush in this.brushes) {
 						if (GetLayoutBehavior(brush) != ColorPickerGalleryItemLayoutBehavior.Shaded) continue;
 
 						UIColor color = UIColor.FromColor(brush.Color);
@@ -155,10 +155,10 @@ namespace QuaneniaSoftware.Windows.Controls.Ribbon.Controls {
 					}
 				}
 
-				foreach (SolidColorBrush brush in list) this.pd.Add(brush);
+				foreach (SolidColorBrush brush in list) this.brushes.Add(brush);
 			}
 			finally {
-				this.pd.EndUpdate();
+				this.brushes.EndUpdate();
 			}
 		}
 

@@ -56,10 +56,10 @@ namespace QuaneniaSoftware.Windows.Controls.Ribbon.Controls
 			get
 			{
 				Rect result;
-				UIElement uIElement = this.Button;
-				if (uIElement != null)
+				UIElement button = this.Button;
+				if (button != null)
 				{
-					result = uIElement.TransformToAncestor(this).TransformBounds(new Rect(new Point(0.0, 0.0), uIElement.RenderSize));
+					result = button.TransformToAncestor(this).TransformBounds(new Rect(new Point(0.0, 0.0), button.RenderSize));
 				}
 				else
 				{
@@ -253,7 +253,7 @@ namespace QuaneniaSoftware.Windows.Controls.Ribbon.Controls
 		/// <param name="e">A <see cref="T:System.Windows.Input.MouseButtonEventArgs" /> that contains event data.</param>
 		protected override void OnMouseLeftButtonDown(MouseButtonEventArgs e)
 		{
-			bool flag = this.splitButtonFlags.GetFlag(SplitButtonFlags.Flags.HasPopupClosedOnMouseDown);
+			bool hasPopupClosedOnMouseDown = this.splitButtonFlags.GetFlag(SplitButtonFlags.Flags.HasPopupClosedOnMouseDown);
 			this.splitButtonFlags.SetFlag(SplitButtonFlags.Flags.HasPopupClosedOnMouseDown, false);
 			Point position = e.GetPosition(this);
 			Rect rect = new Rect(new Point(0.0, 0.0), base.RenderSize);
@@ -262,7 +262,7 @@ namespace QuaneniaSoftware.Windows.Controls.Ribbon.Controls
 				Rect buttonBounds = this.ButtonBounds;
 				if (!buttonBounds.Contains(position))
 				{
-					if (flag)
+					if (hasPopupClosedOnMouseDown)
 					{
 						e.Handled = true;
 						this.splitButtonFlags.SetFlag(SplitButtonFlags.Flags.HasPopupClosedOnMouseDown, false);
@@ -308,10 +308,10 @@ namespace QuaneniaSoftware.Windows.Controls.Ribbon.Controls
 		protected override void OnMouseMove(MouseEventArgs e)
 		{
 			Rect buttonBounds = this.ButtonBounds;
-			bool flag = buttonBounds.Contains(e.GetPosition(this));
-			if (flag != this.IsButtonHighlighted)
+			bool isOverButton = buttonBounds.Contains(e.GetPosition(this));
+			if (isOverButton != this.IsButtonHighlighted)
 			{
-				this.IsButtonHighlighted = flag;
+				this.IsButtonHighlighted = isOverButton;
 			}
 			base.OnMouseMove(e);
 		}

@@ -33,15 +33,15 @@ namespace QuaneniaSoftware.Windows.Controls.Ribbon.Customization
 		public RibbonControlCustomizationCategory(UIElement sourceLocation) {
 			QuaneniaSoftware.Windows.Controls.Ribbon.Controls.Tab tab;
 			this.sourceLocation = sourceLocation;
-			string str;
+			string prefix;
 			QuaneniaSoftware.Windows.Controls.Ribbon.Controls.ContextualTabGroup contextualTabGroup;
 			tab = sourceLocation as QuaneniaSoftware.Windows.Controls.Ribbon.Controls.Tab;
 			if (tab != null) {
-				str = string.Empty;
+				prefix = string.Empty;
 				if ((contextualTabGroup = tab.Parent as QuaneniaSoftware.Windows.Controls.Ribbon.Controls.ContextualTabGroup) != null) {
-					str = (contextualTabGroup.Label + " → ");
+					prefix = (contextualTabGroup.Label + " → ");
 				}
-				Label = str + tab.Label + " → " + SR.GetString(SRName.UICustomizeQatTabText);
+				Label = prefix + tab.Label + " → " + SR.GetString(SRName.UICustomizeQatTabText);
 				return;
 			}
 			else if (sourceLocation is QuaneniaSoftware.Windows.Controls.Ribbon.Controls.ApplicationMenu) {

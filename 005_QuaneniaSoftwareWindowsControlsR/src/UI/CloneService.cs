@@ -37,10 +37,10 @@ namespace QuaneniaSoftware.Windows.Controls.Ribbon.UI {
 		}
 		private static object CloneChild(object parent, object value, Hashtable clones) {
 			if (value == null) return null;
-			DependencyObject val = value as DependencyObject;
-			if (val != null) {
-				if (LogicalTreeHelper.GetParent(val) == parent) {
-					if (CanClone(val)) return CreateCloneCore(val, clones);
+			DependencyObject child = value as DependencyObject;
+			if (child != null) {
+				if (LogicalTreeHelper.GetParent(child) == parent) {
+					if (CanClone(child)) return CreateCloneCore(child, clones);
 					return null;
 				}
 			}
@@ -124,13 +124,13 @@ namespace QuaneniaSoftware.Windows.Controls.Ribbon.UI {
 					}
 				}
 			}
-			UIElement uIElement = source as UIElement;
-			if (uIElement != null) {
+			UIElement sourceElement = source as UIElement;
+			if (sourceElement != null) {
 				DependencyObjectItemRoutedEventArgs dependencyObjectEventArgs = new DependencyObjectItemRoutedEventArgs(source);
 				dependencyObjectEventArgs.RoutedEvent = CloneDisposedEvent;
 				dependencyObjectEventArgs.Source = source;
 				dependencyObjectEventArgs.Item = clone;
-				uIElement.RaiseEvent(dependencyObjectEventArgs);
+				sourceElement.RaiseEvent(dependencyObjectEventArgs);
 			}
 		}
 
@@ -165,17 +165,17 @@ namespace QuaneniaSoftware.Windows.Controls.Ribbon.UI {
 			if (weakReference != null) {
 				if (weakReference.IsAlive) {
 					if (weakReference.Target == obj) {
-						List<WeakReference> list2 = null;
-						if (cloneReferences.TryGetValue(weakReference, out list2)) {
-							if (list2 != null) {
-								for (int i = list2.Count - 1; i >= 0; i--) {
-									if (!list2[i].IsAlive) list2.RemoveAt(i);
+						List<WeakReference> references = null;
+						if (cloneReferences.TryGetValue(weakReference, out references)) {
+							if (references != null) {
+								for (int i = references.Count - 1; i >= 0; i--) {
+									if (!references[i].IsAlive) references.RemoveAt(i);
 								}
-								if (list2.Count == 0) {
+								if (references.Count == 0) {
 									cloneReferences.Remove(weakReference);
 									obj.ClearValue(ClonedSourceReferencePropertyKey);
 								}
-								foreach (WeakReference current in list2) list.Add((DependencyObject) current.Target);
+								foreach (WeakReference current in references) list.Add((DependencyObject) current.Target);
 							}
 						}
 					}
@@ -213,17 +213,17 @@ namespace QuaneniaSoftware.Windows.Controls.Ribbon.UI {
 			DependencyObjectItemRoutedEventArgs dependencyObjectItemRoutedEventArgs = new DependencyObjectItemRoutedEventArgs((DependencyObject) null);
 			dependencyObjectItemRoutedEventArgs.RoutedEvent = CloneCreatingEvent;
 			dependencyObjectItemRoutedEventArgs.Source = obj;
-			UIElement uIElement = obj as UIElement;
-			if (uIElement != null) {
-				uIElement.RaiseEvent(dependencyObjectItemRoutedEventArgs);
+			UIElement sourceElement = obj as UIElement;
+			if (sourceElement != null) {
+				sourceElement.RaiseEvent(dependencyObjectItemRoutedEventArgs);
 			}
 			if (dependencyObjectItemRoutedEventArgs.Item == null) {
 				dependencyObjectItemRoutedEventArgs.Item = CreateCloneInstance(obj, clones) as DependencyObject;
 			}
 			dependencyObjectItemRoutedEventArgs.RoutedEvent = CloneCreatedEvent;
 			dependencyObjectItemRoutedEventArgs.Source = obj;
-			if (uIElement != null) {
-				uIElement.RaiseEvent(dependencyObjectItemRoutedEventArgs);
+			if (sourceElement != null) {
+				sourceElement.RaiseEvent(dependencyObjectItemRoutedEventArgs);
 			}
 			if (dependencyObjectItemRoutedEventArgs.Item == null) return null;
 			WeakReference weakReference = GetClonedSourceReference(obj);
@@ -231,13 +231,13 @@ namespace QuaneniaSoftware.Windows.Controls.Ribbon.UI {
 				weakReference = new WeakReference(obj);
 				SetClonedSourceReference(obj, weakReference);
 			}
-			List<WeakReference> list6 = null;
-			cloneReferences.TryGetValue(weakReference, out list6);
-			if (list6 == null) {
-				list6 = new List<WeakReference>();
-				cloneReferences[weakReference] = list6;
+			List<WeakReference> references = null;
+			cloneReferences.TryGetValue(weakReference, out references);
+			if (references == null) {
+				references = new List<WeakReference>();
+				cloneReferences[weakReference] = references;
 			}
-			list6.Add(new WeakReference(dependencyObjectItemRoutedEventArgs.Item));
+			references.Add(new WeakReference(dependencyObjectItemRoutedEventArgs.Item));
 			SetClonedSourceReference(dependencyObjectItemRoutedEventArgs.Item, weakReference);
 			return dependencyObjectItemRoutedEventArgs.Item;
 		}
@@ -260,24 +260,24 @@ namespace QuaneniaSoftware.Windows.Controls.Ribbon.UI {
 						BaseValueSource baseValueSource = DependencyPropertyHelper.GetValueSource(obj, dependencyPropertyDescriptor.DependencyProperty).BaseValueSource;
 						if (baseValueSource != BaseValueSource.Local) continue;
 						if (dependencyPropertyDescriptor.IsReadOnly) continue;
-						object obj2 = dependencyPropertyDescriptor.GetValue(obj);
-						if (obj2 != null) {
+						object value = dependencyPropertyDescriptor.GetValue(obj);
+						if (value != null) {
 							PopupGallery popupGallery = obj as PopupGallery;
 							if (dependencyPropertyDescriptor.DependencyProperty == ItemsControl.ItemsSourceProperty) {
 								if (popupGallery != null) {
 									if (popupGallery.IsCategorized) continue;
 								}
 							}
-							IRibbonControl hotSpotSource = obj as IRibbonControl;
+							IRibbonControl ribbonControl = obj as IRibbonControl;
 							if (dependencyPropertyDescriptor.DependencyProperty == FrameworkElement.ContextMenuProperty) {
-								if (hotSpotSource != null) {
-									if (hotSpotSource.RoutedEventCache.GetFlag(RibbonControlService.RoutedEventFlags.ContextMenuOpening)) continue;
+								if (ribbonControl != null) {
+									if (ribbonControl.RoutedEventCache.GetFlag(RibbonControlService.RoutedEventFlags.ContextMenuOpening)) continue;
 								}
 							}
 						}
-						obj2 = CloneChild(obj, obj2, clones);
-						if (obj2 != null) {
-							clone.SetValue(dependencyPropertyDescriptor.DependencyProperty, obj2);
+						value = CloneChild(obj, value, clones);
+						if (value != null) {
+							clone.SetValue(dependencyPropertyDescriptor.DependencyProperty, value);
 						}
 					} else {
 						if (!descriptor.IsReadOnly) continue;
@@ -288,14 +288,14 @@ namespace QuaneniaSoftware.Windows.Controls.Ribbon.UI {
 								if (itemsControl.ItemsSource != null) continue;
 							}
 						}
-						IList list3 = descriptor.GetValue(obj) as IList;
-						IList list4 = descriptor.GetValue(clone) as IList;
-						if (list3 != null) {
-							if (list4 != null) {
-								foreach (object item in list3) {
-									object obj4 = CloneChild(obj, item, clones);
-									if (obj4 != null) {
-										list4.Add(obj4);
+						IList sourceItems = descriptor.GetValue(obj) as IList;
+						IList cloneItems = descriptor.GetValue(clone) as IList;
+						if (sourceItems != null) {
+							if (cloneItems != null) {
+								foreach (object item in sourceItems) {
+									object childClone = CloneChild(obj, item, clones);
+									if (childClone != null) {
+										cloneItems.Add(childClone);
 									}
 								}
 							}

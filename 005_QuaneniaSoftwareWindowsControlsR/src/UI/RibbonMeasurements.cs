@@ -213,14 +213,14 @@ namespace QuaneniaSoftware.Windows.Controls.Ribbon.UI {
 			else return 25 * ((resizeMode == ResizeMode.NoResize) ? 1 : 3);
 		}
 
-		private const double os = 0.75;
+		private const double PointsPerDip = 0.75;
 
 		/// <summary>
 		/// Gets the font size that should be used for UI fonts.
 		/// </summary>
 		public static double UIFontSize {
 			get {
-				if (FrameworkHelper.IsVistaOrLater) return ((SystemFonts.MenuFontSize * os) - 1) / os;
+				if (FrameworkHelper.IsVistaOrLater) return ((SystemFonts.MenuFontSize * PointsPerDip) - 1) / PointsPerDip;
 				return SystemFonts.MenuFontSize;
 			}
 		}

@@ -119,19 +119,19 @@ using QuaneniaSoftware.Windows.Media;
 
             if (group != null)
             {
-                UIElement uIElement = (UIElement)VisualTreeHelperExtended.GetCurrentOrAncestor(element, typeof(QuaneniaSoftware.Windows.Controls.Ribbon.Controls.Group));
-                if (uIElement == null)
-                    uIElement = VisualTreeHelperExtended.GetRoot(element) as UIElement;
+                UIElement placementTarget = (UIElement)VisualTreeHelperExtended.GetCurrentOrAncestor(element, typeof(QuaneniaSoftware.Windows.Controls.Ribbon.Controls.Group));
+                if (placementTarget == null)
+                    placementTarget = VisualTreeHelperExtended.GetRoot(element) as UIElement;
 
-                if (uIElement != null)
+                if (placementTarget != null)
                 {
                     UIElement preferredParent = (UIElement)VisualTreeHelperExtended.GetCurrentOrAncestor(element, typeof(UIElement));
                     Rect rect = new Rect(new Point(0.0, 0.0), preferredParent.RenderSize);
-                    GeneralTransform generalTransform = preferredParent.TransformToAncestor(uIElement);
+                    GeneralTransform generalTransform = preferredParent.TransformToAncestor(placementTarget);
                     rect = generalTransform.TransformBounds(rect);
                     screenTip.Placement = PlacementMode.Bottom;
-                    screenTip.PlacementRectangle = new Rect(new Point(rect.Left, 0.0), uIElement.RenderSize);
-                    screenTip.PlacementTarget = uIElement;
+                    screenTip.PlacementRectangle = new Rect(new Point(rect.Left, 0.0), placementTarget.RenderSize);
+                    screenTip.PlacementTarget = placementTarget;
                     screenTip.VerticalOffset = (double)(group.IsPopupOpen ? 0 : 5);
                 }
             }

@@ -92,13 +92,13 @@ namespace QuaneniaSoftware.Windows.Controls.Ribbon.Controls.Primitives
 			ItemContainerGenerator.StatusChanged += new EventHandler(this.ItemContainerGenerator_StatusChanged);
 		}
 		
-		private static bool AreResultsEqual(object i1, object i2)
+		private static bool AreResultsEqual(object dataItem, object value)
 		{
-			if (i1 is SolidColorBrush && i2 is SolidColorBrush)
+			if (dataItem is SolidColorBrush && value is SolidColorBrush)
 				return
-					((SolidColorBrush)i1).Color == ((SolidColorBrush)i2).Color &&
-					((SolidColorBrush)i1).Opacity == ((SolidColorBrush)i2).Opacity;
-			return i1.Equals(i2);
+					((SolidColorBrush)dataItem).Color == ((SolidColorBrush)value).Color &&
+					((SolidColorBrush)dataItem).Opacity == ((SolidColorBrush)value).Opacity;
+			return dataItem.Equals(value);
 		}
 		
 		/// <summary>
