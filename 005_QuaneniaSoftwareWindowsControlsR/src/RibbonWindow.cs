@@ -232,7 +232,7 @@ namespace QuaneniaSoftware.Windows.Controls.Ribbon {
                 return;
 
             // Detach from a ribbon that is no longer hosted in this window
-            if ((this.ribbon != null) && ((object)VisualTreeHelperExtended.GetAncestor(this.ribbon, typeof(RibbonWindow)) != (object)this)) {
+            if ((this.ribbon != null) && (VisualTreeHelperExtended.GetAncestor(this.ribbon, typeof(RibbonWindow)) != this)) {
                 this.Ribbon = null;
                 return;
             }

@@ -259,8 +259,7 @@ namespace QuaneniaSoftware.Windows.Controls.Ribbon.Controls
 			Rect rect = new Rect(new Point(0.0, 0.0), base.RenderSize);
 			if (!e.Handled && this.IsMouseOver && rect.Contains(position))
 			{
-				Rect buttonBounds = this.ButtonBounds;
-				if (!buttonBounds.Contains(position))
+				if (!this.ButtonBounds.Contains(position))
 				{
 					if (hasPopupClosedOnMouseDown)
 					{
@@ -307,8 +306,7 @@ namespace QuaneniaSoftware.Windows.Controls.Ribbon.Controls
 		/// <param name="e">A <see cref="T:System.Windows.Input.MouseEventArgs" /> that contains event data.</param>
 		protected override void OnMouseMove(MouseEventArgs e)
 		{
-			Rect buttonBounds = this.ButtonBounds;
-			bool isOverButton = buttonBounds.Contains(e.GetPosition(this));
+			bool isOverButton = this.ButtonBounds.Contains(e.GetPosition(this));
 			if (isOverButton != this.IsButtonHighlighted)
 			{
 				this.IsButtonHighlighted = isOverButton;

@@ -87,8 +87,7 @@ namespace QuaneniaSoftware.Windows.Controls.Ribbon.Controls {
 			base.OnKeyDown(e);
 
 			if (!e.Handled) {
-				Key key = e.Key;
-				switch (key) {
+				switch (e.Key) {
 					case Key.Return:
 						this.originalText = this.Text;
 						RaiseClickEvent(new ExecuteRoutedEventArgs(ExecuteReason.Keyboard));

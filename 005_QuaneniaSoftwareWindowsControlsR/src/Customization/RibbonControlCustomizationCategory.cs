@@ -60,8 +60,7 @@ namespace QuaneniaSoftware.Windows.Controls.Ribbon.Customization
 		/// <param name="controls">The list of controls to add list items to.</param>
 		/// <param name="processedIds">A list of processed IDs to prevent processing duplicates.</param>
 		private void FindControls(DependencyObject d, List<RibbonControlReference> controls, StringCollection processedIds) {
-			System.Collections.IEnumerable enumerable = LogicalTreeHelper.GetChildren(d);
-			foreach (object child in enumerable) {
+			foreach (object child in LogicalTreeHelper.GetChildren(d)) {
 				DependencyObject depObj = child as DependencyObject;
 				if (depObj != null) {
 					UIElement item = depObj as UIElement;

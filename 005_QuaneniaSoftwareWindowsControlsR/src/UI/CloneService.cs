@@ -86,7 +86,7 @@ namespace QuaneniaSoftware.Windows.Controls.Ribbon.UI {
 		/// <exception cref="ArgumentNullException"><paramref name="obj"/> is a null reference (Nothing in Visual Basic).</exception>
 		public static void SetCanCloneToQuickAccessToolBar(DependencyObject obj, bool value) {
 			if (obj == null) throw new ArgumentNullException(Module.a(15327));
-			obj.SetValue(CanCloneToQuickAccessToolBarProperty, (bool) value);
+			obj.SetValue(CanCloneToQuickAccessToolBarProperty, value);
 		}
 
 		/// <summary>
@@ -97,7 +97,7 @@ namespace QuaneniaSoftware.Windows.Controls.Ribbon.UI {
 		/// <exception cref="System.ArgumentException">The specified element cannot be cloned.</exception>
 		public static DependencyObject CreateClone(DependencyObject source) {
 			if (!CanClone(source)) throw new ArgumentException(Module.a(15326));
-			return (DependencyObject) CreateCloneCore(source, new Hashtable());
+			return CreateCloneCore(source, new Hashtable());
 		}
 
 		/// <summary>
@@ -190,8 +190,7 @@ namespace QuaneniaSoftware.Windows.Controls.Ribbon.UI {
 		/// <param name="obj">The element for which to retrieve clones.</param>
 		/// <returns><o>true</o> if clones exist; otherwise, <o>false</o>.</returns>
 		public static bool HasClones(DependencyObject obj) {
-			ICollection<DependencyObject> list = GetClones(obj);
-			return list.Count > 0;
+			return GetClones(obj).Count > 0;
 		}
 		/// <summary>
 		/// Gets whether the specified element is a clone.
@@ -313,7 +312,7 @@ namespace QuaneniaSoftware.Windows.Controls.Ribbon.UI {
 		/// <exception cref="ArgumentNullException"><paramref name="obj"/> is a null reference (Nothing in Visual Basic).</exception>
 		public static void SetClonedSourceReference(DependencyObject obj, WeakReference value) {
 			if (obj == null) throw new ArgumentNullException(Module.a(15314));
-			obj.SetValue(ClonedSourceReferencePropertyKey, (WeakReference) value);
+			obj.SetValue(ClonedSourceReferencePropertyKey, value);
 		}
 	}
 }

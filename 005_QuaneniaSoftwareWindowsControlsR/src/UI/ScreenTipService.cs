@@ -68,8 +68,8 @@ using QuaneniaSoftware.Windows.Media;
             ScreenTipHelpUriProperty = DependencyProperty.RegisterAttached(global::Module.Cw(key, 130881535921425664L), typeof(Uri), typeof(ScreenTipService), (PropertyMetadata)new FrameworkPropertyMetadata(null, new PropertyChangedCallback(RibbonControlService.OnScreenTipHelpUriChanged)));
             ScreenTipImageSourceProperty = DependencyProperty.RegisterAttached(global::Module.Cw(key, 130881535921425920L), typeof(ImageSource), typeof(ScreenTipService), (PropertyMetadata)new FrameworkPropertyMetadata(null, new PropertyChangedCallback(RibbonControlService.OnScreenTipImageSourceChanged)));
             ScreenTipIsEnabledProperty = DependencyProperty.RegisterAttached(global::Module.Cw(key, 130881535921426176L), typeof(bool), typeof(ScreenTipService), (PropertyMetadata)new FrameworkPropertyMetadata(true));
-            EventManager.RegisterClassHandler(typeof(UIElement), FindScreenTipSourceEvent, (Delegate)new ScreenTipService.FindScreenTipSourceEventHandler(ScreenTipService.OnFindScreenTipSource));
-            EventManager.RegisterClassHandler(typeof(ContentElement), FindScreenTipSourceEvent, (Delegate)new ScreenTipService.FindScreenTipSourceEventHandler(ScreenTipService.OnFindScreenTipSource));
+            EventManager.RegisterClassHandler(typeof(UIElement), FindScreenTipSourceEvent, new ScreenTipService.FindScreenTipSourceEventHandler(ScreenTipService.OnFindScreenTipSource));
+            EventManager.RegisterClassHandler(typeof(ContentElement), FindScreenTipSourceEvent, new ScreenTipService.FindScreenTipSourceEventHandler(ScreenTipService.OnFindScreenTipSource));
             PopupControlService.Initialize();
         }
 
@@ -79,14 +79,14 @@ using QuaneniaSoftware.Windows.Media;
 
         internal static bool IsScreenTipServiceEnabled(DependencyObject element)
         {
-            if ((object)element == null)
+            if (element == null)
                 throw new ArgumentNullException(global::Module.Cw(12, 130881535921426432L));
             return (bool)element.GetValue(IsScreenTipServiceEnabledProperty);
         }
 
         internal static void SetIsScreenTipEnabled(DependencyObject element, bool value)
         {
-            if ((object)element == null)
+            if (element == null)
                 throw new ArgumentNullException(global::Module.Cw(4, 130881535921426688L));
             element.SetValue(IsScreenTipServiceEnabledProperty, value);
         }
@@ -127,12 +127,11 @@ using QuaneniaSoftware.Windows.Media;
                 {
                     UIElement preferredParent = (UIElement)VisualTreeHelperExtended.GetCurrentOrAncestor(element, typeof(UIElement));
                     Rect rect = new Rect(new Point(0.0, 0.0), preferredParent.RenderSize);
-                    GeneralTransform generalTransform = preferredParent.TransformToAncestor(placementTarget);
-                    rect = generalTransform.TransformBounds(rect);
+                    rect = preferredParent.TransformToAncestor(placementTarget).TransformBounds(rect);
                     screenTip.Placement = PlacementMode.Bottom;
                     screenTip.PlacementRectangle = new Rect(new Point(rect.Left, 0.0), placementTarget.RenderSize);
                     screenTip.PlacementTarget = placementTarget;
-                    screenTip.VerticalOffset = (double)(group.IsPopupOpen ? 0 : 5);
+                    screenTip.VerticalOffset = group.IsPopupOpen ? 0 : 5;
                 }
             }
 
@@ -399,7 +398,7 @@ using QuaneniaSoftware.Windows.Media;
 
             LastMouseDirectlyOver = nextInputElement;
 
-            if ((object)nextInputElement == (object)LastMouseOverWithScreenTip)
+            if (nextInputElement == LastMouseOverWithScreenTip)
                 return;
 
             this.UpdateMouseOverElement(nextInputElement as DependencyObject);
@@ -428,7 +427,7 @@ using QuaneniaSoftware.Windows.Media;
                 if (hitTestResult != null)
                 {
                     Visual visualHit = hitTestResult.VisualHit as Visual;
-                    if ((visualHit != null) && ((object)visualHit != (object)directlyOver))
+                    if ((visualHit != null) && (visualHit != directlyOver))
                     {
                         if (visualHit is IInputElement)
                             directlyOver = (IInputElement)visualHit;
@@ -559,7 +558,7 @@ using QuaneniaSoftware.Windows.Media;
                 return true;
             if (LastMouseOverWithScreenTip == element)
                 return true;
-            if ((object)this.screenTip == (object)element)
+            if (this.screenTip == element)
                 return true;
             if (this.IsInScreenTip(element))
                 return true;
@@ -588,7 +587,7 @@ using QuaneniaSoftware.Windows.Media;
         ///<summary>Gets the value of the ScreenTipDescription attached dependency property for the specified object.</summary>
         public static object GetScreenTipDescription(DependencyObject obj)
         {
-            if ((object)obj == null)
+            if (obj == null)
                 throw new ArgumentNullException(nameof(obj));
             return obj.GetValue(ScreenTipDescriptionProperty);
         }
@@ -596,7 +595,7 @@ using QuaneniaSoftware.Windows.Media;
         ///<summary>Sets the value of the ScreenTipDescription attached dependency property for the specified object.</summary>
         public static void SetScreenTipDescription(DependencyObject obj, object value)
         {
-            if ((object)obj == null)
+            if (obj == null)
                 throw new ArgumentNullException(nameof(obj));
             obj.SetValue(ScreenTipDescriptionProperty, value);
         }
@@ -604,7 +603,7 @@ using QuaneniaSoftware.Windows.Media;
         ///<summary>Gets the value of the ScreenTipFooter attached dependency property for the specified object.</summary>
         public static object GetScreenTipFooter(DependencyObject obj)
         {
-            if ((object)obj == null)
+            if (obj == null)
                 throw new ArgumentNullException(nameof(obj));
             return obj.GetValue(ScreenTipFooterProperty);
         }
@@ -612,7 +611,7 @@ using QuaneniaSoftware.Windows.Media;
         ///<summary>Sets the value of the ScreenTipFooter attached dependency property for the specified object.</summary>
         public static void SetScreenTipFooter(DependencyObject obj, object value)
         {
-            if ((object)obj == null)
+            if (obj == null)
                 throw new ArgumentNullException(nameof(obj));
             obj.SetValue(ScreenTipFooterProperty, value);
         }
@@ -620,7 +619,7 @@ using QuaneniaSoftware.Windows.Media;
         ///<summary>Gets the value of the ScreenTipHeader attached dependency property for the specified object.</summary>
         public static object GetScreenTipHeader(DependencyObject obj)
         {
-            if ((object)obj == null)
+            if (obj == null)
                 throw new ArgumentNullException(nameof(obj));
             return obj.GetValue(ScreenTipHeaderProperty);
         }
@@ -628,7 +627,7 @@ using QuaneniaSoftware.Windows.Media;
         ///<summary>Sets the value of the ScreenTipHeader attached dependency property for the specified object.</summary>
         public static void SetScreenTipHeader(DependencyObject obj, object value)
         {
-            if ((object)obj == null)
+            if (obj == null)
                 throw new ArgumentNullException(nameof(obj));
             obj.SetValue(ScreenTipHeaderProperty, value);
         }
@@ -636,7 +635,7 @@ using QuaneniaSoftware.Windows.Media;
         ///<summary>Gets the value of the ScreenTipHelpUri attached dependency property for the specified object.</summary>
         public static Uri GetScreenTipHelpUri(DependencyObject obj)
         {
-            if ((object)obj == null)
+            if (obj == null)
                 throw new ArgumentNullException(nameof(obj));
             return (Uri)obj.GetValue(ScreenTipHelpUriProperty);
         }
@@ -644,7 +643,7 @@ using QuaneniaSoftware.Windows.Media;
         ///<summary>Sets the value of the ScreenTipHelpUri attached dependency property for the specified object.</summary>
         public static void SetScreenTipHelpUri(DependencyObject obj, Uri value)
         {
-            if ((object)obj == null)
+            if (obj == null)
                 throw new ArgumentNullException(nameof(obj));
             obj.SetValue(ScreenTipHelpUriProperty, value);
         }
@@ -652,7 +651,7 @@ using QuaneniaSoftware.Windows.Media;
         ///<summary>Gets the value of the ScreenTipImageSource attached dependency property for the specified object.</summary>
         public static ImageSource GetScreenTipImageSource(DependencyObject obj)
         {
-            if ((object)obj == null)
+            if (obj == null)
                 throw new ArgumentNullException(nameof(obj));
             return (ImageSource)obj.GetValue(ScreenTipImageSourceProperty);
         }
@@ -660,7 +659,7 @@ using QuaneniaSoftware.Windows.Media;
         ///<summary>Sets the value of the ScreenTipImageSource attached dependency property for the specified object.</summary>
         public static void SetScreenTipImageSource(DependencyObject obj, ImageSource value)
         {
-            if ((object)obj == null)
+            if (obj == null)
                 throw new ArgumentNullException(nameof(obj));
             obj.SetValue(ScreenTipImageSourceProperty, value);
         }
@@ -668,7 +667,7 @@ using QuaneniaSoftware.Windows.Media;
         ///<summary>Gets the value of the ScreenTipIsEnabled attached dependency property for the specified object.</summary>
         public static bool GetScreenTipIsEnabled(DependencyObject obj)
         {
-            if ((object)obj == null)
+            if (obj == null)
                 throw new ArgumentNullException(nameof(obj));
             return (bool)obj.GetValue(ScreenTipIsEnabledProperty);
         }
@@ -676,7 +675,7 @@ using QuaneniaSoftware.Windows.Media;
         ///<summary>Sets the value of the ScreenTipIsEnabled attached dependency property for the specified object.</summary>
         public static void SetScreenTipIsEnabled(DependencyObject obj, bool value)
         {
-            if ((object)obj == null)
+            if (obj == null)
                 throw new ArgumentNullException(nameof(obj));
             obj.SetValue(ScreenTipIsEnabledProperty, value);
         }

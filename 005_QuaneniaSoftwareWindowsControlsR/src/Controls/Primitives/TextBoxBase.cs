@@ -247,7 +247,7 @@ namespace QuaneniaSoftware.Windows.Controls.Ribbon.Controls.Primitives
             {
                 // The setter is private, so only the IRibbonControl implementation below writes
                 // this value; the public surface is read-only.
-                this.SetValue(HasImageProperty, (bool)value);
+                this.SetValue(HasImageProperty, value);
             }
         }
 
@@ -282,7 +282,7 @@ namespace QuaneniaSoftware.Windows.Controls.Ribbon.Controls.Primitives
             {
                 // The setter is private, so HasLabel is written only through
                 // IRibbonControl.HasLabel.
-                this.SetValue(HasLabelProperty, (bool)value);
+                this.SetValue(HasLabelProperty, value);
             }
         }
 
@@ -347,7 +347,7 @@ namespace QuaneniaSoftware.Windows.Controls.Ribbon.Controls.Primitives
             }
             set
             {
-                this.SetValue(IsHighlightedProperty, (bool)value);
+                this.SetValue(IsHighlightedProperty, value);
             }
         }
 
