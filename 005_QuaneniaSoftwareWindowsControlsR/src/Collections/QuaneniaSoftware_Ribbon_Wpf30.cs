@@ -32,7 +32,7 @@ using QuaneniaSoftware.Windows.Controls.Ribbon.Themes;
 using QuaneniaSoftware.Windows.Media;
 
 /// <summary>Represents a group of <see cref="Tab" />s that appear contextually.</summary>
-[TemplatePart(Name = "PART_Label", Type = typeof(Control))]
+[TemplatePart(Name = PART_LABEL, Type = typeof(Control))]
 public class ContextualTabGroup : ItemsControlBase {
 	
 	private const string PART_LABEL = "PART_Label";

@@ -47,7 +47,7 @@ namespace QuaneniaSoftware.Windows.Controls.Ribbon.Controls
 		{
 			get
 			{
-				return (UIElement)this.GetTemplateChild("PART_Button");
+				return (UIElement)this.GetTemplateChild(PartButtonName);
 			}
 		}
 

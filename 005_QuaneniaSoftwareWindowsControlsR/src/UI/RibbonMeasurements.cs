@@ -227,15 +227,15 @@ namespace QuaneniaSoftware.Windows.Controls.Ribbon.UI {
 
 		public static readonly GridLength ButtonBaseLargeIconHeightGridLength = new GridLength(ButtonBaseLargeIconHeight);
 
-		public static readonly GridLength GroupLabelHeightGridLength = new GridLength(15);
+		public static readonly GridLength GroupLabelHeightGridLength = new GridLength(GroupLabelHeight);
 
 		public static readonly GridLength MenuItemLargeIconColumnWidthGridLength = new GridLength(MenuItemLargeIconColumnWidth);
 
-		public static readonly GridLength MenuItemLargePopupColumnWidthGridLength = new GridLength(25);
+		public static readonly GridLength MenuItemLargePopupColumnWidthGridLength = new GridLength(MenuItemLargePopupColumnWidth);
 
 		public static readonly GridLength MenuItemSmallIconColumnWidthGridLength = new GridLength(MenuItemSmallIconColumnWidth);
 
-		public static readonly GridLength MenuItemSmallPopupColumnWidthGridLength = new GridLength(23);
+		public static readonly GridLength MenuItemSmallPopupColumnWidthGridLength = new GridLength(MenuItemSmallPopupColumnWidth);
 
 		public static readonly GridLength SplitButtonPopupPartWidthGridLength = new GridLength(SplitButtonPopupPartWidth);
 	}

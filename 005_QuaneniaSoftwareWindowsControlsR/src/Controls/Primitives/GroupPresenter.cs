@@ -47,7 +47,7 @@ namespace QuaneniaSoftware.Windows.Controls.Ribbon.Controls.Primitives {
 					for (int y = 0; y < this.groupVariantSizes.GetLength(0); y++) {
 						// The expanded row is the first with a column count of 0 or 1; with no
 						// table, row 0 is used.
-						if (this.groupVariantSizes[y, 1] <= 1) return y;
+						if (this.groupVariantSizes[y, ColumnOffset] <= 1) return y;
 					}
 				}
 				return 0;
@@ -56,7 +56,7 @@ namespace QuaneniaSoftware.Windows.Controls.Ribbon.Controls.Primitives {
 
 		private double ExpandedWidth {
 			get {
-				if (this.groupVariantSizes != null) return this.groupVariantSizes[ExpandedVariantIndex, 0];
+				if (this.groupVariantSizes != null) return this.groupVariantSizes[ExpandedVariantIndex, WidthOffset];
 				return 0;
 			}
 		}

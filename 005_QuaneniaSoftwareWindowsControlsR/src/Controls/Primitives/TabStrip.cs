@@ -84,7 +84,7 @@ namespace QuaneniaSoftware.Windows.Controls.Ribbon.Controls.Primitives {
 			if (tabListProperties[lastIndex][widthIdealWidthIndex] <= tabStripWidth) {
 				// All tabs fit at their ideal width
 				for (int i = 0; i < Items.Count; i++)
-					UpdateTabLayout((Tab)Items[i], 12, tabListProperties[i][widthIdealWidthIndex]);
+					UpdateTabLayout((Tab)Items[i], Tab.LabelIdealPadding, tabListProperties[i][widthIdealWidthIndex]);
 			}
 			else if (tabListProperties[lastIndex][widthMinWidthIndex] <= tabStripWidth) {
 				// Contextual tabs keep their ideal width, the other tabs share the remaining space evenly
@@ -92,9 +92,9 @@ namespace QuaneniaSoftware.Windows.Controls.Ribbon.Controls.Primitives {
 				for (int i = 0; i < Items.Count; i++) {
 					Tab tab = (Tab)Items[i];
 					if (i < firstContextualIndex)
-						UpdateTabLayout(tab, 4 + extraWidth / 2, tabListProperties[i][widthMinWidthIndex] + extraWidth);
+						UpdateTabLayout(tab, Tab.LabelResizeMinPadding + extraWidth / 2, tabListProperties[i][widthMinWidthIndex] + extraWidth);
 					else
-						UpdateTabLayout(tab, 12, tabListProperties[i][widthIdealWidthIndex]);
+						UpdateTabLayout(tab, Tab.LabelIdealPadding, tabListProperties[i][widthIdealWidthIndex]);
 				}
 			}
 			else if ((tabListProperties[lastIndex][widthWidthIndex] <= tabStripWidth) && (lastIndex - firstContextualIndex > 0)) {
@@ -103,9 +103,9 @@ namespace QuaneniaSoftware.Windows.Controls.Ribbon.Controls.Primitives {
 				for (int i = 0; i < Items.Count; i++) {
 					Tab tab = (Tab)Items[i];
 					if (i < firstContextualIndex)
-						UpdateTabLayout(tab, 4, tabListProperties[i][widthWidthIndex]);
+						UpdateTabLayout(tab, Tab.LabelResizeMinPadding, tabListProperties[i][widthWidthIndex]);
 					else
-						UpdateTabLayout(tab, 4 + extraWidth / 2, tabListProperties[i][widthWidthIndex] + extraWidth);
+						UpdateTabLayout(tab, Tab.LabelResizeMinPadding + extraWidth / 2, tabListProperties[i][widthWidthIndex] + extraWidth);
 				}
 			}
 			else if ((lastIndex >= 2) && (tabListProperties[lastIndex][widthMinContentWidthIndex] <= tabStripWidth)) {
@@ -133,12 +133,12 @@ namespace QuaneniaSoftware.Windows.Controls.Ribbon.Controls.Primitives {
 				Array.Sort(tabListProperties, new WidthMaxWidthLayoutBoundsSorter());
 
 				for (int i = 0; i < Items.Count; i++)
-					UpdateTabLayout((Tab)Items[i], 4, tabListProperties[i][widthWidthIndex]);
+					UpdateTabLayout((Tab)Items[i], Tab.LabelResizeMinPadding, tabListProperties[i][widthWidthIndex]);
 			}
 			else {
 				// Not enough room, use the minimum content widths
 				for (int i = 0; i < Items.Count; i++)
-					UpdateTabLayout((Tab)Items[i], 4, tabListProperties[i][widthMinContentWidthIndex]);
+					UpdateTabLayout((Tab)Items[i], Tab.LabelResizeMinPadding, tabListProperties[i][widthMinContentWidthIndex]);
 			}
 
 			UpdateScrollOffset(tabStripWidth);
