@@ -221,7 +221,7 @@ namespace QuaneniaSoftware.Windows.Controls.Navigation {
 		}
 
 		private static void OnSelectItemExecuted(object sender, ExecutedRoutedEventArgs e) {
-			if (sender is BreadcrumbItem c) c.OnSelectItem(e);
+			if (sender is BreadcrumbItem container) container.OnSelectItem(e);
 		}
 
 		#endregion
@@ -230,13 +230,13 @@ namespace QuaneniaSoftware.Windows.Controls.Navigation {
 
 		private Size DesiredSizeWithoutMargin {
 			get {
-				Size OUT = this.DesiredSize;
-				Thickness m = this.Margin;
-				double dXMarginWidth = m.Left + m.Right;
-				double dXMarginHeight = m.Top + m.Bottom;
+				Size desiredSize = this.DesiredSize;
+				Thickness margin = this.Margin;
+				double dXMarginWidth = margin.Left + margin.Right;
+				double dXMarginHeight = margin.Top + margin.Bottom;
 				return new Size(
-					Math.Max(OUT.Width - dXMarginWidth, 0),
-					Math.Max(OUT.Height - dXMarginHeight, 0));
+					Math.Max(desiredSize.Width - dXMarginWidth, 0),
+					Math.Max(desiredSize.Height - dXMarginHeight, 0));
 			}
 		}
 
@@ -412,9 +412,9 @@ namespace QuaneniaSoftware.Windows.Controls.Navigation {
 		#region Private Methods
 
 		private void MeasureWithMargin(Size availableSize) {
-			Thickness m = this.Margin;
-			availableSize.Width += m.Left + m.Right;
-			availableSize.Height += m.Top + m.Bottom;
+			Thickness margin = this.Margin;
+			availableSize.Width += margin.Left + margin.Right;
+			availableSize.Height += margin.Top + margin.Bottom;
 			this.Measure(availableSize);
 		}
 

@@ -52,16 +52,16 @@ namespace QuaneniaSoftware.Windows.Controls.Navigation.Primitives
 		private CustomPopupPlacement[] CustomPopupPlacementCallback(Size popupSize, Size targetSize, Point offset) {
 			// Right-to-left
 			if (FlowDirection == FlowDirection.RightToLeft) {
-				CustomPopupPlacement cpp1 = new CustomPopupPlacement(new Point(-targetSize.Width - popupSize.Width, targetSize.Height / 2), PopupPrimaryAxis.Horizontal);
-				CustomPopupPlacement cpp2 = new CustomPopupPlacement(new Point(0, targetSize.Height / 2), PopupPrimaryAxis.Horizontal);
-				return new CustomPopupPlacement[] { cpp1, cpp2 };
+				CustomPopupPlacement preferredPlacement = new CustomPopupPlacement(new Point(-targetSize.Width - popupSize.Width, targetSize.Height / 2), PopupPrimaryAxis.Horizontal);
+				CustomPopupPlacement fallbackPlacement = new CustomPopupPlacement(new Point(0, targetSize.Height / 2), PopupPrimaryAxis.Horizontal);
+				return new CustomPopupPlacement[] { preferredPlacement, fallbackPlacement };
 			}
 			
 			// Left-to-right
 			else {
-				CustomPopupPlacement cpp1 = new CustomPopupPlacement(new Point(targetSize.Width, targetSize.Height / 2), PopupPrimaryAxis.Horizontal);
-				CustomPopupPlacement cpp2 = new CustomPopupPlacement(new Point(-popupSize.Width, targetSize.Height / 2), PopupPrimaryAxis.Horizontal);
-				return new CustomPopupPlacement[] { cpp1, cpp2 };
+				CustomPopupPlacement preferredPlacement = new CustomPopupPlacement(new Point(targetSize.Width, targetSize.Height / 2), PopupPrimaryAxis.Horizontal);
+				CustomPopupPlacement fallbackPlacement = new CustomPopupPlacement(new Point(-popupSize.Width, targetSize.Height / 2), PopupPrimaryAxis.Horizontal);
+				return new CustomPopupPlacement[] { preferredPlacement, fallbackPlacement };
 			}
 		}
 		

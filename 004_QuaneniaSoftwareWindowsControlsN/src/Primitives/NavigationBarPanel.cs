@@ -99,13 +99,13 @@ namespace QuaneniaSoftware.Windows.Controls.Navigation.Primitives
 					logicalChildren.Add(border);
 
 				// Add all base children
-				var arr = base.LogicalChildren;
-				if (arr != null) {
+				var baseChildren = base.LogicalChildren;
+				if (baseChildren != null) {
 					// Must call reset on the enumerator
-					arr.Reset();
+					baseChildren.Reset();
 
-					while (arr.MoveNext())
-						logicalChildren.Add(arr.Current);
+					while (baseChildren.MoveNext())
+						logicalChildren.Add(baseChildren.Current);
 				}
 
 				if (customizeButton != null)

@@ -54,7 +54,7 @@ namespace QuaneniaSoftware.Windows.Controls.Navigation.Serialization {
 		/// <param name="layout">An <see cref="XmlNavigationBarLayout"/> to use as the root node.</param>
 		public NavigationBarLayoutSerializer(XmlNavigationBarLayout layout) : base(layout) {}
 
-		private void ApplyToPane(NavigationBar currentBar, XmlNavigationBarLayout layout) {
+		private void ApplyToBar(NavigationBar currentBar, XmlNavigationBarLayout layout) {
 			// Check if serialized collection has same count
 			if (currentBar.Items.Count != layout.Items.Count)
 				throw new SerializationException("The layout does not contain the same number of panes as the navigation bar.");
@@ -164,7 +164,7 @@ namespace QuaneniaSoftware.Windows.Controls.Navigation.Serialization {
 		/// <param name="obj">The <see cref="NavigationBar"/> to manipulate.</param>
 		public override void ApplyTo(NavigationBar obj) {
 			if (base.RootNode != null) 
-				this.ApplyToPane(obj, base.RootNode);
+				this.ApplyToBar(obj, base.RootNode);
 		}
 
 		/// <summary>
