@@ -785,8 +785,7 @@ namespace QuaneniaSoftware.Windows.Controls.Navigation {
 		/// </summary>
 		protected virtual void OnSelected()
 		{
-			var routedEvent = new RoutedEventArgs(SelectedEvent, this);
-			this.RaiseEvent(routedEvent);
+			this.RaiseEvent(new RoutedEventArgs(SelectedEvent, this));
 		}
 
 		/// <summary>
@@ -808,8 +807,7 @@ namespace QuaneniaSoftware.Windows.Controls.Navigation {
 		/// Called when this item is unselected.
 		/// </summary>
 		protected virtual void OnUnselected() {
-			var routedEvent = new RoutedEventArgs(UnselectedEvent, this);
-			this.RaiseEvent(routedEvent);
+			this.RaiseEvent(new RoutedEventArgs(UnselectedEvent, this));
 		}
 
 		/// <summary>

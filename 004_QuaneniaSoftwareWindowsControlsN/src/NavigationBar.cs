@@ -309,8 +309,7 @@ namespace QuaneniaSoftware.Windows.Controls.Navigation {
 					if (splitter != null) {
 						if (splitter.ResizeDirection == GridResizeDirection.Columns) {
 							if (Grid.GetColumn(splitter) == column - 1) {
-								GridResizeBehavior resizeBehavior = splitter.ResizeBehavior;
-								switch (resizeBehavior) {
+								switch (splitter.ResizeBehavior) {
 									case GridResizeBehavior.CurrentAndNext:
 									case GridResizeBehavior.PreviousAndNext:
 										splitter.Visibility = (navigationBar.IsMinimized) ? Visibility.Hidden : Visibility.Visible;
@@ -318,8 +317,7 @@ namespace QuaneniaSoftware.Windows.Controls.Navigation {
 								}
 							}
 							else if (Grid.GetColumn(splitter) == column) {
-								GridResizeBehavior resizeBehavior = splitter.ResizeBehavior;
-								switch (resizeBehavior) {
+								switch (splitter.ResizeBehavior) {
 									case GridResizeBehavior.CurrentAndNext:
 									case GridResizeBehavior.PreviousAndCurrent:
 										splitter.Visibility = (navigationBar.IsMinimized) ? Visibility.Hidden : Visibility.Visible;
@@ -327,8 +325,7 @@ namespace QuaneniaSoftware.Windows.Controls.Navigation {
 								}
 							}
 							else if (Grid.GetColumn(splitter) == column + 1) {
-								GridResizeBehavior resizeBehavior = splitter.ResizeBehavior;
-								switch (resizeBehavior) {
+								switch (splitter.ResizeBehavior) {
 									case GridResizeBehavior.PreviousAndCurrent:
 									case GridResizeBehavior.PreviousAndNext:
 										splitter.Visibility = (navigationBar.IsMinimized) ? Visibility.Hidden : Visibility.Visible;
@@ -434,8 +431,7 @@ namespace QuaneniaSoftware.Windows.Controls.Navigation {
 		/// <returns>The size of the arranged content.</returns>
 		protected override Size ArrangeOverride(Size arrangeBounds) {
 			if (this.IsMinimized) {
-				Size desiredSize = this.DesiredSize;
-				arrangeBounds.Width = System.Math.Min(desiredSize.Width, arrangeBounds.Width);
+				arrangeBounds.Width = System.Math.Min(this.DesiredSize.Width, arrangeBounds.Width);
 			}
 
 			Size size = base.ArrangeOverride(arrangeBounds);

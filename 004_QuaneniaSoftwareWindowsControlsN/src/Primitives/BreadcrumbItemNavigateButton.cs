@@ -48,8 +48,7 @@ namespace QuaneniaSoftware.Windows.Controls.Navigation.Primitives {
             // Create menu items for children
             object expandedItem = breadcrumbItem.ExpandedItem;
             for (int index = 0; index < breadcrumbItem.Items.Count; index++) {
-                MenuItem menuItem = CreateMenuItem(breadcrumbItem.Items[index], breadcrumbItem, ReferenceEquals(expandedItem, breadcrumbItem.Items[index]), breadcrumbItem, breadcrumbItem.Items[index]);
-                menu.Items.Add(menuItem);
+                menu.Items.Add(CreateMenuItem(breadcrumbItem.Items[index], breadcrumbItem, ReferenceEquals(expandedItem, breadcrumbItem.Items[index]), breadcrumbItem, breadcrumbItem.Items[index]));
             }
 
             // Raise an event

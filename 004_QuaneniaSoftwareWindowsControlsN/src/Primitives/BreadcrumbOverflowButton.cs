@@ -29,8 +29,7 @@ namespace QuaneniaSoftware.Windows.Controls.Navigation.Primitives {
             IBreadcrumbCommon breadcrumbCommon = breadcrumb;
             BreadcrumbItem breadcrumbItem = breadcrumb.RootContainer;
             while (breadcrumbItem != null && breadcrumbItem.IsOverflowed) {
-                MenuItem menuItem = CreateMenuItem(breadcrumbItem.Data, breadcrumbCommon, false, breadcrumbItem, null);
-                menu.Items.Insert(0, menuItem);
+                menu.Items.Insert(0, CreateMenuItem(breadcrumbItem.Data, breadcrumbCommon, false, breadcrumbItem, null));
 
                 breadcrumbCommon = breadcrumbItem;
                 breadcrumbItem = breadcrumbItem.ExpandedContainer;
@@ -44,8 +43,7 @@ namespace QuaneniaSoftware.Windows.Controls.Navigation.Primitives {
 
                 object expandedItem = rootItem.ExpandedItem;
                 for (int index = 0; index < rootItem.Items.Count; index++) {
-                    MenuItem menuItem = CreateMenuItem(rootItem.Items[index], rootItem, ReferenceEquals(expandedItem, rootItem.Items[index]), rootItem, rootItem.Items[index]);
-                    menu.Items.Add(menuItem);
+                    menu.Items.Add(CreateMenuItem(rootItem.Items[index], rootItem, ReferenceEquals(expandedItem, rootItem.Items[index]), rootItem, rootItem.Items[index]));
                 }
             }
 
