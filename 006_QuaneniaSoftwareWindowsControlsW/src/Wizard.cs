@@ -245,9 +245,9 @@ namespace QuaneniaSoftware.Windows.Controls.Wizard {
 			WindowCancelButtonProperty = DependencyProperty.Register("WindowCancelButton", typeof(WizardWindowCancelButton), typeof(Wizard), new FrameworkPropertyMetadata(WizardWindowCancelButton.Cancel, new PropertyChangedCallback(OnWindowCancelButtonChanged)));
 			WindowDefaultButtonProperty = DependencyProperty.Register("WindowDefaultButton", typeof(WizardWindowDefaultButton), typeof(Wizard), new FrameworkPropertyMetadata(WizardWindowDefaultButton.FinishThenNext, new PropertyChangedCallback(OnWindowDefaultButtonChanged)));
 			WindowTitleTextProperty = WindowTitleTextPropertyKey.DependencyProperty;
-			WindowTitleBaseTextProperty = DependencyProperty.Register("WindowTitleBaseText", typeof(string), typeof(Wizard), new FrameworkPropertyMetadata("Wizard", new PropertyChangedCallback(OnDependencyPropertyChanged)));
-			WindowTitleBehaviorProperty = DependencyProperty.Register("WindowTitleBehavior", typeof(WizardWindowTitleBehavior), typeof(Wizard), new FrameworkPropertyMetadata(WizardWindowTitleBehavior.None, new PropertyChangedCallback(OnDependencyPropertyChanged)));
-			WindowTitleCustomPageTextProperty = DependencyProperty.Register("WindowTitleCustomPageText", typeof(string), typeof(Wizard), new FrameworkPropertyMetadata("Step {0} of {1}", new PropertyChangedCallback(OnDependencyPropertyChanged)));
+			WindowTitleBaseTextProperty = DependencyProperty.Register("WindowTitleBaseText", typeof(string), typeof(Wizard), new FrameworkPropertyMetadata("Wizard", new PropertyChangedCallback(OnWindowTitlePropertyChanged)));
+			WindowTitleBehaviorProperty = DependencyProperty.Register("WindowTitleBehavior", typeof(WizardWindowTitleBehavior), typeof(Wizard), new FrameworkPropertyMetadata(WizardWindowTitleBehavior.None, new PropertyChangedCallback(OnWindowTitlePropertyChanged)));
+			WindowTitleCustomPageTextProperty = DependencyProperty.Register("WindowTitleCustomPageText", typeof(string), typeof(Wizard), new FrameworkPropertyMetadata("Step {0} of {1}", new PropertyChangedCallback(OnWindowTitlePropertyChanged)));
 			
 			DefaultStyleKeyProperty.OverrideMetadata(typeof(Wizard), new FrameworkPropertyMetadata(typeof(Wizard)));
 			IsTabStopProperty.OverrideMetadata(typeof(Wizard),new FrameworkPropertyMetadata(false) {  });
@@ -514,7 +514,7 @@ namespace QuaneniaSoftware.Windows.Controls.Wizard {
 		/// </summary>
 		/// <param name="d">The dependency object where the change occurred.</param>
 		/// <param name="e">The event data.</param>
-		private static void OnDependencyPropertyChanged(DependencyObject d, DependencyPropertyChangedEventArgs e) {
+		private static void OnWindowTitlePropertyChanged(DependencyObject d, DependencyPropertyChangedEventArgs e) {
 			((Wizard)d).UpdateWindowTitle();
 		}
 		
