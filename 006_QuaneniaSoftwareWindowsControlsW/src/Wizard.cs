@@ -799,8 +799,7 @@ namespace QuaneniaSoftware.Windows.Controls.Wizard {
 		/// <param name="d">The <see cref="DependencyObject"/> being changed.</param>
 		/// <param name="e">The <see cref="DependencyPropertyChangedEventArgs"/> instance containing the event data.</param>
 		private static void OnWindowCancelButtonChanged(DependencyObject d, DependencyPropertyChangedEventArgs e) {
-			Wizard wizard = (Wizard)d;
-			wizard.InvalidateButtonStates();
+			((Wizard)d).InvalidateButtonStates();
 		}
 		
 		/// <summary>
@@ -809,8 +808,7 @@ namespace QuaneniaSoftware.Windows.Controls.Wizard {
 		/// <param name="d">The <see cref="DependencyObject"/> being changed.</param>
 		/// <param name="e">The <see cref="DependencyPropertyChangedEventArgs"/> instance containing the event data.</param>
 		private static void OnWindowDefaultButtonChanged(DependencyObject d, DependencyPropertyChangedEventArgs e) {
-			Wizard wizard = (Wizard)d;
-			wizard.InvalidateButtonStates();
+			((Wizard)d).InvalidateButtonStates();
 		}
 		
 		/// <summary>
