@@ -22,25 +22,25 @@ namespace Supremacy.Client
             // malformed file throws.
             doc.Load("Resources/Data/MusicPacks.xml");
 
-            var el = doc.DocumentElement;
+            var root = doc.DocumentElement;
             MusicPack result = new MusicPack();
             // Each absent element leaves its property null rather than failing; only the first
             // matching child is read.
-            if (el["DefaultMusicPack"] != null)
+            if (root["DefaultMusicPack"] != null)
             {
-                var elsub = el["DefaultMusicPack"];
-                if (elsub["TitleScreen"] != null)
-                   result.TitleScreen = elsub["TitleScreen"].InnerText.Trim();
-                if (elsub["MultiplayerLobby"] != null)
-                    result.MultiplayerLobby = elsub["MultiplayerLobby"].InnerText.Trim();
-                if (elsub["GalaxyScreen"] != null)
-                    result.GalaxyScreen = elsub["GalaxyScreen"].InnerText.Trim();
-                if (elsub["SystemScreen"] != null)
-                    result.SystemScreen = elsub["SystemScreen"].InnerText.Trim();
-                if (elsub["ResearchScreen"] != null)
-                    result.ResearchScreen = elsub["ResearchScreen"].InnerText.Trim();
-                if (elsub["IntelligenceScreen"] != null)
-                    result.IntelligenceScreen = elsub["IntelligenceScreen"].InnerText.Trim();
+                var defaultPack = root["DefaultMusicPack"];
+                if (defaultPack["TitleScreen"] != null)
+                   result.TitleScreen = defaultPack["TitleScreen"].InnerText.Trim();
+                if (defaultPack["MultiplayerLobby"] != null)
+                    result.MultiplayerLobby = defaultPack["MultiplayerLobby"].InnerText.Trim();
+                if (defaultPack["GalaxyScreen"] != null)
+                    result.GalaxyScreen = defaultPack["GalaxyScreen"].InnerText.Trim();
+                if (defaultPack["SystemScreen"] != null)
+                    result.SystemScreen = defaultPack["SystemScreen"].InnerText.Trim();
+                if (defaultPack["ResearchScreen"] != null)
+                    result.ResearchScreen = defaultPack["ResearchScreen"].InnerText.Trim();
+                if (defaultPack["IntelligenceScreen"] != null)
+                    result.IntelligenceScreen = defaultPack["IntelligenceScreen"].InnerText.Trim();
             }
 
             return result;
