@@ -40,8 +40,7 @@ namespace Supremacy.Editor
 
             try
             {
-                var bonus = (Bonus)BonusList.SelectedItem;
-                design.Bonuses.Remove(bonus);
+                design.Bonuses.Remove((Bonus)BonusList.SelectedItem);
                 BonusList.Items.Refresh();
             }
             catch (InvalidCastException)
