@@ -240,7 +240,7 @@ internal partial class PreviewOverlay : Decorator, IPreviewWindow {
 	private void UpdatePosition() {
 		Canvas.SetLeft(this, this.GetAnchor().X - this.GetCursorShift().X);
 		Canvas.SetTop(this, this.GetAnchor().Y - this.GetCursorShift().Y);
-		this.dockSite.InvalidateArrange();
+		if (this.dockSite != null) this.dockSite.InvalidateArrange();
 	}
 
 	/// <summary>

@@ -22,7 +22,7 @@ namespace QuaneniaSoftware.Windows.Controls.Ribbon.Automation.Peers {
 		/// <returns>A list of child automation peers.</returns> 
 		[CodeAnalysis.SuppressMessage("Microsoft.Design", "CA1002:DoNotExposeGenericLists")]
 		protected override List<AutomationPeer> GetChildrenCore() {
-			var ribbonControlAutomationPeers = base.GetChildrenCore();
+			var ribbonControlAutomationPeers = base.GetChildrenCore() ?? new List<AutomationPeer>();
 			for (var i = ribbonControlAutomationPeers.Count - 1; i >= 0; i--) {
 				var automationPeer = ribbonControlAutomationPeers[i] as RibbonControlAutomationPeer;
 				if (automationPeer != null) {

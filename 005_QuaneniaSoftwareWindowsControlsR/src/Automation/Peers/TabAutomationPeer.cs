@@ -23,7 +23,7 @@ namespace QuaneniaSoftware.Windows.Controls.Ribbon.Automation.Peers {
 		/// <returns>A list of child automation peer elements.</returns>
 		[CodeAnalysis.SuppressMessage("Microsoft.Design", "CA1002:DoNotExposeGenericLists")]
 		protected override List<AutomationPeer> GetChildrenCore() {
-			var stripAutomationPeer = base.GetChildrenCore();
+			var stripAutomationPeer = base.GetChildrenCore() ?? new List<AutomationPeer>();
 			var tab = this.Owner as Tab;
 			if (tab != null) {
 				foreach (var group in tab.Items)

@@ -579,10 +579,8 @@ namespace QuaneniaSoftware.Windows.Controls.Ribbon.Controls.Primitives
 				}
 				catch (Exception ex)
 				{
-					// If a data conversion error occurs, set the error in the parameter
+					// If a data conversion error occurs, set the error in the parameter; the value keeps its last one
 					commandParameter.ConversionException = ex;
-					
-					commandParameter.Value = this.ExtractDataItem(this.SelectedItem);
 				}
 				
 				// Update the updated value

@@ -57,8 +57,7 @@ namespace QuaneniaSoftware.Windows.Controls.Ribbon.Controls.Primitives {
 				Tab tab = (Tab)Items[i];
 
 				// Force this since the layout may not have been performed yet (because the control is not visible, etc.)
-				const int NoValue = 1000;
-				tab.Measure(new Size(NoValue * i, Double.PositiveInfinity));
+				tab.Measure(new Size(Double.PositiveInfinity, Double.PositiveInfinity));
 				tab.UpdateLayout();
 
 				if (tab.IsContextualTab)

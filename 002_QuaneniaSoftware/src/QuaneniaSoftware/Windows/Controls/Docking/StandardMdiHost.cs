@@ -676,7 +676,7 @@ namespace QuaneniaSoftware.Windows.Controls.Docking
 					case WindowState.Maximized:
 						if (AreWindowsMaximized) {
 							Rect r = this.GetMdiSize();
-							window.StandardMdiHeight = r.Height;
+							ApplyMdiPosition(window, r);
 						}
 						break;
 				}

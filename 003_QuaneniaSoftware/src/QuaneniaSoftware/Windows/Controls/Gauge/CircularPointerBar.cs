@@ -44,8 +44,6 @@ namespace QuaneniaSoftware.Windows.Controls.Gauge {
 			
 			// Get the value angle
 			double valueAngle = ValueAngle;
-			if (0 == valueAngle)
-				return;
 
 			Point center = new Point(ActualWidth / 2, ActualHeight / 2);
 			Pen borderPen;
@@ -90,6 +88,9 @@ namespace QuaneniaSoftware.Windows.Controls.Gauge {
 				valueAngle = SweepAngle - valueAngle;
 				startAngle = AngleHelper.GetPositiveOrNegativeAngle(startAngle + SweepAngle - valueAngle);
 			}
+			// Nothing to draw when the bar, measured from its origin, is empty
+			if (0 == valueAngle)
+				return;
 
 			// Build the pointer geometry
 			Geometry geometry = FrameGeometryBase.GetGeometry(new ArcGeometry(center, beginBarRadius, pointerExtentPixels, startAngle, valueAngle));

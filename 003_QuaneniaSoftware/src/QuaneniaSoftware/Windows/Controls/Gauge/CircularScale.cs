@@ -107,7 +107,7 @@ namespace QuaneniaSoftware.Windows.Controls.Gauge {
 			Size size = new Size(double.PositiveInfinity, double.PositiveInfinity);
 			foreach (CircularTickSet tickSet in this.TickSets)
 				tickSet.Measure(size);
-			return availableSize;
+			return new Size(double.IsInfinity(availableSize.Width) ? 0 : availableSize.Width, double.IsInfinity(availableSize.Height) ? 0 : availableSize.Height);
 		}
 
 		/// <summary>

@@ -101,7 +101,7 @@ namespace QuaneniaSoftware.Windows.Controls.Gauge
 			foreach (var tickSet in TickSets)
 				tickSet.Measure(constraints);
 
-			return availableSize;
+			return new Size(double.IsInfinity(availableSize.Width) ? 0 : availableSize.Width, double.IsInfinity(availableSize.Height) ? 0 : availableSize.Height);
 		}
 
 		/// <summary>

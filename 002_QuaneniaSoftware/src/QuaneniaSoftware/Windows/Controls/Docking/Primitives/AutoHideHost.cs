@@ -343,8 +343,10 @@ namespace QuaneniaSoftware.Windows.Controls.Docking.Primitives {
 			this.closeDelayTimer.Start();
 		}
 		private void CleanupAutoHide() {
-			if (this.Popup.ChildDockingWindowContainer != this.ActiveToolWindowContainer)
+			if (this.Popup.ChildDockingWindowContainer != this.ActiveToolWindowContainer) {
 				this.Popup.CloseImmediately();
+				this.lastToolWindow = null;
+			}
 		}
 
 		/// <summary>

@@ -45,7 +45,7 @@ namespace QuaneniaSoftware.Windows.Controls.Docking.Primitives {
 		/// <summary>
 		/// Identifies the IsSelected dependency property.
 		/// </summary>
-		public static readonly DependencyProperty IsSelectedProperty = DependencyProperty.Register(nameof(IsSelected), typeof(bool), typeof(DocumentTabDecorator), new FrameworkPropertyMetadata(false));
+		public static readonly DependencyProperty IsSelectedProperty = DependencyProperty.Register(nameof(IsSelected), typeof(bool), typeof(DocumentTabDecorator), new FrameworkPropertyMetadata(false, FrameworkPropertyMetadataOptions.AffectsRender));
 
 		#endregion
 	

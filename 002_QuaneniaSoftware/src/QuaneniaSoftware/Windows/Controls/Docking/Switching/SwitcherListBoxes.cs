@@ -329,7 +329,7 @@ namespace QuaneniaSoftware.Windows.Controls.Docking.Switching {
 					row--;
 
 				if ((row >= 0) && (row < panel.Rows)) {
-					int index = (panel.VisibilityIndex + (column * panel.Rows)) + row;
+					int index = (panel.VisibilityIndex + (column * panel.Rows)) + row - (this.CanScrollUp ? 1 : 0);
 					return this.SelectIndex(index);
 				}
 			}
