@@ -50,9 +50,8 @@ namespace QuaneniaSoftware.Windows.Controls.Navigation {
 			EventManager.RegisterClassHandler(typeof(ExpanderBar), Expander.CollapsedEvent, new RoutedEventHandler(ExpanderBar_OnExpanderCollapsed));
 			EventManager.RegisterClassHandler(typeof(ExpanderBar), Expander.ExpandedEvent, new RoutedEventHandler(ExpanderBar_OnExpanderExpanded));
 
-			// Static initializer in XBAP workaround
-			if (BrowserInteropHelper.IsBrowserHosted)
-				new NavigationAssemblyThemedResourceDictionaryRegistrar().Register();
+			// Register the themed resource dictionaries for the Navigation assembly
+			new NavigationAssemblyThemedResourceDictionaryRegistrar().Register();
 		}
 
 		/// <summary>

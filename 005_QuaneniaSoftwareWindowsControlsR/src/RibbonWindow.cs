@@ -153,8 +153,6 @@ namespace QuaneniaSoftware.Windows.Controls.Ribbon {
 				new FrameworkPropertyMetadata(typeof(RibbonWindow))
 			);
 
-            if (!BrowserInteropHelper.IsBrowserHosted) return;
-
             // Register the themed resource dictionaries for the Ribbon assembly
             new RibbonAssemblyThemedResourceDictionaryRegistrar().Register();
 

@@ -163,6 +163,8 @@ namespace QuaneniaSoftware.Windows.Controls.Navigation.Primitives
 
 			int paneIndex = 0;
 			double remainingSmallPaneWidth = finalSize.Width;
+			if (this.customizeButton != null)
+				remainingSmallPaneWidth -= this.customizeButton.DesiredSize.Width;
 			foreach (UIElement child in this.InternalChildren) {
 				var pane = child as NavigationPane;
 				if (pane != null) {

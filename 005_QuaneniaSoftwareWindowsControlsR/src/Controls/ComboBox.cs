@@ -72,12 +72,9 @@ namespace QuaneniaSoftware.Windows.Controls.Ribbon.Controls {
         }
 
         /// <summary>Returns the value converted from the text by the TextToValueConverter property, or the selected item.</summary>
-        [SuppressMessage("Microsoft.Design", "CA1031:DoNotCatchGeneralExceptionTypes")]
         private object GetConvertedTextValue(bool convertText) {
             if ((convertText) && (this.IsEditable) && (this.TextToValueConverter != null) && (this.TextToValueConverter.CanConvertFrom(typeof(string)))) {
-                try {
-                    return this.TextToValueConverter.ConvertFrom(this.Text);
-                } catch { /* ignore errors on conversion to another type */ }
+                return this.TextToValueConverter.ConvertFrom(this.Text);
         }
             return this.SelectedItem;
         }

@@ -100,7 +100,7 @@ namespace QuaneniaSoftware.Windows.Controls.Ribbon.UI {
 
 				// Continue the search from the popup that hosts the visual tree
 				DependencyObject root = VisualTreeHelperExtended.GetRoot(originator);
-				if ((root == null) || (root.GetType().Name != ""))
+				if ((root == null) || (root.GetType().Name != "PopupRoot"))
 					return false;
 				originator = ((FrameworkElement)root).Parent as Popup;
 			}
@@ -241,12 +241,12 @@ namespace QuaneniaSoftware.Windows.Controls.Ribbon.UI {
 
 			MiniToolBar toolBar = menu.MiniToolBar;
 			if (toolBar != null) {
-				bool miniPopupBelow;
+				bool openedWithMouse;
 				if (!BrowserInteropHelper.IsBrowserHosted) 
-					miniPopupBelow = Environment.StackTrace.Contains("PlacementStack");
+					openedWithMouse = InputManager.Current.MostRecentInputDevice is MouseDevice;
 				else
 					return; 
-				if (!miniPopupBelow) {
+				if (!openedWithMouse) {
 					menu.VerticalOffset = 0.0;
 					if (menu.AdditionalContent is MiniToolBar)
 						menu.AdditionalContent = null;

@@ -5,8 +5,8 @@ namespace QuaneniaSoftware.Windows.Themes {
 	/// <see cref="ThemeManager"/>.
 	/// </summary>
 	/// <remarks>
-	/// The <see cref="ThemeManager"/> looks for no registrar: a part's controls run their own, where
-	/// their code says (when browser-hosted).
+	/// The <see cref="ThemeManager"/> looks for no registrar: a part's controls run their own from
+	/// their static constructors.
 	/// </remarks>
 	public abstract class AssemblyThemedResourceDictionaryRegistrar {
 

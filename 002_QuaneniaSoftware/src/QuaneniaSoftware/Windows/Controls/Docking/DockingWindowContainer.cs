@@ -12,6 +12,7 @@ using System.Windows.Automation.Peers;
 using System.Windows.Controls;
 using System.Windows.Controls.Primitives;
 using System.Windows.Input;
+using System.Windows.Media;
 using QuaneniaSoftware.Products.Docking;
 using QuaneniaSoftware.Windows.Controls.Docking.Automation.Peers;
 using QuaneniaSoftware.Windows.Controls.Docking.Primitives;
@@ -634,8 +635,8 @@ namespace QuaneniaSoftware.Windows.Controls.Docking {
 			// Remember the element receiving focus within the selected window
 			if ((this.SelectedWindow != null) && (this.SelectedUIContent != null)) {
 				DockingWindowContainer newFocusContainer = VisualTreeHelperExtended.GetCurrentOrAncestor(e.NewFocus as DependencyObject, typeof(DockingWindowContainer)) as DockingWindowContainer;
-				bool newFocusContainerSameAsContent = this.SelectedUIContent == newFocusContainer;
-				if ((newFocusContainer == this) && (newFocusContainerSameAsContent) && !(e.NewFocus is DockingWindow) && !(e.NewFocus is DockingWindowContainer))
+				bool newFocusWithinContent = (e.NewFocus is Visual) && this.SelectedUIContent.IsAncestorOf((Visual)e.NewFocus);
+				if ((newFocusContainer == this) && (newFocusWithinContent) && !(e.NewFocus is DockingWindow) && !(e.NewFocus is DockingWindowContainer))
 					this.SelectedWindow.FocusedElement = e.NewFocus;
 			}
 
